@@ -1963,7 +1963,7 @@ public class GameManager : instantScorecard
 		ball.GetComponent<BallScript>().enabled = val;
 	}
 	//wgameloops
-	public void SetWicket(string type, bool isStriker, bool iskeeper)
+	public void SetWicket(string type, bool isStriker, bool iskeeper = false)
 	{
 		if(isWicketcalled)
         {

@@ -415,7 +415,7 @@ public class WicketKeeperChk : MonoBehaviour
 	public void Collect()
 	{
 		gameManager.Batsui.SetActive(value: false);
-		gameManager.joystrick.GetComponent<Joystick>().JoystrickOnOff(value: false);
+		gameManager.joystrick.GetComponent<Joystick>().JoystrickOnOff(val: false);
 		// The isEndCollectCalled guard makes the ball attach only once per delivery, though the UI
 		// is hidden on every call.
 		if (!isEndCollectCalled)
@@ -471,7 +471,7 @@ public class WicketKeeperChk : MonoBehaviour
 
 	public void throwtostump()
 	{
-		ball.GetComponent<BallScript>().throwtoStump(val: true);
+		ball.GetComponent<BallScript>().throwtoStump(isstriker: true);
 	}
 
 	private IEnumerator startApple()

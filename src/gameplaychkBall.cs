@@ -30,10 +30,10 @@ public class gameplaychkBall : forceApplybypoint
 			GetComponent<TrailRenderer>().enabled = true;
 			// Bat colliders are hidden at once so the same swing cannot register a second contact
 			// on the next physics step.
-			_gameManager.striker.GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders();
+			_gameManager.striker.GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders(false);
 			_gameManager.isBatHitBall = true;
 			_gameManager.fieldingManager.isFielding = true;
-			collision.gameObject.transform.parent.transform.parent.GetComponent<BatInfo>().hideColliders();
+			collision.gameObject.transform.parent.transform.parent.GetComponent<BatInfo>().hideColliders(false);
 			Vector3 throw_dir =
 				_gameManager.striker.GetComponent<gameplaychkbatting>().getPower(collision.gameObject.name);
 			GetComponent<Rigidbody>().useGravity = true;

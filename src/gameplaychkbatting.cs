@@ -52,7 +52,7 @@ public class gameplaychkbatting : gameplaychkbattingphysics
 		// A very early timing disables the bat colliders so the swing cannot connect.
 		if (timing.ToLower() == "veryearly" && GetComponent<BatPossition>().bat)
 		{
-			GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders();
+			GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders(false);
 		}
 	}
 
@@ -380,7 +380,7 @@ public class gameplaychkbatting : gameplaychkbattingphysics
 
 		bathittime = timing;
 		// Colliders are hidden again after the hit so the ball cannot be struck twice.
-		GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders();
+		GetComponent<BatPossition>().bat.GetComponent<BatInfo>().hideColliders(false);
 		return throw_dir;
 	}
 

@@ -989,7 +989,7 @@ public class showInningsSummary : MonoBehaviour {
 				scoreCard.momEarned = scoreCard.CashEarned / 10;
 			}
 
-			detail.myInventry.Cash = detail.myInventry.Cash + ((float)scoreCard.CashEarned + (float)scoreCard.bonusEarned + (float)scoreCard.momEarned);
+			detail.myInventry.Cash = (int)(detail.myInventry.Cash + ((float)scoreCard.CashEarned + (float)scoreCard.bonusEarned + (float)scoreCard.momEarned));
 
 			// The deal pays out only when the score is below the condition (default 20). The
 			// payout is total earnings times the salary factor (default 5). For example, earnings
@@ -997,7 +997,7 @@ public class showInningsSummary : MonoBehaviour {
 			if (PlayerPrefs.GetString ("creepyPersonDeal", "no") == "yes") {
 				if (PlayerPrefs.GetInt ("creepyPersonCondition", 20) > scoreCard.Score_myteam [detail.myBat_id]) {
 					PlayerPrefs.SetString ("creepyPersonDeal", "no");
-					detail.myInventry.Cash = detail.myInventry.Cash + (((float)scoreCard.CashEarned + (float)scoreCard.bonusEarned + (float)scoreCard.momEarned) * (float)PlayerPrefs.GetInt ("creepyPersonSalary", 5));
+					detail.myInventry.Cash = (int)(detail.myInventry.Cash + (((float)scoreCard.CashEarned + (float)scoreCard.bonusEarned + (float)scoreCard.momEarned) * (float)PlayerPrefs.GetInt ("creepyPersonSalary", 5)));
 					PlayerPrefs.SetString ("creepyPersonDealSuccess", "yes");
 				} else {
 					PlayerPrefs.SetString ("creepyPersonDeal", "no");

@@ -1,0 +1,98 @@
+// The start: a console program that plays Unity's part for Cricket Career. It registers the scene builders,
+// loads the first scene, runs the engine loop and reads typed commands (one a line) from standard input.
+using System;
+using System.Globalization;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        Engine.LogToConsole = Environment.GetEnvironmentVariable("CRICKET_LOG") == "1";
+        Scenes.Start();
+        Console.WriteLine("Cricket Career. Commands: tap <button>, type <field> <text>, choose <dropdown> <n>, " +
+                          "toggle <name> on|off, slide <slider> <value>, wait <seconds>, screen, prefs <key>, quit");
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            Console.WriteLine("> " + line);
+            if (line == "quit") break;
+            Console.Write(Run(line));
+        }
+        return 0;
+    }
+
+    /// <summary>Runs one typed command and returns what it prints.</summary>
+    public static string Run(string line)
+    {
+        string[] words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        string cmd = words[0], name = words.Length > 1 ? words[1] : "", rest = words.Length > 2 ? words[2] : "";
+        string result = "";
+        switch (cmd)
+        {
+            case "tap":
+                result = Act<Button>(name, b => b.onClick.Invoke());
+                break;
+            case "type":
+                result = Act<InputField>(name, f => f.text = rest);
+                break;
+            case "choose":
+                result = Act<Dropdown>(name, d => d.value = int.Parse(rest));
+                break;
+            case "toggle":
+                result = Act<Toggle>(name, t => t.isOn = rest == "on");
+                break;
+            case "slide":
+                result = Act<Slider>(name, s => s.value = float.Parse(rest, CultureInfo.InvariantCulture));
+                break;
+            case "wait":
+                Engine.Run(float.Parse(name, CultureInfo.InvariantCulture));
+                return "";
+            case "screen":
+                return Screen();
+            case "prefs":
+                return name + " = " + Pref(name) + "\n";
+            default:
+                return "unknown command: " + cmd + "\n";
+        }
+        Engine.Frame();
+        return result;
+    }
+
+    static string Pref(string key)
+    {
+        if (!PlayerPrefs.HasKey(key)) return "(not set)";
+        string s = PlayerPrefs.GetString(key, null);
+        if (s != null) return s;
+        int i = PlayerPrefs.GetInt(key, int.MinValue);
+        return i != int.MinValue ? i.ToString() : PlayerPrefs.GetFloat(key).ToString(CultureInfo.InvariantCulture);
+    }
+
+    static string Act<T>(string name, Action<T> act) where T : Component
+    {
+        T part = Engine.AllObjects.Where(g => g.name == name && g.activeInHierarchy)
+            .Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+        if (part == null) return "no active " + typeof(T).Name + " named " + name + "\n";
+        Engine.Do(() => act(part));
+        return "";
+    }
+
+    /// <summary>What the active texts show, one "object: text" a line.</summary>
+    public static string Screen()
+    {
+        var lines = Engine.AllObjects.Where(g => g.activeInHierarchy).SelectMany(g =>
+            g.GetComponents<Text>().Select(t => t.text).Concat(g.GetComponents<TMP_Text>().Select(t => t.text))
+             .Where(s => !string.IsNullOrEmpty(s)).Select(s => g.name + ": " + s));
+        var buttons = Engine.AllObjects.Where(g => g.activeInHierarchy && g.GetComponent<Button>() != null).Select(g => g.name);
+        return "[" + SceneManager().name + "]\n" + string.Join("", lines.Select(l => l + "\n")) + "buttons: " + string.Join(", ", buttons) + "\n";
+    }
+
+    static UnityEngine.SceneManagement.Scene SceneManager() => UnityEngine.SceneManagement.SceneManager.GetActiveScene();
+}
