@@ -31,6 +31,8 @@ public class mainmenuActions : MonoBehaviour
 
     void Start()
     {
+        // The menu plays the music track, as the quick-play menu does; the settings panels resume it.
+        detailObj.BgSound.changeSound(0);
         if (detailObj.lastClicked == "career" && detailObj.getCurrentTour() != null)
         {
             showCareer();
