@@ -41,9 +41,10 @@ public static class Kit
         return b;
     }
 
-    public static Toggle Toggle(string name, GameObject parent, UnityAction<bool> onChange)
+    public static Toggle Toggle(string name, GameObject parent, UnityAction<bool> onChange, bool isOn = false)
     {
         Toggle t = Part<Toggle>(name, parent);
+        t.isOn = isOn;
         if (onChange != null) t.onValueChanged.AddListener(onChange);
         return t;
     }

@@ -168,7 +168,7 @@ public static class Scenes
         Kit.Button("CloseGameSettings", togglePanel, () => togglePanel.SetActive(false));
         toggles.musicToggle = Kit.Toggle("musicToggle", togglePanel, v => toggles.musicState());
         toggles.soundToggle = Kit.Toggle("soundToggle", togglePanel, v => toggles.soundState());
-        toggles.vibrateToggle = Kit.Toggle("vibrateToggle", togglePanel, v => toggles.vibrateState());
+        toggles.vibrateToggle = Kit.Toggle("vibrateToggle", togglePanel, v => toggles.vibrateState(), true);
         toggles.volumeSlider = Kit.Slider("gameVolume", togglePanel, v => toggles.changeVolume());
         toggles.qualitytoggle = Kit.Objs("qualityMark", togglePanel, 3, false);
         for (int i = 0; i < 3; i++)

@@ -100,8 +100,9 @@ public class AccountTests
         Assert.Equal(0.4f, bus, 3);
         Assert.False(Game.Detail.getmusic());
 
-        Game.Play("tap CloseSettings", "tap GameSettings", "toggle soundToggle on", "tap gameQuality3", "slide gameVolume 0.7");
+        Game.Play("tap CloseSettings", "tap GameSettings", "toggle soundToggle on", "toggle vibrateToggle off", "toggle vibrateToggle on", "tap gameQuality3", "slide gameVolume 0.7");
         Assert.Equal("True", PlayerPrefs.GetString("soundSetting"));
+        Assert.Equal("True", PlayerPrefs.GetString("vibrateSetting"));
         Assert.Equal(2, PlayerPrefs.GetInt("currentQuality"));
         RuntimeManager.GetBus("Bus:/").getVolume(out bus);
         Assert.Equal(0.7f, bus, 3);

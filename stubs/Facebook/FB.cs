@@ -28,6 +28,10 @@ namespace Facebook.Unity
         public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
         {
             IsInitialized = true;
+            // as the SDK does, a login from an earlier launch is restored (its token is kept in the data folder)
+            string saved = File.Exists(TokenPath) ? File.ReadAllText(TokenPath).Trim() : "";
+            AccessToken.CurrentAccessToken = saved.Length > 0
+                ? new AccessToken(saved, LocalUserId(), DateTime.UtcNow.AddDays(60), new List<string> { "public_profile" }) : null;
             Call(() => onInitComplete?.Invoke());
         }
 
@@ -37,6 +41,7 @@ namespace Facebook.Unity
             var granted = new List<string>(permissions ?? new string[] { "public_profile" });
             var token = new AccessToken(NewToken(), LocalUserId(), DateTime.UtcNow.AddDays(60), granted);
             AccessToken.CurrentAccessToken = token;
+            File.WriteAllText(TokenPath, token.TokenString);
             var answer = new Dictionary<string, object>
             {
                 { "access_token", token.TokenString },
@@ -50,6 +55,7 @@ namespace Facebook.Unity
         public static void LogOut()
         {
             AccessToken.CurrentAccessToken = null;
+            File.Delete(TokenPath);
         }
 
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
@@ -85,6 +91,8 @@ namespace Facebook.Unity
                 return string.IsNullOrEmpty(name) ? "Player" : name;
             }
         }
+
+        static string TokenPath => Path.Combine(Application.persistentDataPath, "facebook-token.txt");
 
         /// <summary>The local Facebook user id, made once per data folder.</summary>
         internal static string LocalUserId()
