@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public static class Program
@@ -38,7 +39,7 @@ public static class Program
         switch (cmd)
         {
             case "tap":
-                result = Act<Button>(name, b => b.onClick.Invoke());
+                result = Act<Button>(name, b => b.OnPointerClick(new PointerEventData(EventSystem.current)));
                 break;
             case "type":
                 result = Act<InputField>(name, f => f.text = rest);
