@@ -63,13 +63,6 @@ public static class Kit
         return f;
     }
 
-    public static T[] Many<T>(string name, GameObject parent, int count, bool active = true) where T : Component
-    {
-        var list = new T[count];
-        for (int i = 0; i < count; i++) list[i] = Part<T>(name + (i + 1), parent, active);
-        return list;
-    }
-
     public static GameObject[] Objs(string name, GameObject parent, int count, bool active = true)
     {
         var list = new GameObject[count];

@@ -6,6 +6,7 @@ using System.Linq;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public static class Program
@@ -92,8 +93,6 @@ public static class Program
             g.GetComponents<Text>().Select(t => t.text).Concat(g.GetComponents<TMP_Text>().Select(t => t.text))
              .Where(s => !string.IsNullOrEmpty(s)).Select(s => g.name + ": " + s));
         var buttons = Engine.AllObjects.Where(g => g.activeInHierarchy && g.GetComponent<Button>() != null).Select(g => g.name);
-        return "[" + SceneManager().name + "]\n" + string.Join("", lines.Select(l => l + "\n")) + "buttons: " + string.Join(", ", buttons) + "\n";
+        return "[" + SceneManager.GetActiveScene().name + "]\n" + string.Join("", lines.Select(l => l + "\n")) + "buttons: " + string.Join(", ", buttons) + "\n";
     }
-
-    static UnityEngine.SceneManagement.Scene SceneManager() => UnityEngine.SceneManagement.SceneManager.GetActiveScene();
 }

@@ -37,8 +37,8 @@ public static class Game
 
     public static MatchDetail Detail => GameObject.Find("MatchDetail").GetComponent<MatchDetail>();
 
-    public static string Text(string name) => Program.Screen().Split('\n') is var lines
-        ? Array.Find(lines, l => l.StartsWith(name + ": "))?.Substring(name.Length + 2) : null;
+    public static string Text(string name) =>
+        Array.Find(Program.Screen().Split('\n'), l => l.StartsWith(name + ": "))?.Substring(name.Length + 2);
 
     /// <summary>A node of the database, read as the game's server holds it.</summary>
     public static DataSnapshot Db(string path) => FirebaseDatabase.DefaultInstance.GetReference(path).GetValueAsync().Result;
