@@ -23,7 +23,6 @@ namespace Facebook.Unity
     {
         public static bool IsInitialized { get; private set; }
 
-        public static bool IsLoggedIn => AccessToken.CurrentAccessToken != null;
 
         public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
         {

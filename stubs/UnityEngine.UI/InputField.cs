@@ -8,11 +8,8 @@ namespace UnityEngine.UI
     {
         [Serializable]
         public class OnChangeEvent : UnityEvent<string> { }
-        [Serializable]
-        public class SubmitEvent : UnityEvent<string> { }
 
         public OnChangeEvent onValueChanged = new OnChangeEvent();
-        public SubmitEvent onEndEdit = new SubmitEvent();
         public Text textComponent;
         string m_Text = "";
 

@@ -149,31 +149,20 @@ namespace UnityEngine
 
     static class Invokes
     {
-        sealed class Entry { public MonoBehaviour owner; public string method; public float at, repeat; }
+        sealed class Entry { public MonoBehaviour owner; public string method; public float at; }
         static readonly List<Entry> s_All = new List<Entry>();
 
         internal static void Reset() => s_All.Clear();
 
-        internal static void Add(MonoBehaviour owner, string method, float time, float repeat)
+        internal static void Add(MonoBehaviour owner, string method, float time)
         {
             if (Messages.Find(owner.GetType(), method, 0) == null)
             {
                 Debug.LogError($"Trying to Invoke method: {owner.GetType().Name}.{method} couldn't be called.");
                 return;
             }
-            if (repeat == 0f || repeat < 0f && repeat != -1f)
-            {
-                Debug.LogError("InvokeRepeating: Invoke interval must be greater than 0");
-                return;
-            }
-            s_All.Add(new Entry { owner = owner, method = method, at = Time.time + time, repeat = repeat });
+            s_All.Add(new Entry { owner = owner, method = method, at = Time.time + time });
         }
-
-        internal static void Cancel(MonoBehaviour owner, string method) =>
-            s_All.RemoveAll(e => e.owner == (object)owner && (method == null || e.method == method));
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method) =>
-            s_All.Any(e => e.owner == (object)owner && (method == null || e.method == method));
 
         internal static void Run()
         {
@@ -182,7 +171,7 @@ namespace UnityEngine
                 if (!s_All.Contains(e)) continue;
                 if (e.owner.m_Destroyed) { s_All.Remove(e); continue; }
                 if (Time.time < e.at) continue;
-                if (e.repeat > 0f) e.at += e.repeat; else s_All.Remove(e);
+                s_All.Remove(e);
                 MethodInfo m = Messages.Find(e.owner.GetType(), e.method, 0);
                 if (m != null) Messages.Invoke(e.owner, m, null);
             }

@@ -37,7 +37,6 @@ namespace UnityEngine
         public static IEnumerable<GameObject> AllObjects => LiveObjects().ToList();
 
         /// <summary>A GameObject by name, active or inactive.</summary>
-        public static GameObject FindAny(string name) => LiveObjects().FirstOrDefault(g => g.name == name);
 
         /// <summary>A prefab asset: a GameObject outside the world (no messages, not found by Find, never destroyed
         /// by scene loads). Parent children to it before adding their components. Instantiate(prefab) makes live copies.</summary>
@@ -329,7 +328,6 @@ namespace UnityEngine
         {
             if (mb.m_Destroyed) return;
             Coroutines.Stop(mb, co => true);
-            Invokes.Cancel(mb, null);
             if (mb.m_Awoken && !mb.m_GameObject.IsPrefabAsset)
             {
                 if (wasActive && mb.m_Enabled) Messages.Call(mb, "OnDisable");

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.GameObject (Unity engine; not on any registry): components, active state,
-// tags, Find, SendMessage/BroadcastMessage.
+// tags, Find, SendMessage.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -169,17 +169,6 @@ namespace UnityEngine
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError($"SendMessage {methodName} has no receiver!");
         }
-        public void BroadcastMessage(string methodName) => BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string methodName, object parameter) => BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string methodName, SendMessageOptions options) => BroadcastMessage(methodName, null, options);
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool received = false;
-            foreach (GameObject go in SelfAndDescendants(false).ToList())
-                received |= Engine.SendMessageTo(go, methodName, parameter);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError($"BroadcastMessage {methodName} has no receiver!");
-        }
 
         // ---- find ----
         public static GameObject Find(string name)
@@ -203,13 +192,6 @@ namespace UnityEngine
                 if (ok) return go;
             }
             return null;
-        }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            if (tag == null) throw new ArgumentNullException(nameof(tag));
-            return Engine.LiveObjects().Where(go => go.m_Tag == tag && go.activeInHierarchy).ToArray();
         }
     }
 

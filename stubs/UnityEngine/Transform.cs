@@ -120,14 +120,6 @@ namespace UnityEngine
             if (before != after) Engine.HierarchyActiveChanged(gameObject, after);
         }
 
-        public int GetSiblingIndex() => m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
-        public void SetSiblingIndex(int index)
-        {
-            if (m_Parent == null) return;
-            var list = m_Parent.m_Children;
-            list.Remove(this);
-            list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
-        }
 
         // Finds a child by name (or "a/b" path), active or not.
         public Transform Find(string n)

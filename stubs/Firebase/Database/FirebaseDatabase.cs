@@ -8,7 +8,6 @@ namespace Firebase.Database
 
         public static FirebaseDatabase DefaultInstance => s_Default;
 
-        public DatabaseReference RootReference => new DatabaseReference(new string[0]);
 
         public DatabaseReference GetReference(string path) => new DatabaseReference(DatabaseStore.Split(path));
     }
