@@ -41,9 +41,8 @@ public class SettingsSound : MonoBehaviour
 		}
 		// currentQuality is a zero-based index into qualitytoggle. It defaults to 0.
 		qualitytoggle[PlayerPrefs.GetInt("currentQuality")].GetComponent<Image>().sprite = activeSprite;
-		// Unlike sound and music, no default is given here, so bool.Parse throws if
-		// "JoystrickControl" was never saved.
-		JoystrickCtrl(bool.Parse(PlayerPrefs.GetString("JoystrickControl")));
+		// Defaults to "false" when never saved, as the match scenes save it.
+		JoystrickCtrl(bool.Parse(PlayerPrefs.GetString("JoystrickControl", "false")));
 	}
 
 	/// <summary>

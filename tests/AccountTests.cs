@@ -89,7 +89,12 @@ public class AccountTests
     public void SettingsHandlersSavePrefsAndBusVolume()
     {
         Game.AsGuest();
-        Game.Play("tap Settings", "tap soundOff", "tap musicOff", "tap vibrateOff", "tap quality1", "tap joystickOn", "slide volume 0.4");
+        // A fresh install: JoystrickControl was never saved, so opening the panel reads its default (off).
+        Game.Play("tap Settings");
+        SettingsSound panel = GameObject.Find("SettingsPanel").GetComponent<SettingsSound>();
+        Assert.Same(panel.activeSprite, panel.Joystrick_type[1].GetComponent<UnityEngine.UI.Image>().sprite);
+        Assert.Equal("false", PlayerPrefs.GetString("JoystrickControl"));
+        Game.Play("tap soundOff", "tap musicOff", "tap vibrateOff", "tap quality1", "tap joystickOn", "slide volume 0.4");
         Assert.Equal("False", PlayerPrefs.GetString("soundSetting"));
         Assert.Equal("False", PlayerPrefs.GetString("musicSetting"));
         Assert.Equal("False", PlayerPrefs.GetString("vibrateSetting"));
