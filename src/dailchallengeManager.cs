@@ -585,7 +585,7 @@ public class dailchallengeManager : QuickplayPlayerlist{
 		detailObj.currentchallengeid = PlayerPrefs.GetInt ("currentchallengeid",1);
 		// Id 5 is always skipped, so challenge 4 goes straight to 6.
 		if (detailObj.currentchallengeid == 5)
-			detailObj.currentchallengeid++;
+			PlayerPrefs.SetInt ("currentchallengeid", ++detailObj.currentchallengeid);
 		
 		// Ids 25 and above mean every challenge is done, so no fetch happens.
 		if (detailObj.currentchallengeid < 25) {
@@ -625,7 +625,7 @@ public class dailchallengeManager : QuickplayPlayerlist{
 
 
 			string[] data1 = (string[])list[0];
-			// The reward reads as "type,index"; for example "energy,2" picks dailyRewadEnergy[2].
+			// The reward reads as "type,id"; ids start at 1, so "energy,2" picks dailyRewadEnergy[1].
 			// Any type other than "coin" or "energy" is a bat.
 			string[] reward_data = stringtoarray (data1 [7],",");
 
@@ -641,13 +641,13 @@ public class dailchallengeManager : QuickplayPlayerlist{
 
 
 
-				detailObj.rewardSprite = dailyRewadEnergy [stringtoint(reward_data [1])];
+				detailObj.rewardSprite = dailyRewadEnergy [stringtoint(reward_data [1]) - 1];
 
 
 
 			}else{
 
-				detailObj.rewardSprite = dailyRewadbat [stringtoint(reward_data [1])];
+				detailObj.rewardSprite = dailyRewadbat [stringtoint(reward_data [1]) - 1];
 
 
 			}
