@@ -89,18 +89,17 @@ public class InventryCommon : MonoBehaviour {
 				counter++;
 			}
 		}
-		// shoe_count was copied from shoeCount_comm, so the common count is added twice here; 3
-		// shoes show as 6.
-		if (shoe_count + mylist.shoeCount_comm > 0) {
+		// shoe_count and hawkEye_count are the common counts, copied from the list.
+		if (shoe_count > 0) {
 			inventryObj [counter].SetActive (true);
-			inventryObj [counter].GetComponent<inventorySubItemShower> ().showInfo ("shoe", "Shoes", shoeIcon, shoe_count + mylist.shoeCount_comm, mylist);
+			inventryObj [counter].GetComponent<inventorySubItemShower> ().showInfo ("shoe", "Shoes", shoeIcon, shoe_count, mylist);
 			inventryObj [counter].GetComponent<inventorySubItemShower> ().id = 1;
 			counter++;
 		}
-		if (hawkEye_count + mylist.hackEye_common > 0) {
+		if (hawkEye_count > 0) {
 			inventryObj [counter].SetActive (true);
 			inventryObj [counter].GetComponent<inventorySubItemShower> ().showInfo ("hawkeye", "HawkEye", hawkeyeSprite,
-				hawkEye_count + mylist.hackEye_common, mylist);
+				hawkEye_count, mylist);
 			inventryObj [counter].GetComponent<inventorySubItemShower> ().id = 1;
 			counter++;
 		}

@@ -59,11 +59,10 @@ public class energyCounter : stringFunctions
         }
         yield return new WaitForSeconds(1);
         // Because currentSec starts at 0, the first tick at or below zero grants a point straight
-        // away, then the counter resets to maxSec.
-        if (currentSec <= 0)
+        // away, then the counter resets to maxSec. Full energy gets no point.
+        if (currentSec <= 0 && currentEnergy < 100)
         {
             currentSec = maxSec;
-            // This increment has no 100 cap, unlike the offline top-up.
             currentEnergy = currentEnergy + energyInc;
             detailObj.myInventry.energyCount = currentEnergy;
             detailObj.myInventry.updateCurrentEnergytoCareer();

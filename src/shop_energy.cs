@@ -78,7 +78,7 @@ public class shop_energy : MonoBehaviour {
 				energynames[currentShop] + " Successfully added to your inventry"
 			});
 			
-			_detail.myInventry.purchaseItems_common (0,  currentShop, currentShop, currentShop,"energy");
+			_detail.myInventry.purchaseItems_common (isInapp [currentShop] ? 0 : amd [currentShop]*-1,  currentShop, currentShop, currentShop,"energy");
 			
 		} else {
 			
@@ -118,7 +118,7 @@ public class shop_energy : MonoBehaviour {
 	
 	/// <summary>
 	/// Low cash is shown only when both the normal and common balances are under the price; either
-	/// one covering it is enough.
+	/// one covering it is enough. From the main menu ("none") only the common balance is spent.
 	/// </summary>
 	public void selectenergy(int val){
 		currentShop = val - 1;
@@ -131,7 +131,7 @@ public class shop_energy : MonoBehaviour {
 		if (isInapp[currentShop])
 		{
 			_detail._market.startPurchase (gameObject, "energy", energynames [currentShop]);
-		}else if ((_detail.myInventry.Cash < amd [currentShop])&&(_detail.myInventry.cash_common < amd [currentShop]))
+		}else if ((_detail.lastClicked.ToLower () == "none" || _detail.myInventry.Cash < amd [currentShop])&&(_detail.myInventry.cash_common < amd [currentShop]))
 		{
 			_alort_parent.SetActive (true);
 			_alort_LowCash.SetActive (true);

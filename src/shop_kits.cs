@@ -83,7 +83,7 @@ public class shop_kits : MonoBehaviour {
 				_detail.myInventry.batAddedByPurchase [currentShop] + " " + batnames [currentShop] + " Successfully added to your inventry"
 			});
 			
-			_detail.myInventry.purchaseItems_common (0,  currentShop, currentShop, currentShop,"kit");
+			_detail.myInventry.purchaseItems_common (isInapp [currentShop] ? 0 : amd [currentShop]*-1,  currentShop, currentShop, currentShop,"kit");
 			
 		} else {
 			
@@ -136,7 +136,7 @@ public class shop_kits : MonoBehaviour {
 		if (isInapp[currentShop])
 		{
 			_detail._market.startPurchase (gameObject, "kit",batnames [currentShop]);
-		}else if ((_detail.myInventry.Cash < amd [currentShop])&&(_detail.myInventry.cash_common < amd [currentShop]))
+		}else if ((_detail.lastClicked.ToLower () == "none" || _detail.myInventry.Cash < amd [currentShop])&&(_detail.myInventry.cash_common < amd [currentShop]))
 		{
 			_alort_parent.SetActive (true);
 			_alort_LowCash.SetActive (true);
