@@ -70,6 +70,14 @@ public static class Kit
         return list;
     }
 
+    /// <summary>count components named name1..nameN under parent.</summary>
+    public static T[] Parts<T>(string name, GameObject parent, int count) where T : Component
+    {
+        var parts = new T[count];
+        for (int i = 0; i < count; i++) parts[i] = Part<T>(name + (i + 1), parent);
+        return parts;
+    }
+
     /// <summary>Fields of this component that the scene leaves unset (no placeholder).</summary>
     public static void Leave(Component c, params string[] fields) { left[c] = fields; }
 

@@ -52,17 +52,17 @@ public static partial class Scenes
         shop_energy energy = Kit.Add<shop_energy>(pages[1]);
         Dialog(energy);
         energy.energyIcons = new Sprite[4];
-        energy.energy_Image = Parts<Image>("energyIcon", pages[1], 4);
-        energy.energy_amd = Parts<Text>("energyPrice", pages[1], 4);
-        energy.energy_amd_icon = Parts<Image>("energyCoin", pages[1], 4);
+        energy.energy_Image = Kit.Parts<Image>("energyIcon", pages[1], 4);
+        energy.energy_amd = Kit.Parts<Text>("energyPrice", pages[1], 4);
+        energy.energy_amd_icon = Kit.Parts<Image>("energyCoin", pages[1], 4);
         for (int i = 1; i <= 4; i++) { int n = i; Kit.Button("buyEnergy" + n, pages[1], () => energy.selectenergy(n)); }
 
         shop_kits kits = Kit.Add<shop_kits>(pages[2]);
         Dialog(kits);
         kits.batIcons = new Sprite[5];
-        kits.bat_shop = Parts<Image>("kitIcon", pages[2], 5);
-        kits.amount = Parts<Text>("kitPrice", pages[2], 5);
-        kits.amd_shop_icon = Parts<Image>("kitCoin", pages[2], 5);
+        kits.bat_shop = Kit.Parts<Image>("kitIcon", pages[2], 5);
+        kits.amount = Kit.Parts<Text>("kitPrice", pages[2], 5);
+        kits.amd_shop_icon = Kit.Parts<Image>("kitCoin", pages[2], 5);
         for (int i = 1; i <= 5; i++) { int n = i; Kit.Button("buyKit" + n, pages[2], () => kits.selectBat(n)); }
 
         shop_spItems special = Kit.Add<shop_spItems>(pages[3]);
@@ -74,17 +74,17 @@ public static partial class Scenes
         Dialog(life);
         int homes = life.lifestyle_name.Length;
         life.LifeStyle_Icons = new Sprite[homes];
-        life.LifeStyle_Image = Parts<Image>("lifeIcon", pages[4], homes);
-        life.lifeStyleNameBox = Parts<Text>("lifeName", pages[4], homes);
-        life.lifestyleCostBox = Parts<Text>("lifePrice", pages[4], homes);
+        life.LifeStyle_Image = Kit.Parts<Image>("lifeIcon", pages[4], homes);
+        life.lifeStyleNameBox = Kit.Parts<Text>("lifeName", pages[4], homes);
+        life.lifestyleCostBox = Kit.Parts<Text>("lifePrice", pages[4], homes);
         for (int i = 1; i <= homes; i++) { int n = i; Kit.Button("buyLife" + n, pages[4], () => life.selectLife(n)); }
 
         Inventory(root, menu);
 
         // The career screen's counters, which its load passes through on the way to the inventory.
         gameProgress progress = menu.careerPanel.transform.Find("gameprogress").GetComponent<gameProgress>();
-        progress.sponsorList = Parts<Text>("sponsorCount", progress.gameObject, 2);
-        progress.FollowlerList = Parts<Text>("followers", progress.gameObject, 3);
+        progress.sponsorList = Kit.Parts<Text>("sponsorCount", progress.gameObject, 2);
+        progress.FollowlerList = Kit.Parts<Text>("followers", progress.gameObject, 3);
         GameObject timer = Kit.Obj("energyCounter", menu.careerPanel);
         Kit.Add<energyCounter>(timer).EnergyTimer = Kit.Part<Text>("EnergyTimer", timer, false);
     }
@@ -135,15 +135,15 @@ public static partial class Scenes
         Kit.Button("closeKits", kitsPage, () => kitsPage.SetActive(false));
         inventryKits kits = Kit.Add<inventryKits>(kitsPage);
         kits.batIcon = new Sprite[5];
-        kits.inventryIcon = Parts<Image>("batIcon", kitsPage, 5);
-        kits.infoName = Parts<Text>("batName", kitsPage, 5);
-        kits.inventryEnergy = Parts<Text>("batPower", kitsPage, 5);
-        kits.inventryBatsCount = Parts<Text>("batCount", kitsPage, 5);
+        kits.inventryIcon = Kit.Parts<Image>("batIcon", kitsPage, 5);
+        kits.infoName = Kit.Parts<Text>("batName", kitsPage, 5);
+        kits.inventryEnergy = Kit.Parts<Text>("batPower", kitsPage, 5);
+        kits.inventryBatsCount = Kit.Parts<Text>("batCount", kitsPage, 5);
         GameObject batInfo = Kit.Obj("batInfo", kitsPage, false);
-        kits.infoIcon = Parts<Image>("batInfoIcon", batInfo, 5);
-        kits.infoPower = Parts<Text>("batInfoPower", batInfo, 5);
-        kits.infoBatsCount = Parts<Text>("batInfoMatches", batInfo, 5);
-        kits.infoCost = Parts<Text>("batInfoCost", batInfo, 5);
+        kits.infoIcon = Kit.Parts<Image>("batInfoIcon", batInfo, 5);
+        kits.infoPower = Kit.Parts<Text>("batInfoPower", batInfo, 5);
+        kits.infoBatsCount = Kit.Parts<Text>("batInfoMatches", batInfo, 5);
+        kits.infoCost = Kit.Parts<Text>("batInfoCost", batInfo, 5);
         kits.current_batname = Kit.Part<Text>("chosenBatName", kitsPage);
         kits.current_batEnergy = Kit.Part<Text>("chosenBatPower", kitsPage);
         kits.current_batcount = Kit.Part<Text>("chosenBatCount", kitsPage);
@@ -155,25 +155,18 @@ public static partial class Scenes
         Kit.Button("closeEnergy", energyPage, () => energyPage.SetActive(false));
         inventryEnergy energy = Kit.Add<inventryEnergy>(energyPage);
         energy.energyIcon = new Sprite[4];
-        energy.inventryIcon = Parts<Image>("energyIcon", energyPage, 4);
-        energy.infoName = Parts<Text>("energyName", energyPage, 4);
-        energy.inventryenergysCount = Parts<Text>("energyCount", energyPage, 4);
-        energy.inventryenergysPower = Parts<Text>("energyPower", energyPage, 4);
+        energy.inventryIcon = Kit.Parts<Image>("energyIcon", energyPage, 4);
+        energy.infoName = Kit.Parts<Text>("energyName", energyPage, 4);
+        energy.inventryenergysCount = Kit.Parts<Text>("energyCount", energyPage, 4);
+        energy.inventryenergysPower = Kit.Parts<Text>("energyPower", energyPage, 4);
         GameObject energyInfo = Kit.Obj("energyInfo", energyPage, false);
-        energy.infoIcon = Parts<Image>("energyInfoIcon", energyInfo, 4);
-        energy.infoPower = Parts<Text>("energyInfoPower", energyInfo, 4);
-        energy.infoenergysCount = Parts<Text>("energyInfoMatches", energyInfo, 4);
-        energy.infoCost = Parts<Text>("energyInfoCost", energyInfo, 4);
+        energy.infoIcon = Kit.Parts<Image>("energyInfoIcon", energyInfo, 4);
+        energy.infoPower = Kit.Parts<Text>("energyInfoPower", energyInfo, 4);
+        energy.infoenergysCount = Kit.Parts<Text>("energyInfoMatches", energyInfo, 4);
+        energy.infoCost = Kit.Parts<Text>("energyInfoCost", energyInfo, 4);
         energy.bendindMatchTxt = Kit.Part<Text>("energyMatches", energyPage);
         energy.energyFill = Kit.Part<Image>("energyFill", energyPage);
         energy.cash_txt = Kit.Part<Text>("energyCash", energyPage);
         for (int i = 1; i <= 4; i++) { int n = i; Kit.Button("useEnergy" + n, energyPage, () => energy.UseEnergy(n)); }
-    }
-
-    static T[] Parts<T>(string name, GameObject parent, int count) where T : Component
-    {
-        var parts = new T[count];
-        for (int i = 0; i < count; i++) parts[i] = Kit.Part<T>(name + (i + 1), parent);
-        return parts;
     }
 }
