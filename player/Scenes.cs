@@ -17,6 +17,8 @@ public static partial class Scenes
         Engine.RegisterScene(First, Boot);
         Engine.RegisterScene("Loader", Loader);
         Engine.RegisterScene("MainMenu", MainMenu);
+        Engine.RegisterScene("Practice_Match", PracticeMatch);
+        foreach (string stadium in Stadiums) Engine.RegisterScene(stadium, GameScene);
         SceneManager.LoadScene(First);
         Engine.Frame();
     }
@@ -182,6 +184,7 @@ public static partial class Scenes
         Kit.Button("Report", root, () => reportPanel.SetActive(true));
         report.reporttxt = Kit.Input("report", reportPanel).textComponent;
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
+        QuickMatchMenu(root, menu);
         Kit.Done();
     }
 }
