@@ -113,6 +113,25 @@ public static partial class Scenes
         Kit.Button("submitdata", form, create.submitdata);
     }
 
+    /// <summary>The stadium scene's daily challenge result on the innings break (it hides itself in other modes): pass or
+    /// fail against the targets, the reward, and submitting the score to the leaderboard on the way back to the menu.</summary>
+    static void DailyResult(GameManager manager)
+    {
+        GameObject panel = Kit.Obj("DailyChallengeResult", manager.InningsEnd);
+        SubmitDailyScore submit = Kit.Add<SubmitDailyScore>(panel);
+        submit._manager = manager;
+        submit.chalenge_txt = Kit.Part<Text>("dailyChallengeInfo", panel);
+        submit.score_txt = Kit.Part<Text>("dailyTotal", panel);
+        submit.four_txt = Kit.Part<Text>("dailyFours", panel);
+        submit.six_txt = Kit.Part<Text>("dailySixes", panel);
+        submit.result = Kit.Part<Text>("dailyResult", panel);
+        submit.rewardInfo = Kit.Part<Text>("dailyRewardInfo", panel);
+        submit.reward = Kit.Part<Text>("dailyReward", panel);
+        submit.rewardIcon = Kit.Part<Image>("dailyRewardIcon", panel);
+        Kit.Button("submitScore", panel, () => submit.submitScore(true));
+        Kit.Button("skipSubmitScore", panel, () => submit.submitScore(false));
+    }
+
     /// <summary>A blank placeholder sprite named after the art it stands for.</summary>
     static Sprite Blank(string name)
     {

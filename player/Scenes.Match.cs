@@ -120,6 +120,7 @@ public static partial class Scenes
         MatchPlayers(root, manager);
         GameObject canvas = MatchCanvas(manager);
         Cutscenes(manager, canvas);
+        DailyResult(manager);
         StadiumGround(root, manager);
         Kit.Done();
     }

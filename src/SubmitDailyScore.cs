@@ -59,12 +59,12 @@ public class SubmitDailyScore : stringFunctions
                     }
                     else if (array[0] == "bat")
                     {
-                        reward.text = _manager.MatchDetail_val.myInventry.batName[stringtoint(array[1])];
+                        reward.text = _manager.MatchDetail_val.myInventry.batName[stringtoint(array[1]) - 1];
                         _manager.MatchDetail_val.myInventry.rewardCollected(array[0], stringtoint(array[1]), stringtoint(array[2]));
                     }
                     else if (array[0] == "energy")
                     {
-                        reward.text = _manager.MatchDetail_val.myInventry.energyItemName[stringtoint(array[1])];
+                        reward.text = _manager.MatchDetail_val.myInventry.energyItemName[stringtoint(array[1]) - 1];
                         _manager.MatchDetail_val.myInventry.rewardCollected(array[0], stringtoint(array[1]), stringtoint(array[2]));
                     }
                     _manager.MatchDetail_val.isChallengeCompelete = true;

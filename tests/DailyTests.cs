@@ -140,6 +140,56 @@ public class DailyTests
         Assert.Equal(55, Game.Detail.challengeTargetRun);
     }
 
+    /// <summary>From the main menu: the challenge screen, its match (toss skipped, the innings simulated with the given seed) up to the result.</summary>
+    static void PlayChallenge(int seed)
+    {
+        Game.Play("tap DailyChallenge", "wait 1", "tap startGame", "wait 3", "tap Continue", "wait 7", "tap msgskip", "wait 11");
+        UnityEngine.Random.InitState(seed);
+        Game.Play("tap skipCurrentInn", "wait 20");
+    }
+
+    static ScoreCardManager Card => Game.Detail.Scores;
+
+    [Fact]
+    public void PassedChallengeCreditsTheRewardAndItsScoreReachesTheLeaderboard()
+    {
+        Game.Start("Asha Rao");
+        Game.Play("tap CallFBLogin", "wait 3");
+        Server("DailyChallenge/dailyChallenge/1/runTarget", "4");
+        Server("DailyChallenge/dailyChallenge/1/reward", "bat,2,1");
+        PlayChallenge(3);
+        Assert.Equal("banglore", SceneManager.GetActiveScene().name);
+        Assert.Equal("dailyChallenge", Game.Detail.lastClicked);
+        Assert.Equal("Successfully Completed the Challenge", Game.Text("dailyResult"));
+        Assert.Equal("Total : " + Card.myTotal, Game.Text("dailyTotal"));
+        Assert.Equal("Amazor", Game.Text("dailyReward"));
+        Assert.Equal("0,1,0,0,0", Game.Db("CCFinalDB/CCFinal/" + Uid + "/Inventry_Common/batList").Value);
+        Assert.True(Game.Detail.isChallengeCompelete);
+        int total = Card.myTotal;
+
+        Game.Play("tap submitScore", "wait 3");
+        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+        Assert.Equal(total.ToString(), Game.Db("CCFinalDB/DailyChallenge/LeaderBoard/" + Uid + "/score").Value);
+    }
+
+    /// <summary>A missed target gives no reward, and a score below my best leaves my leaderboard row.</summary>
+    [Fact]
+    public void FailedChallengeBelowMyBestChangesNothing()
+    {
+        Game.Start("Asha Rao");
+        Game.Play("tap CallFBLogin", "wait 3");
+        Game.Detail.UpdateLeaderboard_dailychallenge(60);
+        PlayChallenge(3);
+        Assert.Equal(60, Game.Detail.dailychallenge.myScore);
+        Assert.Equal("Challenge :UnSuccessfull", Game.Text("dailyResult"));
+        Assert.Null(Game.Text("dailyReward"));
+        Assert.False(Game.Detail.isChallengeCompelete);
+        Assert.InRange(Card.myTotal, 0, 24);
+
+        Game.Play("tap submitScore", "wait 3");
+        Assert.Equal("60", Game.Db("CCFinalDB/DailyChallenge/LeaderBoard/" + Uid + "/score").Value);
+    }
+
     [Fact]
     public void WinnersAreGeneratedFromTheLeaderboardAndShownOnceADay()
     {
