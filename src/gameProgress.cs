@@ -169,8 +169,22 @@ public class gameProgress : MonoBehaviour
             lifePoints_txt.text = inventry.mylifePoints.ToString();
         if (detailStep == 1)
         {
+            unlockFirstSponsor();
             detailStep = 2;
             readTable("relaction", detailObj.profileId, "getRelactionFromDB");
+        }
+    }
+
+    /// <summary>
+    /// The first sponsor is offered once star points have raised the star level, while no
+    /// sponsor is signed or waiting; the later ones follow the sponsor meter (sponserUnlock).
+    /// </summary>
+    void unlockFirstSponsor()
+    {
+        startlevelandSponsor sponsors = detailObj.sponsors;
+        if (sponsors.currentLevel > 1 && System.Array.IndexOf(sponsors.sponIds, true) < 0 && System.Array.IndexOf(sponsors.waiting, true) < 0)
+        {
+            sponsors.unlockfirstsponsor(sponsors);
         }
     }
 

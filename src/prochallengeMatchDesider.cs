@@ -60,14 +60,14 @@ public class prochallengeMatchDesider : stringFunctions
 			
             if (!isMylevelFeach)
             {
-                myLevel.text = currentChallengeId.ToString();
+                myLevel.text = PlayerPrefs.GetString("myLevel");
                 isMylevelFeach = true;
             }
             Entrytxt[currentChallengeId].text = endData[4];
             Rewardtxt[currentChallengeId].text = endData[5];
             oppId = int.Parse(endData[0]);
-            // The row lists two player ids, and the opponent is whichever one is not the stored
-            // myId. On the first row myId is still 0, because it is only set further down.
+            // The row lists two player ids, and the opponent is whichever one is not the player's.
+            myId = _promanager.getId(PlayerPrefs.GetString("myteam"));
             if (myId == oppId)
             {
                 oppId = int.Parse(endData[1]);
@@ -82,7 +82,6 @@ public class prochallengeMatchDesider : stringFunctions
                 PlayerPrefs.SetInt("reward_pro", int.Parse(endData[5]));
                 PlayerPrefs.SetInt("entry_pro", int.Parse(endData[4]));
                 PlayerPrefs.SetInt("maxWkt_pro", int.Parse(endData[6]));
-                myId = _promanager.getId(PlayerPrefs.GetString("myteam"));
                 _promanager.matchOver = int.Parse(endData[3]) / 6;
             }
 

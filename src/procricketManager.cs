@@ -152,6 +152,8 @@ public class procricketManager : QuickplayPlayerlist
             detailObj.setStadium(stadium);
 
         detailObj.setMaxOver(matchOver);
+        // The coins of gifts opened since the profile_pro read are in proCoins only.
+        PlayerPrefs.SetString("mycash_pro", proCoins.ToString());
         detailObj.GetComponent<ScoreCardManager>().UpdateTeamList();
         detailObj.GetComponent<ScoreCardManager>().resetAll();
 

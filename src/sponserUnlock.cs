@@ -42,6 +42,7 @@ public class sponserUnlock : stringFunctions
 		_sponsorMeterMax = _sponsordetail.sponsorMeterMax;
 		_sponsorHighestLevel = _sponsordetail.sponsorHighestLevel;
 		_sponsorMeterCurrent = _sponsordetail.sponsorMeterCurrent;
+		_sponsorcurrentunlockLevel = _sponsordetail.sponsorcurrentunlockLevel;
 		if (_sponsorLevel == _sponsorHighestLevel)
 		{
 			// At the highest level reached, the meter must be at least half full: 25 of 50.
