@@ -7,17 +7,16 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    /// <summary>Hook at the end of MainMenu: fills the career panel (menu.careerPanel, holding "gameprogress").</summary>
+    /// <summary>Hook at the end of MainMenu: fills the career panel (menu.careerPanel, holding "gameprogress"; ShopMenu gives it
+    /// the sponsor count and follower texts).</summary>
     static void CareerScreens(GameObject root, mainmenuActions menu)
     {
         GameObject career = menu.careerPanel;
         gameProgress progress = career.transform.Find("gameprogress").GetComponent<gameProgress>();
         progress.startLevel_txt = Kit.Part<Text>("starLevel", career);
         progress.starLevel_progress = Kit.Part<Image>("starLevelBar", career);
-        progress.sponsorList = new[] { Kit.Part<Text>("sponsorCount", career), Kit.Part<Text>("sponsorCountMenu", career) };
         progress.sponsor_indicater = Kit.Part<Text>("sponsorIndicator", career);
         progress.sponsor_Image = Kit.Part<Image>("sponsorImage", career);
-        progress.FollowlerList = new[] { Kit.Part<Text>("facebook", career), Kit.Part<Text>("twitter", career), Kit.Part<Text>("instagram", career) };
 
         CareerScreen("Performance", career, Performance);
         CareerScreen("Relationship", career, Relationship);

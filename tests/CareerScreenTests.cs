@@ -89,13 +89,14 @@ public class CareerScreenTests
         Game.Detail.myInventry.energyMatchBending = 0;
         activity.SetActive(true);
         Assert.Equal("55", Game.Text("relationValue"));
-        Assert.Equal("80", Game.Text("energy"));
+        int energy = int.Parse(Game.Text("energy"));   // 80 and what the career's energy timer added since
         Game.Play("tap answer1", "wait 1");
         bool improved = Game.Text("responseHeader") == "Relationship Improves";
+        string left = (improved ? energy - 20 : energy).ToString();
         Assert.Equal(improved ? "75" : "35", Game.Text("relationValue"));
-        Assert.Equal(improved ? "60" : "80", Game.Text("energy"));
+        Assert.Equal(left, Game.Text("energy"));
         Assert.Equal(improved ? "75" : "35", Game.Db(Profile + "relaction/fans").Value);
-        Assert.Equal(improved ? "60" : "80", Game.Db(Profile + "Inventry/energyMatch").Value);
+        Assert.Equal(left, Game.Db(Profile + "Inventry/energyMatch").Value);
     }
 
     [Fact]
@@ -106,7 +107,7 @@ public class CareerScreenTests
         string none = string.Join(",", new string[12].Select(s => "False"));
         Career("selection", ("sponsors", sponsorCols, new[] { "1", none, none, "1,50,1,50,1" }));
         Assert.Equal("1", Game.Text("starLevel"));
-        Assert.Equal("135", Game.Text("facebook"));
+        Assert.Equal("135", Game.Text("followers1"));
 
         // The match's settlement: 75 runs and out in a win is 10 star points, 55 of the 50 the level needs.
         Game.Detail.gameObject.AddComponent<starLevelCalculeter>().startSalculate(75, true, true, Game.Detail.sponsors);
