@@ -1,4 +1,4 @@
-// The career screens of the main menu's career panel: the hub's star level, sponsor and follower fields, and the
+// The career screens of the main menu's career panel: the hub's star level and sponsor fields, and the
 // performance, relationship, sponsor, pro challenge and creepy person screens opened from it.
 using System;
 using TMPro;
@@ -105,8 +105,8 @@ public static partial class Scenes
         Kit.Button("CloseSponsorDeal", alert, () => alert.SetActive(false));
     }
 
-    /// <summary>prochallengeMatchDesider with procricketManager: two challenge cards (the first one is played), the pro
-    /// coins and the timed gift.</summary>
+    /// <summary>prochallengeMatchDesider with procricketManager (first, so its Awake sets myLevel before the cards read
+    /// it): two challenge cards (the first one is played), the pro coins and the timed gift.</summary>
     static void ProChallenge(GameObject panel)
     {
         procricketManager manager = Kit.Add<procricketManager>(panel);
@@ -137,7 +137,7 @@ public static partial class Scenes
             pro.noproChalange[i] = Kit.Obj("noChallenge" + slot, panel, false);
             Kit.Part<Text>("noChallengeText" + slot, pro.noproChalange[i]).text = "No challenge";
         }
-        Kit.Button("startProCricketMatch", pro.Objtohide[0].gameObject, pro.startProCricketMatch);
+        Kit.Button("startProCricketMatch", pro.Objtohide[0], pro.startProCricketMatch);
 
         pro.giftpannel = Kit.Obj("proGift", panel);
         pro.giftTimer = Kit.Part<Text>("giftTimer", pro.giftpannel);

@@ -192,8 +192,8 @@ public class startlevelandSponsor : sponserUnlock
                     sponsorHighestLevel = _tempint[2];
 
                     sponsorMeterCurrent = _tempint[3];
-                    if (_tempint.Length > 4)
-                        sponsorcurrentunlockLevel = _tempint[4];
+
+                    sponsorcurrentunlockLevel = _tempint[4];
                 }
                 else
                 {

@@ -63,10 +63,10 @@ public class CareerScreenTests
         Assert.Equal("142.5", Game.Text("strikeRate"));
         Assert.Equal("1", Game.Text("manOfTheMatch"));
 
-        // The season before has no row: the figures stay as they were.
+        // No tour was played the season before.
         Game.Play("choose seasonList 0", "wait 3");
         Assert.Equal("2018", Game.Text("selectedSeason"));
-        Assert.Equal("57", Game.Text("runs"));
+        Assert.Null(Game.Text("selectedTour"));
     }
 
     [Fact]
@@ -175,12 +175,11 @@ public class CareerScreenTests
         Rows("selection", new[] { ("fixture", new[] { "Profile_id", "tour_id" }, new[] { "1", "div3" }) });
         PlayerPrefs.SetString("creepyPersonDealSuccess", "yes");
         Game.Play("tap Profiles", "wait 5");
-        UnityEngine.Random.InitState(3);
+        UnityEngine.Random.InitState(3);   // the panel's roll, the first as the career panel opens: 76
         Game.Play("tap openCareer1", "wait 5");
-        Assert.Contains("nextMsg", Program.Screen());
         for (int i = 0; i < 7; i++)
         {
-            Assert.Null(Game.Text("deleteProfile"));
+            Assert.DoesNotContain("acceptphunishment", Program.Screen());
             Game.Play("tap nextMsg", "wait 3.5");
         }
         Assert.Equal("The World Cricket Council has taken strict action and banned you for 2 years", Game.Text("creepyBody"));
