@@ -186,6 +186,7 @@ public static partial class Scenes
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
         ShopMenu(root, menu);
         QuickMatchMenu(root, menu);
+        CareerScreens(root, menu);
         Kit.Done();
     }
 }

@@ -192,6 +192,8 @@ public class startlevelandSponsor : sponserUnlock
                     sponsorHighestLevel = _tempint[2];
 
                     sponsorMeterCurrent = _tempint[3];
+
+                    sponsorcurrentunlockLevel = _tempint[4];
                 }
                 else
                 {
