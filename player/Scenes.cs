@@ -183,6 +183,7 @@ public static partial class Scenes
         report.reporttxt = Kit.Input("report", reportPanel).textComponent;
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
         ShopMenu(root, menu);
+        CareerMenu(root, menu);
         Kit.Done();
     }
 }
