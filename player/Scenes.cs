@@ -187,6 +187,7 @@ public static partial class Scenes
         ShopMenu(root, menu);
         QuickMatchMenu(root, menu);
         CareerScreens(root, menu);
+        CareerMenu(root, menu);
         Kit.Done();
     }
 }
