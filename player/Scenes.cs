@@ -188,6 +188,7 @@ public static partial class Scenes
         QuickMatchMenu(root, menu);
         CareerScreens(root, menu);
         CareerMenu(root, menu);
+        DailyMenu(root, menu);
         Kit.Done();
     }
 }
