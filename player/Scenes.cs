@@ -182,6 +182,7 @@ public static partial class Scenes
         Kit.Button("Report", root, () => reportPanel.SetActive(true));
         report.reporttxt = Kit.Input("report", reportPanel).textComponent;
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
+        CareerTours(root, menu);
         Kit.Done();
     }
 }

@@ -20,6 +20,7 @@ public class gameProgress : MonoBehaviour
     public GameObject team_names, team_images;
     public GameObject loader, loader_circle, loader_mainMenu;
     public GameObject standsObj;
+    public teamOffer offerObj;
 
     public Text[] sponsorList;
     public Text sponsor_indicater;
@@ -67,10 +68,22 @@ public class gameProgress : MonoBehaviour
         string[] tour = detailObj.getCurrentTour();
         string tourId = tour[1];
         string myTeam = tour[3];
+        // The tour is the name the season, the points table and the match scenes save and read
+        // the career under.
+        detailObj.Scores.setTourNameForSave(tourId);
         if (tourId == "selection")
         {
             // The selection trial is started from its own screen; only the menu details load.
             getAllDetail();
+        }
+        else if (myTeam == string.Empty && offerObj && (tourId == "div1" || tourId == "div2" || tourId == "div3" || tourId == "ipl" || tourId == "bbl"))
+        {
+            // A new season or league stored without a team starts with the team offers; confirming
+            // one stores the team and reopens the career with it.
+            offerObj.currentOffer = tourId;
+            offerObj.gameObject.SetActive(true);
+            offerObj.startOffer();
+            active(loader, false);
         }
         else if (tourId.StartsWith("oneandone"))
         {
