@@ -194,14 +194,17 @@ public class dbAccess : arrangeData{
     }
     public IEnumerator SingleSelectWhere(string tableName, string itemToSelect, string profileId)
     {
+        // The caller's callback is taken now: a request made while this one waits sets the slot again.
+        GameObject callObj = CallBackObj;
+        string callFn = CallBackFn;
         for(int i=0; i<10; i++)
         {
             if (isGetData)
                 break;
             yield return new WaitForSeconds(1);   
         }
-        sendObj = CallBackObj;
-        sentFn = CallBackFn;
+        sendObj = callObj;
+        sentFn = callFn;
         isGetData = false;
         resetTime = 15;
          ArrayList readArray= new ArrayList();
@@ -245,6 +248,9 @@ public class dbAccess : arrangeData{
     }
     public IEnumerator SingleSelectWhere(string tableName,string tableName1,string itemToSelect, string profileId)
     {
+        // The caller's callback is taken now: a request made while this one waits sets the slot again.
+        GameObject callObj = CallBackObj;
+        string callFn = CallBackFn;
      
             for (int i = 0; i < 10; i++)
             {
@@ -252,8 +258,8 @@ public class dbAccess : arrangeData{
                     break;
                 yield return new WaitForSeconds(1);
             }
-            sendObj = CallBackObj;
-            sentFn = CallBackFn;
+            sendObj = callObj;
+            sentFn = callFn;
             isGetData = false;
             resetTime = 15;
             ArrayList readArray = new ArrayList();
@@ -298,14 +304,17 @@ public class dbAccess : arrangeData{
 
     public IEnumerator SingleSelectWhere(string tableName, string tableName1, string tableName2, string itemToSelect, string profileId)
     {
+        // The caller's callback is taken now: a request made while this one waits sets the slot again.
+        GameObject callObj = CallBackObj;
+        string callFn = CallBackFn;
         for (int i = 0; i < 10; i++)
         {
             if (isGetData)
                 break;
             yield return new WaitForSeconds(1);
         }
-        sendObj = CallBackObj;
-        sentFn = CallBackFn;
+        sendObj = callObj;
+        sentFn = callFn;
         isGetData = false;
         resetTime = 15;
         ArrayList readArray = new ArrayList();
