@@ -84,10 +84,10 @@ public class arrangeTeams : stringFunctions
         int returnVal = 0;
         getPointsTot();
         int teamVal = 0;
-        // A code that is not hex is looked up by name through TeamSelection instead; the exception
-        // is only logged.
+        // A code that is not a number is looked up by name through TeamSelection instead; the
+        // exception is only logged.
         try {
-            teamVal = int.Parse(val,System.Globalization.NumberStyles.HexNumber);
+            teamVal = int.Parse(val);
         }
         catch(System.Exception e)
         {

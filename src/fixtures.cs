@@ -58,15 +58,15 @@ public class fixtures : MonoBehaviour
 			tourname = "country";
 		}
 
-		ArrayList tab = detailObj.ReadFullTable("fixture", "*", "Profile_id", "=", detailObj.currentProfile.ToString());
+		ArrayList tab = detailObj.fixtureObj.getUpdatedfixture();
         for (int i = 0; i < tab.Count; i++)
         {
             
             string[] infoMain = (string[])tab[i];
-            // Fixture team codes are parsed as hex here with no fallback, so a code that is not
-            // hex throws.
-            int id1 = int.Parse(infoMain[3], System.Globalization.NumberStyles.HexNumber);
-            int id2 = int.Parse(infoMain[4], System.Globalization.NumberStyles.HexNumber);
+            // Fixture team codes are parsed here with no fallback, so a code that is not a number
+            // throws.
+            int id1 = int.Parse(infoMain[3]);
+            int id2 = int.Parse(infoMain[4]);
 			string t1Name = teamNames_Obj.GetComponent<TeamSelection>().getTeamNames(tourname, id1, 1);
 			string t2Name = teamNames_Obj.GetComponent<TeamSelection>().getTeamNames(tourname, id2, 1);
 			string t1ShortName = teamNames_Obj.GetComponent<TeamSelection>().getTeamNames(tourname, id1, 2);

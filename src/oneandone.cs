@@ -162,10 +162,9 @@ public class oneandone : arrangeTeams
         {
             string[] data = (string[])list[i];
 
-            // Team ids in the fixture rows are stored as hex strings, so they must be parsed with
-            // HexNumber.
-            int team1 = int.Parse(data[3], System.Globalization.NumberStyles.HexNumber);
-            int team2 = int.Parse(data[4], System.Globalization.NumberStyles.HexNumber);
+            // Team ids in the fixture rows are stored as decimal strings.
+            int team1 = int.Parse(data[3]);
+            int team2 = int.Parse(data[4]);
 
             if (data[6] == "none")
             {
@@ -298,18 +297,18 @@ public class oneandone : arrangeTeams
             detailObj.setMaxOver(20);
         }
 
-        int myTId = int.Parse(team1, System.Globalization.NumberStyles.HexNumber);
-        int oppTId = int.Parse(team2, System.Globalization.NumberStyles.HexNumber);
+        int myTId = int.Parse(team1);
+        int oppTId = int.Parse(team2);
 
         detailObj.ishomePlay = true;
 
         // If team1 matches myTeam under neither name form 0 nor form 1, the player is team2. In
         // that case the ids are swapped and the match counts as away.
-        if (team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, System.Globalization.NumberStyles.HexNumber), 0) != myTeam
-            && team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, System.Globalization.NumberStyles.HexNumber), 1) != myTeam)
+        if (team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1), 0) != myTeam
+            && team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1), 1) != myTeam)
         {
-            myTId = int.Parse(team2, System.Globalization.NumberStyles.HexNumber);
-            oppTId = int.Parse(team1, System.Globalization.NumberStyles.HexNumber);
+            myTId = int.Parse(team2);
+            oppTId = int.Parse(team1);
             detailObj.ishomePlay = false;
         }
 
