@@ -184,8 +184,7 @@ public class state : arrangeTeams
 				int team1 = int.Parse (val [3]);
 				int team2 = int.Parse (val [4]);
 
-				// The short name (form 2) is tried first. If it matches, the player is treated as
-				// home here, although nextMatch sets ishomePlay again.
+				// The short name (form 2) is tried first; nextMatch works out which side is home.
 				if (team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team1,2) == myTeam|| team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team2,2) == myTeam)
 				{
 
@@ -195,7 +194,6 @@ public class state : arrangeTeams
 					detailObj.fixtureObj.NxtFixtureId = i;
 					nextMatch (val [3], val [4],val[2]);
 					isNextMatch=true;
-					detailObj.ishomePlay = true;
 				}
 				else
 					if (team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team1,1) == myTeam|| team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team2,1) == myTeam)
@@ -204,7 +202,6 @@ public class state : arrangeTeams
 					detailObj.fixtureObj.NxtFixtureId = i;
 					nextMatch (val [3], val [4],val[2]);
 					isNextMatch=true;
-					detailObj.ishomePlay = false;
 				}
 				else{
 					// A random win margin of 2 to 9 runs, because the int Range excludes its upper

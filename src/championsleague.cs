@@ -78,9 +78,9 @@ public class championsleague : arrangeTeams {
         {
             // Each fixture row is { profile, tour, match number, home id, away id, then three
             // "none" result fields }. Index 6 stays "none" until a result is written, and the
-            // stage loops use that to find unplayed matches. The team ids are stored one lower
-            // than the values in the id arrays, so id 4 is stored as "3".
-            fixture.Add(new string[] { detailObj.profileId.ToString(), detailObj.getCurrentTour()[1].ToString(), (i + 1).ToString(), (teamNames_id_home[i] - 1).ToString(), (teamNames_id_away[i] - 1).ToString(), "none", "none", "none" });
+            // stage loops use that to find unplayed matches. The team ids are the country ids of the
+            // groups below.
+            fixture.Add(new string[] { detailObj.profileId.ToString(), detailObj.getCurrentTour()[1].ToString(), (i + 1).ToString(), teamNames_id_home[i].ToString(), teamNames_id_away[i].ToString(), "none", "none", "none" });
 
             int[] dateArr = stringToIntArray(date_calender[i], "/");
             // This shifts the year by the profile's season count. For example, with yearType 2,
@@ -356,7 +356,7 @@ public class championsleague : arrangeTeams {
                     nextMatch(val[3], val[4], val[2]);
                     isFindFixture = true;
                 }
-                else if (team_names.GetComponent<TeamSelection>().getTeamNames("country", team1, 1) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", team2, 1) == myTeam)
+                else if (team_names.GetComponent<TeamSelection>().getTeamNames("country", team1, 2) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", team2, 2) == myTeam)
                 {
                     fixtureTable.NxtFixtureId = (0);
                     nextMatch(val[3], val[4], val[2]);

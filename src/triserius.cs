@@ -88,9 +88,6 @@ public class triserius : arrangeTeams {
     {
         setBasicObj();
         myTeam = detailObj.getCurrentTour()[3];
-        // A "1" is appended before comparing, so a match can only come from a name lookup that
-        // carries the same suffix. startTour and fixtureStart_final set myTeam without it.
-        myTeam = myTeam + "1";
         list = fixtureTable.getUpdatedfixture();
 
         bool startMatch = false;

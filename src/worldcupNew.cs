@@ -398,7 +398,7 @@ public class worldcupNew : arrangeTeams
                     isMyTeam = true;
 
                 }
-                else if (team_names.GetComponent<TeamSelection>().getTeamNames("country", firstTeam, 1) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", secondTeam, 1) == myTeam)
+                else if (team_names.GetComponent<TeamSelection>().getTeamNames("country", firstTeam, 2) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", secondTeam, 2) == myTeam)
                 {
 
 
