@@ -34,9 +34,9 @@ public class updateStands : arrangeTeams
         {
             try
             {
-                // match_id is used as an index into the date list; a bad value is logged and the
-                // date is left as it was.
-                current_match_date.text = val[stringtoint(_progress.detailObj.match_id)];
+                // match_id is the 1-based match number, one past its index in the date list; a bad
+                // value is logged and the date is left as it was.
+                current_match_date.text = val[stringtoint(_progress.detailObj.match_id) - 1];
             }
             catch (Exception ex)
             {

@@ -64,19 +64,19 @@ public class winnerIpl : arrangeTeams
         string id = string.Empty;
         id = "ipl";
 
-        // Semi-final team entries are stored as index strings into teamNames and go through
-        // int.Parse, so a non-numeric entry throws here. Slots 0 and 2 hold the first semi-final,
-        // and slots 1 and 3 hold the second.
-        SemiList[0].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[0])];
-        SemiList[2].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[0])];
+        // Semi-final and final team entries are stored as team ids and go through int.Parse, so
+        // a non-numeric entry throws here. Slots 0 and 2 hold the first semi-final, and slots 1
+        // and 3 hold the second.
+        TeamSelection names = teamNames_Obj.GetComponent<TeamSelection>();
+        SemiList[0].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[0]), 1);
+        SemiList[2].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[0]), 1);
 
-        SemiList[1].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[1])];
-        SemiList[3].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[1])];
+        SemiList[1].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[1]), 1);
+        SemiList[3].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[1]), 1);
 
-        // Final entries are stored as team names, not indexes, so they are shown as they are and
-        // compared by text below.
-        final[0].text = progressPanel.GetComponent<gameProgress>().fixtureObj.team1_final[0];
-        final[1].text = progressPanel.GetComponent<gameProgress>().fixtureObj.team2_final[0];
+        // The final's names are compared by text below.
+        final[0].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_final[0]), 1);
+        final[1].text = names.getTeamNames(id, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_final[0]), 1);
 
         winner = progressPanel.GetComponent<gameProgress>().fixtureObj.winner_final[0];
 

@@ -67,16 +67,17 @@ public class winnerwct20 : arrangeTeams
 
         cups = "country";
 
-        // Semi-final fixtures hold team indexes, which are parsed and looked up in teamNames.
-        // Final and winner entries are used as names as they stand. SemiList slots 0/2 hold one
+        // Semi-final and final fixtures hold team ids, which are parsed and looked up by name.
+        // The winner entry is used as a name as it stands. SemiList slots 0/2 hold one
         // semi-final and 1/3 the other.
-        SemiList[0].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[0])];
-        SemiList[2].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[0])];
-        SemiList[1].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[1])];
-        SemiList[3].text = teamNames[int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[1])];
+        TeamSelection names = teamNames_Obj.GetComponent<TeamSelection>();
+        SemiList[0].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[0]), 1);
+        SemiList[2].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[0]), 1);
+        SemiList[1].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_semi[1]), 1);
+        SemiList[3].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_semi[1]), 1);
 
-        final[0].text = progressPanel.GetComponent<gameProgress>().fixtureObj.team1_final[0];
-        final[1].text = progressPanel.GetComponent<gameProgress>().fixtureObj.team2_final[0];
+        final[0].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team1_final[0]), 1);
+        final[1].text = names.getTeamNames(cups, int.Parse(progressPanel.GetComponent<gameProgress>().fixtureObj.team2_final[0]), 1);
         winner = progressPanel.GetComponent<gameProgress>().fixtureObj.winner_final[0];
 
 
@@ -603,9 +604,9 @@ public class winnerwct20 : arrangeTeams
             string wTrophy = (string)summaryvalue[1];
             bool isLoop = false;
 
-            // Only a win by the player's team (tourDetails[3]) pays out. Any tour other than WC-50
-            // is paid at the wc-20 rate.
-            if (winner == myTeam)
+            // Only a win by the player's team (tourDetails[3], a country's short name, or the full
+            // name the final stores) pays out. Any tour other than WC-50 is paid at the wc-20 rate.
+            if (winner == myTeam || winner == detailObj.getMyteamName())
             {
                 if (tourDetails[1] == "WC-50")
                 {
@@ -660,7 +661,7 @@ public class winnerwct20 : arrangeTeams
             int runs = one + three + (six * 5) + (five * 5);
             var moserius = stringtoarray(summaryvalue[2], ",");
             string wMoserius = (string)summaryvalue[2];
-            if (winner == myTeam)
+            if (winner == myTeam || winner == detailObj.getMyteamName())
             {
                 for (int i = 0; i < moserius.Length; i++)
                 {
