@@ -28,10 +28,6 @@ public static partial class Scenes
         Kit.Part<Text>("loaderText", progress.loader).text = "Loading...";
         progress.loader_circle = Kit.Obj("loader_circle", career, false);
         progress.loader_mainMenu = Kit.Obj("loader_mainMenu", career, false);
-        progress.sponsorList = new[] { Kit.Part<Text>("sponsorCount", career), Kit.Part<Text>("sponsorCount2", career) };
-        progress.FollowlerList = new[] { Kit.Part<Text>("fbFollowers", career), Kit.Part<Text>("twitterFollowers", career), Kit.Part<Text>("instaFollowers", career) };
-        progress.cash_txt = Kit.Part<Text>("careerCash", career);
-        progress.energy_txt = Kit.Part<Text>("careerEnergy", career);
         InAppMessages msg = Kit.Part<InAppMessages>("InAppMessages", career);
         msg.menuActions = menu;
         msg.InAppMessage = Kit.Obj("InAppMessage", msg.gameObject, false);
@@ -62,7 +58,7 @@ public static partial class Scenes
         Kit.Part<Text>("alertBatText", day.alort_bat).text = "You have no bats left";
         day.alort_energy = Kit.Obj("alertEnergy", day.alort_parent, false);
         Kit.Part<Text>("alertEnergyText", day.alort_energy).text = "Not enough energy to play";
-        Kit.Button("closeAlert", day.alort_parent, () => { day.alort_bat.SetActive(false); day.alort_energy.SetActive(false); day.alort_parent.SetActive(false); });
+        Kit.Button("closeMatchAlert", day.alort_parent, () => { day.alort_bat.SetActive(false); day.alort_energy.SetActive(false); day.alort_parent.SetActive(false); });
 
         // The fixtures cards and the standing card.
         GameObject fixturePanel = Kit.Obj("FixturesPanel", career, false);
@@ -183,12 +179,12 @@ public static partial class Scenes
         }
         set(day.winner_pannel, "WinnerPanel");
         set(progress.gameObject, "progressPanel");
-        set(TourTexts(name + "Team", panel, teams), "teamlist");
-        set(TourImages(name + "Flag", panel, teams), "teamflag");
-        set(TourTexts(name + "Semi", panel, semis), "SemiList");
-        set(TourImages(name + "SemiFlag", panel, semis), "semiflags");
-        set(TourTexts(name + "Final", panel, 2), "final");
-        set(TourImages(name + "FinalFlag", panel, 2), "finalFlag", "finalflag");
+        set(Kit.Parts<Text>(name + "Team", panel, teams), "teamlist");
+        set(Kit.Parts<Image>(name + "Flag", panel, teams), "teamflag");
+        set(Kit.Parts<Text>(name + "Semi", panel, semis), "SemiList");
+        set(Kit.Parts<Image>(name + "SemiFlag", panel, semis), "semiflags");
+        set(Kit.Parts<Text>(name + "Final", panel, 2), "final");
+        set(Kit.Parts<Image>(name + "FinalFlag", panel, 2), "finalFlag", "finalflag");
         set(Kit.Part<Text>(name + "Winner", panel), "winnerName", "winner_name");
         set(Kit.Part<Image>(name + "WinnerFlag", panel), "_winnerFlag", "winnerflag", "winner_flag");
         GameObject level = Kit.Obj(name + "Level", panel, false);
@@ -202,19 +198,5 @@ public static partial class Scenes
         Kit.Button("newSeasonContinue", season, () => w.SendMessage("startGenerationProgress"));
         Kit.Button("continueWithNextTour", panel, () => w.SendMessage("continueWithNextTour"));
         return panel;
-    }
-
-    static Text[] TourTexts(string name, GameObject parent, int count)
-    {
-        var list = new Text[count];
-        for (int i = 0; i < count; i++) list[i] = Kit.Part<Text>(name + (i + 1), parent);
-        return list;
-    }
-
-    static Image[] TourImages(string name, GameObject parent, int count)
-    {
-        var list = new Image[count];
-        for (int i = 0; i < count; i++) list[i] = Kit.Part<Image>(name + (i + 1), parent);
-        return list;
     }
 }

@@ -202,7 +202,7 @@ public class TourTests
         inv.energyMatchBending = 0;
         Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch");
         Assert.NotNull(GameObject.Find("alertEnergy"));
-        Game.Play("tap closeAlert");
+        Game.Play("tap closeMatchAlert");
         inv.energyCount = 100;
         int bats = inv.batCount[inv.myCurrentBat];
         inv.batCount[inv.myCurrentBat] = 0;
@@ -210,7 +210,7 @@ public class TourTests
         Game.Play("tap continueMatch");
         Assert.NotNull(GameObject.Find("alertBat"));
         Assert.Null(GameObject.Find("alertEnergy"));
-        Game.Play("tap closeAlert", "wait 1");
+        Game.Play("tap closeMatchAlert", "wait 1");
         Assert.Equal("MainMenu", Scene);
 
         // Low energy with a match energy bending still plays.
