@@ -186,6 +186,7 @@ public static partial class Scenes
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
         ShopMenu(root, menu);
         QuickMatchMenu(root, menu);
+        CareerMenu(root, menu);
         CareerTours(root, menu);
         Kit.Done();
     }
