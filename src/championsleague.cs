@@ -396,7 +396,7 @@ public class championsleague : arrangeTeams {
 
         // Swaps the teams so that t1 is the player's team. ishomePlay becomes false when the
         // player is listed second.
-        if (team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, NumberStyles.Integer), 0) != myTeam && team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, NumberStyles.Integer), 0) != myTeam)
+        if (team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, NumberStyles.Integer), 0) != myTeam && team_names.GetComponent<TeamSelection>().getTeamNames("country", int.Parse(team1, NumberStyles.Integer), 1) != myTeam)
         {
             t1 = int.Parse(team2, NumberStyles.Integer);
             t2 = int.Parse(team1, NumberStyles.Integer);

@@ -75,7 +75,8 @@ public class TourTests
     [InlineData("state_test", "Karnataka", "IND", "0", "Delhi", 30, "90 Overs", "", 10, 1)]
     [InlineData("ipl", "Mumbai", "IND", "0", "Rajasthan", 56, "20 Overs", "IPL", 14, 2)]
     [InlineData("bbl", "Perth", "AUS", "0", "Adelaide", 56, "20 Overs", "BBL", 14, 2)]
-    [InlineData("championsleague", "IND", "IND", "0", "England", 12, "20 Overs", "CHAMPIONSLEAGUE", 3, 2)]
+    // A country is stored by its full name (the career form) or its short one: the tours take either.
+    [InlineData("championsleague", "India", "India", "0", "England", 12, "20 Overs", "CHAMPIONSLEAGUE", 3, 2)]
     [InlineData("triserius", "IND", "IND", "0", "Pakistan", 6, "20 Overs", "", 4, 1)]
     [InlineData("WC-20", "IND", "IND", "0", "England", 45, "20 Overs", "World Cup", 9, 2)]
     // Season 6 of India's series schedule opens with Afghanistan (country id 10).
