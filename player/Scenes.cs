@@ -189,6 +189,7 @@ public static partial class Scenes
         CareerScreens(root, menu);
         CareerMenu(root, menu);
         DailyMenu(root, menu);
+        CareerTours(root, menu);
         Kit.Done();
     }
 }
