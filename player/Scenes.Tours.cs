@@ -52,7 +52,7 @@ public static partial class Scenes
         Kit.Button("messangerContinue", day.messanger, day.checkBatandEnergy);
         day.matchScreen = Kit.Obj("matchScreen", career, false);
         Kit.Button("continueMatch", day.matchScreen, day.continueMatch);
-        day.relationActivity = Kit.Obj("relationActivity", career, false);
+        day.relationActivity = career.transform.Find("relationActivity").gameObject;   // the career screens' relationship activity
         day.alort_parent = Kit.Obj("alert", career, false);
         day.alort_bat = Kit.Obj("alertBat", day.alort_parent, false);
         Kit.Part<Text>("alertBatText", day.alort_bat).text = "You have no bats left";
