@@ -17,6 +17,7 @@ public static partial class Scenes
         Engine.RegisterScene(First, Boot);
         Engine.RegisterScene("Loader", Loader);
         Engine.RegisterScene("MainMenu", MainMenu);
+        Engine.RegisterScene("TeamSimulation", TeamSimulation);
         SceneManager.LoadScene(First);
         Engine.Frame();
     }
@@ -38,6 +39,7 @@ public static partial class Scenes
         detail.Scores = Kit.Add<ScoreCardManager>(root);
         detail.fixtureObj = Kit.Add<fixtureandCallender>(root);
         detail.seasonObj = Kit.Add<seasonSummary>(root);
+        detail.seasonObj.last10tablename = "lastTen";
         detail.skilCal = Kit.Add<skilCalculater>(root);
         detail.sponsors = Kit.Add<startlevelandSponsor>(root);
         detail.sponsors.sponsorSprite = new Sprite[12];
@@ -72,6 +74,7 @@ public static partial class Scenes
     {
         GameObject root = Kit.Obj("Loader");
         LoaderScreen loader = Kit.Add<LoaderScreen>(root);
+        loader.isSimulateRun = SimulateMatches;
         loader.LoadBar = Kit.Part<Image>("LoadBar", root);
         loader.LoadObj = Kit.Obj("LoadingCircle", root);
         Kit.Part<Text>("LoadingText", loader.LoadObj).text = "Loading...";

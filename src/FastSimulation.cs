@@ -461,6 +461,9 @@ public class FastSimulation : MonoBehaviour
 
         wkt1 = int.Parse(myTeamWkts.text);
         wkt2 = int.Parse(oppTeamWkts.text);
+        // Both innings are given the match's full overs.
+        ball1 = detail.getMaxOver() * 6;
+        ball2 = ball1;
 
         // The team batting first wins by the run margin. The chasing team wins by 10 minus the
         // wickets it lost.
@@ -781,7 +784,7 @@ public class FastSimulation : MonoBehaviour
             is_player_of_match + "," +
              scoreCard.Score_myteam[detail.myBat_id].ToString() + "," +
             is_bat);
-        string[] updateColoumn = new string[] { "tour_id,cap_match", "bat_match,cap_count_overall" };
+        string[] updateColoumn = new string[] { "tour_id", "cap_match", "bat_match", "cap_count_overall" };
         // Match counters are decremented but never go below 0.
         scoreCard.capton_match_Count--;
         if (scoreCard.capton_match_Count < 0)
@@ -825,7 +828,10 @@ public class FastSimulation : MonoBehaviour
             detail.myInventry.batCount[4] = 5;
         }
         detail.myInventry.isShow_detail = false;
-        detail.myInventry.Cash += detail._finance.getFinanceForMatch(false, detail.getCurrentTour()[1], scoreCard.Score_myteam[detail.myBat_id], 1);
+        int cashEarned = detail._finance.getFinanceForMatch(false, detail.getCurrentTour()[1], scoreCard.Score_myteam[detail.myBat_id], 1);
+        // As after a played match, the man of the match gets a tenth of the pay on top.
+        int momEarned = is_player_of_match == "1" ? cashEarned / 10 : 0;
+        detail.myInventry.Cash += cashEarned + momEarned;
 
         detail.myInventry.updateCurrentBattoCareer();
 
@@ -878,11 +884,12 @@ public class FastSimulation : MonoBehaviour
         stats_run.text = scoreCard.Score_myteam[detail.myBat_id].ToString();
         stats_ball.text = scoreCard.BallCount_myteam[detail.myBat_id].ToString();
         // This is the strike rate to two decimals. For example, 45 runs off 30 balls gives 450000
-        // / 30 = 15000, and 15000 / 100 = 150.
-        stats_SRR.text = (scoreCard.Score_myteam[detail.myBat_id] * 10000 / scoreCard.BallCount_myteam[detail.myBat_id] / 100f).ToString();
-        stats_mom.text = "NO";
-        stats_cash.text = "500";
-        stats_bonus.text = "0";
+        // / 30 = 15000, and 15000 / 100 = 150. No balls faced gives 0.
+        int balls = scoreCard.BallCount_myteam[detail.myBat_id];
+        stats_SRR.text = (balls > 0 ? scoreCard.Score_myteam[detail.myBat_id] * 10000 / balls / 100f : 0f).ToString();
+        stats_mom.text = is_player_of_match == "1" ? "YES" : "NO";
+        stats_cash.text = cashEarned.ToString();
+        stats_bonus.text = momEarned.ToString();
     }
 
 
@@ -930,6 +937,7 @@ public class FastSimulation : MonoBehaviour
                     string[] myChange = tempList[i];
                     tempList[i] = tempList[j];
                     tempList[j] = myChange;
+                    tempVal = tempList[i];
                 }
             }
         }

@@ -91,6 +91,7 @@ public class myInventryList : stringFunctions {
 					new string[]{detailObj.profileId, IntArraytostring (energyItemList), IntArraytostring (batCount), energyCount.ToString (),
 					myCurrentBat.ToString (), boolArraytostring (lifeStyle), boolArraytostring (sponsorList), isadsBlock.ToString (),
 					detailObj.getTimeFromServer (), Cash.ToString ()});
+				isNormalGet = true;
 			}
 		} else {
 			try {

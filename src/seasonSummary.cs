@@ -395,7 +395,7 @@ public class seasonSummary : stringFunctions
         string[] columns = new string[] { "Profile_id", "tour_id", "runs", "balls", "wkt", "over", "m_count", "notout", "mom" };
         detailObj.UpdateTable(last10tablename, detailObj.Scores.getTournameforsave_save(), string.Empty, columns, new string[]{
             stringArraytostring(pro_),stringArraytostring(tour_),stringArraytostring(run_),stringArraytostring(ball_),
-            stringArraytostring(wkt_),stringArraytostring(matchc_),stringArraytostring(over_),stringArraytostring(notout_),stringArraytostring(mom_)});
+            stringArraytostring(wkt_),stringArraytostring(over_),stringArraytostring(matchc_),stringArraytostring(notout_),stringArraytostring(mom_)});
 
         // Next, the season-label list is read. The result goes to getSeasonListfromDB.
         detailObj.CallBackFn = "getSeasonListfromDB";

@@ -43,14 +43,14 @@ public class skilCalculater : stringFunctions
 		isLoadFromDB = true;
 		if (list.Count > 0)
 		{
-			// Only the first row is read.
+			// Only the first row is read, in the column order updateSkillPoint writes.
 			string[] array = (string[])list[0];
 			score = stringtoint(array[0]);
-			batSkil = stringtoint(array[0]);
-			lifeCount = stringtoint(array[0]);
-			lifeSkil = stringtoint(array[0]);
-			CashEarning = stringtoint(array[0]);
-			CashSkil = stringtoint(array[0]);
+			batSkil = stringtoint(array[1]);
+			lifeCount = stringtoint(array[2]);
+			lifeSkil = stringtoint(array[3]);
+			CashEarning = stringtoint(array[4]);
+			CashSkil = stringtoint(array[5]);
 		}
 		else
 		{

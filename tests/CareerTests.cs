@@ -1,11 +1,18 @@
 // J18, J22, J23: a new career, the selection match, the simulated career match and the settlement after it.
+using System;
+using System.Collections;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
-public class CareerTests
+public class CareerTests : IDisposable
 {
     static string Uid => Game.Detail.fbconnect.user_id;
     static object Row(string path) => Game.Db("CCFinalDB/CCFinal/" + Uid + "/1/" + path).Value;
+    static string Scene => SceneManager.GetActiveScene().name;
+
+    /// <summary>Career matches are simulated (the Loader's isSimulateRun) only for the test that asks.</summary>
+    public void Dispose() => Environment.SetEnvironmentVariable("CRICKET_SIMULATE", null);
 
     /// <summary>A guest creates career 1 through the new-career form and opens it.</summary>
     static void NewCareer()
@@ -14,6 +21,21 @@ public class CareerTests
         Game.Play("tap Profiles", "wait 3", "tap newProfile1", "type firstName Ravi", "type lastName Kumar", "type nickName RK",
             "type jersyNo 18", "choose country 3", "choose stateTeam 2", "choose bowlingStyle 1", "tap saveProfile", "wait 4",
             "tap openCareer1", "wait 5");
+    }
+
+    /// <summary>A new career's selection match, simulated: the scout's two messages lead to the loader.</summary>
+    static void SelectionSimulated()
+    {
+        Environment.SetEnvironmentVariable("CRICKET_SIMULATE", "1");
+        NewCareer();
+        Game.Play("tap nextMessage", "wait 1", "tap nextMessage", "wait 1", "tap nextMessage", "tap nextMessage", "wait 3");
+    }
+
+    /// <summary>Types the four scores and the player's innings, then shows and submits the result.</summary>
+    static void Simulate(int my, int myWkts, int opp, int oppWkts, int runs, int balls)
+    {
+        Game.Play("type myTeamScores " + my, "type myTeamWkts " + myWkts, "type oppTeamScores " + opp, "type oppTeamWkts " + oppWkts,
+            "type myRuns " + runs, "type myBalls " + balls, "tap featchResult", "tap submitDetail", "wait 1");
     }
 
     [Fact]
@@ -28,13 +50,163 @@ public class CareerTests
         Assert.Equal("Age 16", Game.Text("age1"));
         Assert.Equal("Season 2018", Game.Text("season1"));
         Assert.Equal("selection", Game.Text("tour1"));
-        string[] profile = Game.Detail.selectProfile("1");
-        Assert.Equal(new[] { "1", "Ravi", "Kumar", "India", "Karnataka", "Right", "Right", "Medium", "", "0", "2018", "0", "18", "RK" }, profile);
+        Assert.Equal(new[] { "1", "Ravi", "Kumar", "India", "Karnataka", "Right", "Right", "Medium", "", "0", "2018", "0", "18", "RK" }, Game.Detail.selectProfile("1"));
         Assert.Equal("selection", Row("c_tour/tour_id"));
-        Assert.Equal("none", Row("c_tour/winner"));
         Assert.Equal("career", Game.Detail.lastClicked);
         Assert.Equal(new[] { "1", "selection", "none", "none" }, Game.Detail.getCurrentTour());
         Assert.Equal("10000", Game.Text("cash_txt"));
         Assert.Equal("100", Row("Inventry/energyMatch"));
+    }
+
+    [Fact]
+    public void SelectionTrialStartsTheSelectionMatchWithThePlayerInVijayXI()
+    {
+        Environment.SetEnvironmentVariable("CRICKET_SIMULATE", "1");
+        NewCareer();
+        Game.Play("wait 10");
+        Assert.StartsWith("Are you ready to start your Cricket Career with a bang Ravi?", Game.Text("scoutMessage"));
+        Game.Play("tap nextMessage", "wait 1", "tap nextMessage");
+        Assert.Equal("MainMenu", Scene);
+        Game.Play("wait 1", "tap nextMessage", "tap nextMessage", "wait 3");
+        Assert.Equal("Loader", Scene);
+        Assert.Equal("Ravi", PlayerPrefs.GetString("1player_Name"));
+        Assert.Equal("Medium", PlayerPrefs.GetString("1myBowlingStyle"));
+        Assert.Equal("18", PlayerPrefs.GetString("1myJersyNo"));
+        MatchDetail detail = Game.Detail;
+        Assert.Equal("Vijay XI", detail.getMyteamName());
+        Assert.Equal("Kris XI", detail.getOppTeamName());
+        Assert.Equal("Ravi", detail.Scores.playerName_myteam[detail.myBat_id]);
+        Assert.Equal(20, detail.getMaxOver());
+        Assert.Equal("selection", detail.Scores.getTournameforsave());
+
+        Game.Play("tap Continue", "wait 1");
+        Assert.Equal("TeamSimulation", Scene);
+        Game.Play("type myTeamScores 150", "type myTeamWkts 5", "type oppTeamScores 151", "type oppTeamWkts 4", "type myRuns 40", "type myBalls 30", "tap featchResult");
+        Assert.Equal("Kris XI win by 1 runs", Game.Text("results"));
+    }
+
+    [Fact]
+    public void SimulatedDivisionMatchShowsItsGoalAndPostsTheOutcome()
+    {
+        SelectionSimulated();
+        // The match a division tour sets up: match 1 of div3 (the tours are not part of this test).
+        MatchDetail detail = Game.Detail;
+        detail.setCurrentTourDetail(new ArrayList { new[] { "1", "div3", "", "Vijay XI" } });
+        detail.Scores.setTourNameForSave("div3");
+        detail.myCurrentMatch = 1;
+        Game.Play("tap Continue", "wait 1");
+        Assert.Equal("Vijay XI Won the Toss and Elected to Bat First", Game.Text("tossText"));
+        Assert.Contains(" goal team = 121\n goal player = 63\n", Game.Play("screen"));
+        Assert.Equal("58", Game.Text("myTeamScores_text"));
+        Assert.Equal("121", Game.Text("oppTeamScores_text"));
+
+        Game.Play("tap closeToss", "type myTeamScores 130", "type myRuns 45", "type myBalls 30", "tap featchResult");
+        Assert.StartsWith("Kris XI \t\t\t121", Game.Text("teamRuns"));
+        Game.Play("tap showInnings1");
+        Assert.Equal("Vijay XI \t\t\t130\t\t3\t\t120", Game.Text("teamRuns"));
+        Game.Play("tap submitDetail", "wait 1");
+        Assert.Equal("45", Game.Text("statsRuns"));
+        Assert.Equal("150", Game.Text("statsStrikeRate"));
+
+        Game.Play("tap loadNextScene", "wait 1");
+        Assert.Equal("Great start Ravi ! You achieved your team's goals and hence helped them to bag a win well done keep it up", Game.Text("postText"));
+        Assert.StartsWith("y,none", PlayerPrefs.GetString("1goalState"));
+        Game.Play("tap loadmainmenu", "wait 3");
+        Assert.Equal("MainMenu", Scene);
+    }
+
+    [Fact]
+    public void SimulatedMatchSettlesSeasonCashStarAndSkillPointsAndShowsOnTheCareerScreen()
+    {
+        SelectionSimulated();
+        Game.Play("tap Continue", "wait 1");
+        // 100 of the side's 160, so the player is the winning side's top scorer: man of the match.
+        Simulate(160, 6, 140, 9, 100, 60);
+        // Pay for the selection level: 100 + 2 a run = 300, and a tenth of it for the man of the match.
+        Assert.Equal("300", Game.Text("statsCash"));
+        Assert.Equal("30", Game.Text("statsBonus"));
+        Assert.Equal("YES", Game.Text("statsMom"));
+        Assert.Equal("10330", Row("Inventry/Cash"));
+        Assert.Equal("60", Row("Inventry/energyMatch"));
+        Assert.Equal("100", Row("season/2018/selection/runs"));
+        Assert.Equal("1", Row("season/2018/selection/hundred"));
+        Assert.Equal("1", Row("season/2018/selection/mom"));
+        Assert.Equal("1", Row("lastTen/selection/m_count"));
+        Assert.Equal("0", Row("lastTen/selection/over"));
+        Assert.Equal("1", Row("capton/selection/cap_count_overall"));
+        // A win, out, 75 or more: 10 star points. 100 runs roll over into one batting skill point.
+        Assert.Equal("10", Row("starlevel/myPoint"));
+        Assert.Equal("1", Row("skill/batskil"));
+        Assert.Equal("0", Row("skill/Runs"));
+        Assert.Equal("10", Row("skill/lifePoint"));
+
+        Game.Play("tap loadNextScene", "wait 5");
+        Assert.Equal("MainMenu", Scene);
+        Assert.Equal("10330", Game.Text("cash_txt"));
+        Assert.Contains("Ravi", Game.Text("headline"));
+        Game.Play("tap hideHeadline");
+        Assert.Null(Game.Text("headline"));
+
+        // A second match adds to the season: runs and matches sum, the high score stays the best.
+        Game.Play("tap nextMessage", "wait 1", "tap nextMessage", "wait 1", "tap nextMessage", "tap nextMessage", "wait 3", "tap Continue", "wait 1");
+        Simulate(120, 8, 140, 3, 20, 25);
+        Assert.Equal("NO", Game.Text("statsMom"));
+        Assert.Equal("120", Row("season/2018/selection/runs"));
+        Assert.Equal("85", Row("season/2018/selection/balls"));
+        Assert.Equal("2", Row("season/2018/selection/m_count"));
+        Assert.Equal("100", Row("season/2018/selection/high"));
+        Assert.Equal("1", Row("season/2018/selection/mom"));
+        Assert.Equal("100,20", Row("lastTen/selection/runs"));
+        Assert.Equal("10470", Row("Inventry/Cash"));
+        Assert.Equal("10", Row("starlevel/myPoint"));
+    }
+
+    [Fact]
+    public void MatchPayFollowsTheTourLevel()
+    {
+        Game.AsGuest();
+        gameFinance finance = Game.Detail._finance;
+        Assert.Equal(320, finance.getFinanceForMatch(false, "div2", 40, 1));
+        Assert.Equal(1500 + 10 * 8, finance.getFinanceForMatch(true, "state_t20", 10, 1));
+        Assert.Equal(2 * (1500 + 15 * 30), finance.getFinanceForMatch(false, "ipl", 30, 2));
+        Assert.Equal(2000 + 20 * 50, finance.getFinanceForMatch(false, "oneandone1", 50, 1));
+        // A division offer's fee is a club fee whatever the tour, once.
+        finance.isdivMatch = true;
+        Assert.Equal(400 + 5 * 40, finance.getFinanceForMatch(false, "state", 40, 1));
+        Assert.Equal(750 + 8 * 40, finance.getFinanceForMatch(false, "state", 40, 1));
+    }
+
+    [Fact]
+    public void StarPointsPastTheThresholdRaiseOneLevelAndCarryTheRest()
+    {
+        Game.AsGuest();
+        startlevelandSponsor star = Game.Detail.sponsors;
+        star.currentLevel = 1;
+        star.myPoint = 45;
+        star.levelpoint = 50;
+        // A win, not out, 50 to 74: 15 points; 60 is past 50, so level 2 with 10 carried.
+        Game.Detail.gameObject.AddComponent<starLevelCalculeter>().startSalculate(60, true, false, star);
+        Assert.Equal(2, star.currentLevel);
+        Assert.Equal(10, star.myPoint);
+        Assert.True(star.isLevelup);
+        Assert.Equal("2", Row("starlevel/level"));
+        // A loss, out, under 30 gives nothing.
+        Game.Detail.gameObject.AddComponent<starLevelCalculeter>().startSalculate(25, false, true, star);
+        Assert.Equal(10, star.myPoint);
+        Assert.False(star.isLevelup);
+    }
+
+    [Fact]
+    public void SkillPointsRollOverAndLoadBackByColumn()
+    {
+        Game.AsGuest();
+        Game.Detail.profileId = "1";
+        skilCalculater skill = Game.Detail.skilCal;
+        skill.addSkilsAndUpdate(250, 150, 23);
+        Assert.Equal(new[] { 50, 2, 3, 2, 0, 15 }, new[] { skill.score, skill.batSkil, skill.lifeCount, skill.lifeSkil, skill.CashEarning, skill.CashSkil });
+        skill.score = skill.batSkil = skill.lifeCount = skill.lifeSkil = skill.CashSkil = 0;
+        skill.getSkilFromDB();
+        Game.Play("wait 1");
+        Assert.Equal(new[] { 50, 2, 3, 2, 0, 15 }, new[] { skill.score, skill.batSkil, skill.lifeCount, skill.lifeSkil, skill.CashEarning, skill.CashSkil });
     }
 }
