@@ -17,6 +17,8 @@ public static partial class Scenes
         Engine.RegisterScene(First, Boot);
         Engine.RegisterScene("Loader", Loader);
         Engine.RegisterScene("MainMenu", MainMenu);
+        Engine.RegisterScene("Practice_Match", PracticeMatch);
+        foreach (string stadium in Stadiums) Engine.RegisterScene(stadium, GameScene);
         Engine.RegisterScene("TeamSimulation", TeamSimulation);
         SceneManager.LoadScene(First);
         Engine.Frame();
@@ -186,6 +188,8 @@ public static partial class Scenes
         report.reporttxt = Kit.Input("report", reportPanel).textComponent;
         Kit.Button("submitreport", reportPanel, () => { report.submitreport(); reportPanel.SetActive(false); });
         ShopMenu(root, menu);
+        QuickMatchMenu(root, menu);
+        CareerScreens(root, menu);
         CareerMenu(root, menu);
         Kit.Done();
     }
