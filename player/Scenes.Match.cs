@@ -251,7 +251,7 @@ public static partial class Scenes
         GameObject intro = Kit.Obj("EnvironmentCutScene", canvas);
         EnvironmentCutSceneInfo env = Kit.Add<EnvironmentCutSceneInfo>(intro);
         env._gameManager = manager;
-        env.logos = Sprites(10);
+        env.logos = Sprites(16); // MatchDetail.logoId runs to 15 (the tours, the selection and tutorial matches)
         env.dataObj = Kit.Obj("introCard", intro, false);
         env.matchTitle = Kit.Part<Text>("matchTitle", env.dataObj);
         env.stadiumInfo = Kit.Part<Text>("stadiumInfo", env.dataObj);

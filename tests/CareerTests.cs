@@ -86,6 +86,19 @@ public class CareerTests : IDisposable
     }
 
     [Fact]
+    public void SelectionMatchPlayedLiveOpensAtTheStadiumWithTheFiftyRunGoal()
+    {
+        NewCareer();
+        Game.Play("tap nextMessage", "wait 1", "tap nextMessage", "wait 1", "tap nextMessage", "tap nextMessage", "wait 3", "tap Continue", "wait 8");
+        Assert.Equal("banglore", Scene);
+        Assert.Equal("Selection", Game.Text("matchinfo"));
+        Assert.Equal("Ravi", Game.Text("myPlayer2"));
+        Game.Play("tap continueToToss", "wait 1", "tap SelectToss_wait", "wait 12");
+        Assert.Equal("Score 50 runs to Impress Div3 clubs", Game.Text("tossGoalText"));
+        Assert.True(Game.Detail.isgoalMatch);
+    }
+
+    [Fact]
     public void SimulatedDivisionMatchShowsItsGoalAndPostsTheOutcome()
     {
         SelectionSimulated();
