@@ -19,6 +19,7 @@ public static partial class Scenes
         Engine.RegisterScene("MainMenu", MainMenu);
         Engine.RegisterScene("Practice_Match", PracticeMatch);
         foreach (string stadium in Stadiums) Engine.RegisterScene(stadium, GameScene);
+        Engine.RegisterScene("TeamSimulation", TeamSimulation);
         SceneManager.LoadScene(First);
         Engine.Frame();
     }
@@ -40,6 +41,7 @@ public static partial class Scenes
         detail.Scores = Kit.Add<ScoreCardManager>(root);
         detail.fixtureObj = Kit.Add<fixtureandCallender>(root);
         detail.seasonObj = Kit.Add<seasonSummary>(root);
+        detail.seasonObj.last10tablename = "lastTen";
         detail.skilCal = Kit.Add<skilCalculater>(root);
         detail.sponsors = Kit.Add<startlevelandSponsor>(root);
         detail.sponsors.sponsorSprite = new Sprite[12];
@@ -74,6 +76,7 @@ public static partial class Scenes
     {
         GameObject root = Kit.Obj("Loader");
         LoaderScreen loader = Kit.Add<LoaderScreen>(root);
+        loader.isSimulateRun = SimulateMatches;
         loader.LoadBar = Kit.Part<Image>("LoadBar", root);
         loader.LoadObj = Kit.Obj("LoadingCircle", root);
         Kit.Part<Text>("LoadingText", loader.LoadObj).text = "Loading...";
