@@ -18,7 +18,7 @@ public static class Program
         Engine.LogToConsole = Environment.GetEnvironmentVariable("CRICKET_LOG") == "1";
         Scenes.Start();
         Console.WriteLine("Cricket Career. Commands: tap <button>, type <field> <text>, choose <dropdown> <n>, " +
-                          "toggle <name> on|off, slide <slider> <value>, wait <seconds>, screen, prefs <key>, quit");
+                          "toggle <name> on|off, slide <slider> <value>, swipe <direction>, wait <seconds>, screen, prefs <key>, quit");
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
@@ -54,6 +54,9 @@ public static class Program
             case "slide":
                 result = Act<Slider>(name, s => s.value = float.Parse(rest, CultureInfo.InvariantCulture));
                 break;
+            case "swipe":
+                result = Swipe(name);
+                break;
             case "wait":
                 Engine.Run(float.Parse(name, CultureInfo.InvariantCulture));
                 return "";
@@ -66,6 +69,30 @@ public static class Program
         }
         Engine.Frame();
         return result;
+    }
+
+    static readonly string[] Directions = { "right", "upright", "up", "upleft", "left", "downleft", "down", "downright" };
+
+    /// <summary>A finger's drag across the active drag area (the batting joystick) in one of eight screen directions.</summary>
+    static string Swipe(string direction)
+    {
+        int i = Array.IndexOf(Directions, direction);
+        if (i < 0) return "swipe one of: " + string.Join(", ", Directions) + "\n";
+        var pad = Engine.AllObjects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>())
+            .FirstOrDefault(c => c is IEndDragHandler);
+        if (pad == null) return "nothing to swipe on\n";
+        float a = i * 45f * Mathf.Deg2Rad;
+        Vector3 from = new Vector3(400f, 300f, 0f), to = from + new Vector3(Mathf.Cos(a), Mathf.Sin(a), 0f) * 200f;
+        Engine.Do(() =>
+        {
+            var drag = new PointerEventData(EventSystem.current);
+            Engine.MousePosition = from;
+            (pad as IBeginDragHandler)?.OnBeginDrag(drag);
+            Engine.MousePosition = to;
+            (pad as IDragHandler)?.OnDrag(drag);
+            ((IEndDragHandler)pad).OnEndDrag(drag);
+        });
+        return "";
     }
 
     static string Pref(string key)

@@ -1233,6 +1233,11 @@ public class BattingAnimations : BattingPhysics
                 xpos = Ball_marker.transform.position.x;
                 zPos = Ball_marker.transform.position.z;
                 isAIValcall = true;
+                // The computer batsman picks his stroke from that spot.
+                if (isAuto)
+                {
+                    AIBatting(xpos, zPos);
+                }
             }
         }
         if (startRun_target)

@@ -997,6 +997,7 @@ public class GameManager : instantScorecard
 		mainCamObject.GetComponent<CameraScript>().resetCam(isFastBowl);
 		ball.transform.parent = Bowler.GetComponent<Bowler>().rightHand.transform;
 		ball.transform.localScale = new Vector3(10, 10, 10);
+		ball.transform.localPosition = Vector3.zero;
 		ball.GetComponent<SphereCollider>().radius = 0.02f;
 
 		showRunCancelBtn(true, false);

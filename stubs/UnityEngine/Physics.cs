@@ -11,15 +11,15 @@ namespace UnityEngine
     /// integrates non-kinematic Rigidbodies (forces, gravity, drag, velocity), moves each body in
     /// sub-steps no longer than its smallest collider so a fast ball does not pass through a thin
     /// collider, pushes a body out of the non-trigger colliders it runs into (bouncing by the
-    /// materials' bounciness), and raises OnCollisionEnter/Exit and OnTriggerEnter/Exit on the
-    /// transitions, as Unity does.
+    /// materials' bounciness, slowed by friction while resting on them), and raises OnCollisionEnter/Exit
+    /// and OnTriggerEnter/Exit on the transitions, as Unity does.
     /// </summary>
     public static class Physics
     {
         public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
         public static float bounceThreshold = 2f;
 
-        const float Skin = 0.0001f;
+        const float Skin = 0.0001f, Friction = 0.6f;
         static HashSet<Pair> contacts = new HashSet<Pair>(new PairComparer());
 
         public static void Simulate(float step)
@@ -152,10 +152,16 @@ namespace UnityEngine
             if (otherMoves) rb.transform.position = rb.transform.position - normal * (depth * (1f - share));
             if (vn >= 0f) return;
             float e = (a.Bounciness() + b.Bounciness()) * 0.5f;
-            if (-vn < bounceThreshold) e = 0f;
+            bool resting = -vn < bounceThreshold;
+            if (resting) e = 0f;
             float j = -(1f + e) * vn / (ima + imb);
-            ra.velocity = ra.velocity + normal * (j * ima);
-            if (otherMoves) rb.velocity = rb.velocity - normal * (j * imb);
+            // A body resting or rolling on a collider is slowed along it by friction (Unity's default material, 0.6),
+            // at most 0.6 of the push that holds it up; an impact keeps its speed along the surface.
+            Vector3 slide = ra.velocity - vb - normal * vn;
+            float sliding = Length(slide), jt = resting ? Mathf.Min(sliding / (ima + imb), Friction * j) : 0f;
+            if (sliding > 1e-6f) slide = slide * (jt / sliding);
+            ra.velocity = ra.velocity + normal * (j * ima) - slide * ima;
+            if (otherMoves) rb.velocity = rb.velocity - normal * (j * imb) + slide * imb;
         }
 
         // ---- shapes and overlap tests (normal points from b towards a) ----
