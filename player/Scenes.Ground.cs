@@ -26,6 +26,14 @@ public static partial class Scenes
         BattingControls(manager);
         BowlingControls(manager);
         Reviews(manager, root);
+        Commentary(manager.sounds_game);
+    }
+
+    /// <summary>The commentary lines' FMOD event paths (audio the repository does not hold): one line each.</summary>
+    static void Commentary(commendrySounds sounds)
+    {
+        foreach (System.Reflection.FieldInfo lines in typeof(commendrySounds).GetFields())
+            if (lines.FieldType == typeof(string[])) lines.SetValue(sounds, new[] { "event:/Commentary/" + lines.Name });
     }
 
     /// <summary>The pitch (the first bounce of a delivery), the outfield a shade lower, and the boundary ring.</summary>
@@ -192,9 +200,12 @@ public static partial class Scenes
             fielder.GetComponent<Animator>().defaultState = "Idle";
             ClipHost host = ClipHost.On(fielder, manager, "Field");
             host.Add(new ClipHost.Clip("ReadyToField", a => a.GetBool("readytofield"), 0.6f, 0f));
-            host.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6.5f) { loop = true });
+            // Pulling up from a run carries a fielder some 20 cm on.
+            host.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6.5f) { loop = true, stop = new ClipHost.Clip("RunEnd", null, 0.3f, 0.67f) });
             host.Add(new ClipHost.Clip("Collect", a => a.GetBool("collect"), 0.8f, 0f, ClipHost.Event(0.25f, "Collect")));
-            host.Add(new ClipHost.Clip("Throw", a => a.GetBool("isThrowBlend"), 1f, 0f, ClipHost.Event(0.5f, "ThrowBall")));
+            // A pick-up ends in the throw, unless the fielder celebrates a catch or stands on the boundary.
+            host.Add(new ClipHost.Clip("Throw", a => a.GetBool("isThrowBlend") || a.GetBool("collect") && !a.GetBool("isCele") && !a.GetBool("hitfour"),
+                1f, 0f, ClipHost.Event(0.5f, "ThrowBall")));
             host.Add(new ClipHost.Clip("Celebrate", a => a.GetBool("isCele"), 2f, 0f, ClipHost.Event(1.2f, "catchCeleAnim")));
         }
     }
@@ -364,6 +375,8 @@ public class ClipHost : MonoBehaviour
         internal readonly KeyValuePair<float, KeyValuePair<string, object>>[] events;
         internal bool loop;
         internal Action<ClipHost> start;
+        // What a looping clip gives way to when its parameter drops (else the resting state).
+        internal Clip stop;
 
         internal Clip(string state, Func<Animator, bool> when, float length, float speed, params KeyValuePair<float, KeyValuePair<string, object>>[] events)
         {
@@ -408,7 +421,11 @@ public class ClipHost : MonoBehaviour
         }
         foreach (Clip c in clips)
             if (!c.when(anim)) played.Remove(c);
-        if (current != null && current.loop && !current.when(anim)) End();
+        if (current != null && current.loop && !current.when(anim))
+        {
+            if (current.stop != null) Begin(current.stop);
+            else End();
+        }
         if (current == null || current.loop)
         {
             Clip next = clips.Find(c => c != current && !played.Contains(c) && (current == null || !c.loop) && c.when(anim));

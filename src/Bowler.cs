@@ -152,6 +152,7 @@ public class Bowler : Bowlingvariation {
         if (!manager.isFastBowl) {
             yield return new WaitForSeconds(gravityActVal);
         }
+        Ball.GetComponent<Rigidbody>().useGravity = true;
     }
 
     public void actBowlerForLegHit() {
