@@ -1,5 +1,6 @@
 // J8, J9, J15: the live ball played through the player (bowling, batting, running, boundaries, wickets, the retry
 // offer, the review and the replay), and the rules the results rest on.
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -7,6 +8,8 @@ public class LiveBallTests
 {
     static GameManager Manager => GameObject.Find("GameManager").GetComponent<GameManager>();
     static ScoreCardManager Card => Game.Detail.Scores;
+    static string WicketType => (string)typeof(GameManager).GetField("_wicketType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Manager);
+    static string Screen => Game.Play("screen");
 
     /// <summary>A quick match up to the first ball, the toss won (seed 3) and the choice made.</summary>
     static void ToFirstBall(string choice)
@@ -16,6 +19,47 @@ public class LiveBallTests
         Random.InitState(3);
         Game.Play("tap Heads", "wait 3", "tap " + choice, "wait 10");
         if (choice == "Bat") Game.Play("tap continueBatting", "wait 6");
+    }
+
+    /// <summary>An IPL career (a tour with reviews) on its first match day, played live: Ravi opens and is on strike.</summary>
+    static void ToMyCareerBall()
+    {
+        Game.AsGuest();
+        MatchDetail d = Game.Detail;
+        d.profileId = "1";
+        d.InsertInto("profile",
+            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
+            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "0", "2019", "0", "18", "RK" });
+        d.insertCurrentTour(new[] { "1", "ipl", "none", "Mumbai" });
+        Game.Play("tap Profiles", "wait 2", "tap openCareer1");
+        gameProgress career = Object.FindObjectOfType<gameProgress>();
+        for (int i = 0; i < 30 && career.loader.activeSelf; i++) Game.Play("wait 1");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 8", "tap continueToToss", "wait 1");
+        Random.InitState(1);
+        Game.Play("tap SelectToss_wait", "wait 12", "tap skipallNext", "wait 5");
+        Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
+    }
+
+    /// <summary>The ball just bowled is put on a line of the test's choosing, at (x, y, z) coming on at 12 m/s, so it
+    /// meets the collider the test means (where it pitched is the bowler's lottery).</summary>
+    static void BallAt(float x, float y, float z)
+    {
+        Assert.True(Manager._ballScript.isBowling);
+        Engine.Do(() =>
+        {
+            Manager.ball.transform.position = new Vector3(x, y, z);
+            Manager.ball.GetComponent<Rigidbody>().velocity = new Vector3(12f, 0f, 0f);
+        });
+    }
+
+    static void IntoTheStumps() => BallAt(3.6f, 0.35f, 0f);
+
+    /// <summary>Onto the striker's front pad, a little wide of the stumps' line (in line for the umpire, missing
+    /// for Hawk-Eye), the pitch marker in line.</summary>
+    static void OntoThePad()
+    {
+        Manager.bowlmarker.transform.position = new Vector3(0f, 0f, 0f);
+        BallAt(2.5f, 0.4f, 0.7f * Manager.striker.transform.position.z);
     }
 
     [Fact]
@@ -30,6 +74,130 @@ public class LiveBallTests
         Assert.Equal(1, Card.myTotal);
         Assert.Equal("1-0", Game.Text("battingScore"));
         Assert.Equal("0.1", Game.Text("overs"));
-        Assert.Contains("playBtn", Game.Play("screen"));
+        Assert.Contains("playBtn", Screen);
+    }
+
+    [Fact]
+    public void OverTheRopeOnTheFullIsSixAfterTheGroundFourAndTheReplayShowsIt()
+    {
+        ToFirstBall("Bat");
+        Random.InitState(5);
+        Game.Play("tap playBtn", "tap accorNormal", "wait 4.2", "swipe downleft", "wait 3");
+        Assert.True(Manager._ballScript.ishitBountry);
+        Assert.False(Manager._ballScript.isHitGround);
+        Game.Play("wait 4");
+        Assert.Equal("SIX", Game.Text("sixCallText"));
+        Game.Play("wait 2");
+        Assert.Equal("REPLAY", Game.Text("replayTitle"));
+        Game.Play("wait 12");
+        Assert.Equal("6-0", Game.Text("battingScore"));
+        Assert.Contains("playBtn", Screen);
+
+        Game.Play("tap playBtn", "wait 4.2", "swipe down", "wait 6");
+        Assert.True(Manager._ballScript.isHitGround);
+        Game.Play("wait 20");
+        Assert.Equal(1, Card.myInn_totsix);
+        Assert.Equal(1, Card.myInn_totfour);
+        Assert.Equal("10-0", Game.Text("battingScore"));
+    }
+
+    [Fact]
+    public void TheStumpsGiveBowledAndThePadInLineLbw()
+    {
+        ToFirstBall("Bat");
+        Game.Play("tap playBtn", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 18");
+        Assert.Equal("bowled", WicketType);
+        Assert.Equal(1, Card.myWkt);
+        Assert.Contains("(b)" + Card.playerName_oppteam[Card.currentBowlerId], Card.WktDetail_myteam);
+        Game.Play("tap continueBatting", "wait 8");
+        Assert.Equal("0-1", Game.Text("battingScore"));
+
+        Game.Play("tap playBtn", "wait 4.1");
+        OntoThePad();
+        Game.Play("wait 20");
+        Assert.Equal("lbw", WicketType);
+        Assert.Equal(2, Card.myWkt);
+    }
+
+    [Theory]
+    [InlineData(5, "downleft", "catch", "(c)")]
+    [InlineData(7, "downright", "runOut", "(R/O)")]
+    public void AFielderHoldsTheCatchOrTheThrowRunsOutTheRunner(int seed, string shot, string wicket, string detail)
+    {
+        ToFirstBall("Bat");
+        Random.InitState(seed);
+        Game.Play("tap playBtn", "wait 4.2", "swipe " + shot, "wait 1");
+        for (int i = 0; i < 4; i++) Game.Play("tap startRun", "wait 1.6");
+        Game.Play("wait 12");
+        Assert.Equal(wicket, WicketType);
+        Assert.Equal(1, Card.myWkt);
+        Assert.Contains(Card.WktDetail_myteam, d => d != null && d.StartsWith(detail));
+    }
+
+    [Fact]
+    public void IBowlRoundTheWicketAndAnOverstepIsANoBallWhoseFreeHitCannotBeBowled()
+    {
+        ToFirstBall("Bowl");
+        Random.InitState(5);
+        Game.Play("tap setCurrentBowler2", "tap continueBowl", "wait 1", "tap bowlRoundTheWicket", "wait 1");
+        Assert.False(Manager.isOverSide);
+        Assert.True(Manager.Bowler.transform.position.z < 0f);
+        Assert.Contains("bowlOverTheWicket", Screen);
+
+        // The meter is past 0.65 (fast, over the line) when the speed is locked.
+        Game.Play("wait 2.2", "tap BowlingUI", "wait 1", "tap BowlingUI", "wait 30");
+        Assert.Equal(1, Card.oppextra);
+        Assert.Equal(0, Card.opptotalBall);
+        Assert.True(Manager.isFreehit);
+        Assert.Equal(Card.oppTotal + "-0", Game.Text("battingScore"));
+
+        Game.Play("wait 1.2", "tap BowlingUI", "wait 1", "tap BowlingUI", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 25");
+        Assert.Equal(0, Card.oppWkt);
+        Assert.Equal(1, Card.opptotalBall);
+        Assert.False(Manager.isFreehit);
+    }
+
+    [Fact]
+    public void MyCareerWicketIsUndoneByWatchingAnAdOrKept()
+    {
+        ToMyCareerBall();
+        Game.Play("tap playBtn", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 16");
+        Assert.Equal("Watch an ad to continue your innings?", Game.Text("wicketResetInfo"));
+        Assert.Equal(1, Card.myWkt);
+        Game.Play("tap watchAdsToSkip", "wait 2");
+        Assert.Equal(0, Card.myWkt);
+        Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
+
+        Game.Play("tap playBtn", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 16", "tap nowatchAds", "wait 2");
+        Assert.Equal(1, Card.myWkt);
+        Assert.StartsWith("(b)", Card.WktDetail_myteam[Game.Detail.myBat_id]);
+    }
+
+    [Fact]
+    public void AnLbwInAReviewTourGoesToHawkEyeWhichOverturnsIt()
+    {
+        ToMyCareerBall();
+        Game.Play("tap playBtn", "wait 4.1");
+        OntoThePad();
+        Game.Play("wait 9.5");
+        Assert.Equal("lbw", WicketType);
+        Assert.Equal(1, Card.myWkt);
+        Game.Play("tap DRS3rdUmp", "wait 3");
+        Assert.Equal("REPLAY", Game.Text("replayTitle"));
+        Game.Play("wait 10");
+        Assert.Equal("HAWK-EYE", Game.Text("hawkEyeText"));
+        Game.Play("wait 20");
+        Assert.False(Manager.hackEyeFn.hitWicket);
+        Assert.Equal(0, Card.myWkt);
+        Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
+        Assert.Contains("playBtn", Screen);
     }
 }
