@@ -162,7 +162,9 @@ public static partial class Scenes
         reach.center = new Vector3(0f, 1f, 0f);
         reach.size = new Vector3(1.6f, 2f, 1.6f);
         ClipHost bowler = ClipHost.On(manager.Bowler, manager, "Stand");
-        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready"), ClipHost.RunUp + 0.3f, 0f, ClipHost.Event(ClipHost.RunUp, "startThrow")) { start = ClipHost.StartRunUp });
+        // The run-up to the release (a spinner's is shorter) and on through the follow-through.
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && manager.isFastBowl, 2.3f, 0f, ClipHost.Event(2f, "startThrow")) { start = ClipHost.RunUp });
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && !manager.isFastBowl, 1.5f, 0f, ClipHost.Event(1.2f, "startThrow")) { start = ClipHost.RunUp });
         bowler.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6f) { loop = true });
         bowler.Add(new ClipHost.Clip("Collect", a => a.GetBool("Catch"), 0.7f, 0f, ClipHost.Event(0.15f, "Collect")));
         bowler.Add(new ClipHost.Clip("Throw", a => a.GetBool("isthrowBlend"), 0.9f, 0f, ClipHost.Event(0.45f, "ThrowBall")));
@@ -360,8 +362,7 @@ public static partial class Scenes
 /// </summary>
 public class ClipHost : MonoBehaviour
 {
-    /// <summary>Run-up to release (fast bowlers run from x -24, spinners from x -14, both release at x -9.9).</summary>
-    internal static float RunUp = 2f;
+    /// <summary>Where the bowler lets the ball go (fast bowlers run in from x -24, spinners from x -14).</summary>
     const float ReleaseX = -9.9f;
     /// <summary>The batting swing: the bat comes into the ball's path at Swing[0] after the shot starts and out at
     /// Swing[4]; its events grade the timing of a contact by the part of the swing it falls in.</summary>
@@ -479,13 +480,11 @@ public class ClipHost : MonoBehaviour
         playing = rest;
     }
 
-    /// <summary>The bowler's run-up carries him from his mark to the release point in RunUp seconds (a spinner's
-    /// shorter run in 0.6 of it) and on through his follow-through.</summary>
-    internal static void StartRunUp(ClipHost host)
+    /// <summary>The run-up's root motion carries the bowler from his mark to the release point by the time of the
+    /// release event.</summary>
+    internal static void RunUp(ClipHost host)
     {
-        float run = host.manager.isFastBowl ? RunUp : RunUp * 0.6f;
-        host.speed = (ReleaseX - host.transform.position.x) / run;
-        host.current.events[0] = Event(run, "startThrow");
+        host.speed = (ReleaseX - host.transform.position.x) / host.current.events[0].Key;
     }
 
     /// <summary>
