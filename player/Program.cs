@@ -82,7 +82,7 @@ public static class Program
             .FirstOrDefault(c => c is IEndDragHandler);
         if (pad == null) return "nothing to swipe on\n";
         float a = i * 45f * Mathf.Deg2Rad;
-        Vector3 from = new Vector3(400f, 300f, 0f), to = from + new Vector3(Mathf.Cos(a), Mathf.Sin(a), 0f) * 200f;
+        Vector3 from = pad.transform.position, to = from + new Vector3(Mathf.Cos(a), Mathf.Sin(a), 0f) * 200f;
         Engine.Do(() =>
         {
             var drag = new PointerEventData(EventSystem.current);

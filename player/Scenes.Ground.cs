@@ -246,12 +246,17 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>The batting controls: the play button goes as it is pressed; the swipe area is the joystick; shot
-    /// (lofted or along the ground) and run/cancel buttons; the call-outs.</summary>
+    /// <summary>The batting controls: the play button goes as it is pressed; the swipe area is the joystick, with its
+    /// foot buttons; shot (lofted or along the ground) and run/cancel buttons; the call-outs.</summary>
     static void BattingControls(GameManager manager)
     {
         GameObject canvas = manager.mainCanvas.gameObject;
         manager.playBtn.GetComponent<Button>().onClick.AddListener(() => manager.playBtn.SetActive(false));
+        // With the joystick control, the foot buttons pick the foot the stick's shot is played off (button values
+        // are the foot plus one: back foot 1, front foot 2).
+        Joystick stick = manager.joystick.GetComponent<Joystick>();
+        manager.back_foot_btn.GetComponent<Button>().onClick.AddListener(() => stick.setFootval(1));
+        manager.front_foot_btn.GetComponent<Button>().onClick.AddListener(() => stick.setFootval(2));
         manager.bat_ui = Kit.Obj("batUI", canvas, false);
         manager.set1_bat = Kit.Obj("shotControls", manager.bat_ui, false);
         manager.acc_btn = Kit.Button("accorNormal", manager.set1_bat, manager.accorNormal, false).gameObject;
