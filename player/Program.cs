@@ -18,7 +18,7 @@ public static class Program
         Engine.LogToConsole = Environment.GetEnvironmentVariable("CRICKET_LOG") == "1";
         Scenes.Start();
         Console.WriteLine("Cricket Career. Commands: tap <button>, type <field> <text>, choose <dropdown> <n>, " +
-                          "toggle <name> on|off, slide <slider> <value>, swipe <direction>, wait <seconds>, screen, prefs <key>, quit");
+                          "toggle <name> on|off, slide <slider> <value>, swipe <direction>, key <keys>, wait <seconds>, screen, prefs <key>, quit");
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
@@ -57,6 +57,9 @@ public static class Program
             case "swipe":
                 result = Swipe(name);
                 break;
+            case "key":
+                result = Keys(name + " " + rest);
+                break;
             case "wait":
                 Engine.Run(float.Parse(name, CultureInfo.InvariantCulture));
                 return "";
@@ -92,6 +95,18 @@ public static class Program
             (pad as IDragHandler)?.OnDrag(drag);
             ((IEndDragHandler)pad).OnEndDrag(drag);
         });
+        return "";
+    }
+
+    static readonly string[] KeyNames = { "up", "down", "left", "right", "s" };
+    static readonly KeyCode[] KeyCodes = { KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.RightArrow, KeyCode.S };
+
+    /// <summary>Presses keys together, e.g. "down s": the arrows held as S is pressed (the practice batsman's shot).</summary>
+    static string Keys(string names)
+    {
+        string[] keys = names.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (keys.Length == 0 || keys.Any(k => Array.IndexOf(KeyNames, k) < 0)) return "key one or more of: " + string.Join(", ", KeyNames) + "\n";
+        foreach (string k in keys) Engine.PressKey(KeyCodes[Array.IndexOf(KeyNames, k)]);
         return "";
     }
 

@@ -398,7 +398,7 @@ public class ClipHost : MonoBehaviour
 
     void Update()
     {
-        if (manager.replayManager.isstartReplay) return;
+        if (manager != null && manager.replayManager.isstartReplay) return;
         // The game rebound the animator or gave it a new controller: its clips start over.
         if (playing != null && !anim.GetCurrentAnimatorStateInfo(0).IsName(playing))
         {

@@ -122,6 +122,7 @@ public static partial class Scenes
         Cutscenes(manager, canvas);
         DailyResult(manager);
         StadiumGround(root, manager);
+        TutorialPanel(manager);
         Kit.Done();
     }
 

@@ -20,6 +20,7 @@ public static partial class Scenes
         Engine.RegisterScene("Practice_Match", PracticeMatch);
         foreach (string stadium in Stadiums) Engine.RegisterScene(stadium, GameScene);
         Engine.RegisterScene("TeamSimulation", TeamSimulation);
+        Engine.RegisterScene("Practice", Practice);
         SceneManager.LoadScene(First);
         Engine.Frame();
     }
@@ -193,6 +194,7 @@ public static partial class Scenes
         CareerMenu(root, menu);
         DailyMenu(root, menu);
         CareerTours(root, menu);
+        TutorialAndPracticeMenu(root, menu);
         Kit.Done();
     }
 }

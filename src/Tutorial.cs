@@ -180,19 +180,6 @@ public class Tutorial : MonoBehaviour
         tut_info.text = tutText[tut_id];
         tut_info.text = tut_info.text.Replace("XXXXX", _gameManager.ScoreCard.playerName_myteam[_gameManager.MatchDetail_val.myBat_id]);
         tut_info.text = tut_info.text.Replace("YYYYY", _gameManager.MatchDetail_val.getMyteamName());
-
-        // Steps 11 and later end the tutorial: flags are cleared and normal play resumes.
-        if (tut_id >= 11)
-        {
-            isTutSplit = false;
-            isEndCurrentTut = true;
-            _gameManager.isArrow = false;
-            _gameManager.isRunTut = false;
-            _gameManager.isTutHand = false;
-            _gameManager.isFinalTut = true;
-            gameObject.SetActive(false);
-            _gameManager.resetAllObj();
-        }
     }
 
     /// <summary>

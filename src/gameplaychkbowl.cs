@@ -16,6 +16,11 @@ public class gameplaychkbowl : Bowlingvariation {
 	}
 
 	public void reset(bool isFastBowl,bool isOffSpin){
+		// The ball goes back into the bowler's hand for the next delivery.
+		Ball.transform.parent = GetComponent<BallPossitions> ().RightMarker.transform;
+		Ball.transform.localPosition = Vector3.zero;
+		Ball.GetComponent<Rigidbody> ().velocity = Vector3.zero;
+		Ball.GetComponent<Rigidbody> ().angularVelocity = Vector3.zero;
 		if (isFastBowl) {
 		} else if (isOffSpin) {
 		} else {
