@@ -930,6 +930,7 @@ public class FastSimulation : MonoBehaviour
                     string[] myChange = tempList[i];
                     tempList[i] = tempList[j];
                     tempList[j] = myChange;
+                    tempVal = tempList[i];
                 }
             }
         }

@@ -1105,6 +1105,7 @@ public class showInningsSummary : MonoBehaviour {
 
                     tem[i] = tem[j];
                     tem[j] = temarr;
+                    val1 = tem[i];
                 }
             }
         }
@@ -1136,6 +1137,7 @@ public class showInningsSummary : MonoBehaviour {
 
                     tem[i] = tem[j];
                     tem[j] = temarr;
+                    val1 = tem[i];
                 }
             }
         }
