@@ -37,6 +37,12 @@ public class ScoreCardManager: datasofScorecard
         oppTotal = 0;
         oppWkt = 0;
         opptotalBall = 0;
+        myTotal_inn2 = 0;
+        myWkt_inn2 = 0;
+        mytotalBall_inn2 = 0;
+        oppTotal_inn2 = 0;
+        oppWkt_inn2 = 0;
+        opptotalBall_inn2 = 0;
 
         currentInn = 1;
 
