@@ -346,9 +346,7 @@ public class IngameScorecard : MonoBehaviour
 					}
 					if (scoreCard.currentInn == 2 && !Detail.isTestMatch)
 					{
-						// Required rate is computed in ints before the float cast, so it is
-						// truncated to whole runs per over.
-						rrr.text = ((float)((scoreCard.oppTotal + 1 - scoreCard.myTotal) * 600 / (Detail.getMaxOvers() * 6 - scoreCard.mytotalBall) / 100)).ToString();
+						rrr.text = ((scoreCard.oppTotal + 1 - scoreCard.myTotal) * 600 / (Detail.getMaxOvers() * 6 - scoreCard.mytotalBall) / 100f).ToString();
 						// Example: chasing 151 with 120 runs after 90 of 120 balls -> "Need 31
 						// Runs in 30 Balls".
 						scrollTxt.text = "Need " + (scoreCard.oppTotal + 1 - scoreCard.myTotal) + " Runs in " + (Detail.getMaxOvers() * 6 - scoreCard.mytotalBall) + " Balls";
@@ -417,7 +415,7 @@ public class IngameScorecard : MonoBehaviour
 					}
 					if (scoreCard.currentInn == 2 && !Detail.isTestMatch)
 					{
-						rrr.text = ((float)((scoreCard.myTotal + 1 - scoreCard.oppTotal) * 600 / (Detail.getMaxOvers() * 6 - scoreCard.opptotalBall) / 100)).ToString();
+						rrr.text = ((scoreCard.myTotal + 1 - scoreCard.oppTotal) * 600 / (Detail.getMaxOvers() * 6 - scoreCard.opptotalBall) / 100f).ToString();
 						scrollTxt.text = "Need " + (scoreCard.myTotal + 1 - scoreCard.oppTotal) + " Runs in " + (Detail.getMaxOvers() * 6 - scoreCard.opptotalBall) + " Balls";
 					}
 					else if (scoreCard.currentInn == 2)

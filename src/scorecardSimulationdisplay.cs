@@ -180,9 +180,7 @@ public class scorecardSimulationdisplay : MonoBehaviour
                     batsman2.text = _gamemanager.ScoreCard.playerName_myteam[_gamemanager.ScoreCard.batsman2Id] + "\t" + _gamemanager.ScoreCard.Score_myteam[_gamemanager.ScoreCard.batsman2Id] + "(" + _gamemanager.ScoreCard.BallCount_myteam[_gamemanager.ScoreCard.batsman2Id] + ")";
                 }
                 pship.text = "P\'Ship \t" + _gamemanager.ScoreCard.partnership + "(" + _gamemanager.ScoreCard.partnership_ball + ")";
-                // This test uses the second-innings wicket count while the text reads
-                // first-innings scores.
-                if (_gamemanager.ScoreCard.myWkt_inn2 > 0)
+                if (_gamemanager.ScoreCard.myWkt > 0)
                 {
                     lastwkt.text = "Last Wkt \t" + _gamemanager.ScoreCard.playerName_myteam[_gamemanager.ScoreCard.lastWkt] + "\t\t\t\t" + _gamemanager.ScoreCard.Score_myteam[_gamemanager.ScoreCard.lastWkt];
                 }
@@ -212,10 +210,8 @@ public class scorecardSimulationdisplay : MonoBehaviour
                 else
                 {
                     targettext.text = "Need " + (_gamemanager.ScoreCard.oppTotal + _gamemanager.ScoreCard.oppTotal_inn2 + 1 - (_gamemanager.ScoreCard.myTotal + _gamemanager.ScoreCard.myTotal_inn2)) + "Runs to win";
-                    // Integer division by getMaxOver happens before the /100 scaling, so the
-                    // required rate is runs still needed per over of the full match, not per over
-                    // remaining.
-                    currentRRR = System.Convert.ToSingle((_gamemanager.ScoreCard.oppTotal - _gamemanager.ScoreCard.myTotal) * 100 / (_gamemanager.MatchDetail_val.getMaxOver())) / 100;
+                    // Runs still needed per over remaining, kept to two places as the current rate is.
+                    currentRRR = System.Convert.ToSingle((_gamemanager.ScoreCard.oppTotal + 1 - _gamemanager.ScoreCard.myTotal) * 600 / (_gamemanager.MatchDetail_val.getMaxOvers() * 6 - _gamemanager.ScoreCard.mytotalBall)) / 100;
                     rrrtext.text = ("RRR : " + currentRRR.ToString());
                 }
                 bowlername.text = "Bowler : " + _gamemanager.ScoreCard.playerName_oppteam[_gamemanager.ScoreCard.currentBowlerId] + "   " + _gamemanager.ScoreCard.Bowl_BallCount_oppteam[_gamemanager.ScoreCard.currentBowlerId] / 6 + "." + _gamemanager.ScoreCard.Bowl_BallCount_oppteam[_gamemanager.ScoreCard.currentBowlerId] % 6 + " - " + _gamemanager.ScoreCard.Bowl_run_oppteam[_gamemanager.ScoreCard.currentBowlerId] + " - " + _gamemanager.ScoreCard.WktCount_oppteam[_gamemanager.ScoreCard.currentBowlerId];
@@ -223,9 +219,8 @@ public class scorecardSimulationdisplay : MonoBehaviour
                 fow.text = string.Empty;
                 if (_gamemanager.ScoreCard.myWkt > 0)
                 {
-                    // Unlike the multi-innings branch, the first-innings fow array is read at the
-                    // wicket count itself, not at count minus one.
-                    fow.text = "Fow : " + _gamemanager.ScoreCard.fow_myteam[_gamemanager.ScoreCard.myWkt];
+                    // As in the multi-innings branch, the newest entry is at index wkt-1.
+                    fow.text = "Fow : " + _gamemanager.ScoreCard.fow_myteam[_gamemanager.ScoreCard.myWkt - 1];
                 }
             }
             else
@@ -233,7 +228,7 @@ public class scorecardSimulationdisplay : MonoBehaviour
                 batsman1.text = _gamemanager.ScoreCard.playerName_oppteam[_gamemanager.ScoreCard.batsman1Id] + "\t" + _gamemanager.ScoreCard.Score_oppteam[_gamemanager.ScoreCard.batsman1Id] + "(" + _gamemanager.ScoreCard.BallCount_oppteam[_gamemanager.ScoreCard.batsman1Id] + ")";
                 batsman2.text = _gamemanager.ScoreCard.playerName_oppteam[_gamemanager.ScoreCard.batsman2Id] + "\t" + _gamemanager.ScoreCard.Score_oppteam[_gamemanager.ScoreCard.batsman2Id] + "(" + _gamemanager.ScoreCard.BallCount_oppteam[_gamemanager.ScoreCard.batsman2Id] + ")";
                 pship.text = "P\'Ship \t" + _gamemanager.ScoreCard.partnership + "(" + _gamemanager.ScoreCard.partnership_ball + ")";
-                if (_gamemanager.ScoreCard.oppWkt_inn2 > 0)
+                if (_gamemanager.ScoreCard.oppWkt > 0)
                 {
                     lastwkt.text = "Last Wkt \t" + _gamemanager.ScoreCard.playerName_oppteam[_gamemanager.ScoreCard.lastWkt] + "\t\t\t\t" + _gamemanager.ScoreCard.Score_oppteam[_gamemanager.ScoreCard.lastWkt];
                 }
@@ -261,7 +256,7 @@ public class scorecardSimulationdisplay : MonoBehaviour
                 else
                 {
                     targettext.text = "Need " + (_gamemanager.ScoreCard.myTotal + _gamemanager.ScoreCard.myTotal_inn2 + 1 - (_gamemanager.ScoreCard.oppTotal + _gamemanager.ScoreCard.oppTotal_inn2)) + "Runs to win";
-                    currentRRR = System.Convert.ToSingle((_gamemanager.ScoreCard.myTotal - _gamemanager.ScoreCard.oppTotal) * 100 / (_gamemanager.MatchDetail_val.getMaxOver())) / 100;
+                    currentRRR = System.Convert.ToSingle((_gamemanager.ScoreCard.myTotal + 1 - _gamemanager.ScoreCard.oppTotal) * 600 / (_gamemanager.MatchDetail_val.getMaxOvers() * 6 - _gamemanager.ScoreCard.opptotalBall)) / 100;
                     rrrtext.text = ("RRR : " + currentRRR.ToString());
                 }
                 bowlername.text = "Bowler : " + _gamemanager.ScoreCard.playerName_myteam[_gamemanager.ScoreCard.currentBowlerId] + "   " + _gamemanager.ScoreCard.Bowl_BallCount_myteam[_gamemanager.ScoreCard.currentBowlerId] / 6 + "." + _gamemanager.ScoreCard.Bowl_BallCount_myteam[_gamemanager.ScoreCard.currentBowlerId] % 6 + " - " + _gamemanager.ScoreCard.Bowl_run_myteam[_gamemanager.ScoreCard.currentBowlerId] + " - " + _gamemanager.ScoreCard.WktCount_myteam[_gamemanager.ScoreCard.currentBowlerId];
@@ -269,7 +264,7 @@ public class scorecardSimulationdisplay : MonoBehaviour
                 fow.text = string.Empty;
                 if (_gamemanager.ScoreCard.oppWkt > 0)
                 {
-                    fow.text = "Fow : " + _gamemanager.ScoreCard.fow_oppteam[_gamemanager.ScoreCard.oppWkt];
+                    fow.text = "Fow : " + _gamemanager.ScoreCard.fow_oppteam[_gamemanager.ScoreCard.oppWkt - 1];
                 }
             }
         }
