@@ -70,10 +70,9 @@ public class showScoreCard : MonoBehaviour
                 for (int i = 0; i < batsmanNam_txt.Length; i++)
                 {
                     batsmanNam_txt[i].text = scoreCard.playerName_myteam[i];
-                    // Rows past both current batsman ids have not batted yet, so their figures are
-                    // blanked. The ids are shared across the whole ScoreCardManager, not stored
-                    // per innings or per team.
-                    if (i > scoreCard.batsman1Id && i > scoreCard.batsman2Id)
+                    // Rows past the innings' wickets + 1 have not batted yet (after w wickets the
+                    // batsmen in slots 0 to w+1 have come in), so their figures are blanked.
+                    if (i > scoreCard.myWkt + 1)
                     {
                         batsmanRun_txt[i].text = string.Empty;
                         batsmanBall_txt[i].text = string.Empty;
@@ -88,17 +87,17 @@ public class showScoreCard : MonoBehaviour
                     }
 
                 }
-                // Bowler rows follow the order in myBowlerIds, and each id indexes the bowling
+                // Bowler rows follow the order in oppBowlerIds, and each id indexes the bowling
                 // team's per-player arrays. Rows past the end of that list are cleared so no
                 // figures from an earlier view stay on screen.
                 for (int i = 0; i < bowlerName_txt.Length; i++)
                 {
-                    if (i < scoreCard.myBowlerIds.Length)
+                    if (i < scoreCard.oppBowlerIds.Length)
                     {
-                        bowlerName_txt[i].text = scoreCard.playerName_oppteam[scoreCard.myBowlerIds[i]];
-                        bowlerBall_txt[i].text = ((scoreCard.Bowl_BallCount_oppteam[scoreCard.myBowlerIds[i]] / 6).ToString() + "." + (scoreCard.Bowl_BallCount_oppteam[scoreCard.myBowlerIds[i]] % 6).ToString());
-                        bowlerRun_txt[i].text = scoreCard.Bowl_run_oppteam[scoreCard.myBowlerIds[i]].ToString();
-                        bowlerWkt_txt[i].text = scoreCard.WktCount_oppteam[scoreCard.myBowlerIds[i]].ToString();
+                        bowlerName_txt[i].text = scoreCard.playerName_oppteam[scoreCard.oppBowlerIds[i]];
+                        bowlerBall_txt[i].text = ((scoreCard.Bowl_BallCount_oppteam[scoreCard.oppBowlerIds[i]] / 6).ToString() + "." + (scoreCard.Bowl_BallCount_oppteam[scoreCard.oppBowlerIds[i]] % 6).ToString());
+                        bowlerRun_txt[i].text = scoreCard.Bowl_run_oppteam[scoreCard.oppBowlerIds[i]].ToString();
+                        bowlerWkt_txt[i].text = scoreCard.WktCount_oppteam[scoreCard.oppBowlerIds[i]].ToString();
                     }
                     else
                     {
@@ -127,7 +126,7 @@ public class showScoreCard : MonoBehaviour
                 for (int i = 0; i < batsmanNam_txt.Length; i++)
                 {
                     batsmanNam_txt[i].text = scoreCard.playerName_oppteam[i];
-                    if (i > scoreCard.batsman1Id && i > scoreCard.batsman2Id)
+                    if (i > scoreCard.oppWkt + 1)
                     {
                         batsmanRun_txt[i].text = string.Empty;
                         batsmanBall_txt[i].text = string.Empty;
@@ -179,7 +178,7 @@ public class showScoreCard : MonoBehaviour
                 for (int i = 0; i < batsmanNam_txt.Length; i++)
                 {
                     batsmanNam_txt[i].text = scoreCard.playerName_myteam[i];
-                    if (i > scoreCard.batsman1Id && i > scoreCard.batsman2Id)
+                    if (i > scoreCard.myWkt_inn2 + 1)
                     {
                         batsmanRun_txt[i].text = string.Empty;
                         batsmanBall_txt[i].text = string.Empty;
@@ -195,12 +194,12 @@ public class showScoreCard : MonoBehaviour
                 }
                 for (int i = 0; i < bowlerName_txt.Length; i++)
                 {
-                    if (i < scoreCard.myBowlerIds.Length)
+                    if (i < scoreCard.oppBowlerIds.Length)
                     {
-                        bowlerName_txt[i].text = scoreCard.playerName_oppteam[scoreCard.myBowlerIds[i]];
-                        bowlerBall_txt[i].text = ((scoreCard.Bowl_BallCount_oppteam_inn2[scoreCard.myBowlerIds[i]] / 6).ToString() + "." + (scoreCard.Bowl_BallCount_oppteam_inn2[scoreCard.myBowlerIds[i]] % 6).ToString());
-                        bowlerRun_txt[i].text = scoreCard.Bowl_run_oppteam_inn2[scoreCard.myBowlerIds[i]].ToString();
-                        bowlerWkt_txt[i].text = scoreCard.WktCount_oppteam_inn2[scoreCard.myBowlerIds[i]].ToString();
+                        bowlerName_txt[i].text = scoreCard.playerName_oppteam[scoreCard.oppBowlerIds[i]];
+                        bowlerBall_txt[i].text = ((scoreCard.Bowl_BallCount_oppteam_inn2[scoreCard.oppBowlerIds[i]] / 6).ToString() + "." + (scoreCard.Bowl_BallCount_oppteam_inn2[scoreCard.oppBowlerIds[i]] % 6).ToString());
+                        bowlerRun_txt[i].text = scoreCard.Bowl_run_oppteam_inn2[scoreCard.oppBowlerIds[i]].ToString();
+                        bowlerWkt_txt[i].text = scoreCard.WktCount_oppteam_inn2[scoreCard.oppBowlerIds[i]].ToString();
                     }
                     else
                     {
@@ -228,7 +227,7 @@ public class showScoreCard : MonoBehaviour
                 for (int i = 0; i < batsmanNam_txt.Length; i++)
                 {
                     batsmanNam_txt[i].text = scoreCard.playerName_oppteam[i];
-                    if (i > scoreCard.batsman1Id && i > scoreCard.batsman2Id)
+                    if (i > scoreCard.oppWkt_inn2 + 1)
                     {
                         batsmanRun_txt[i].text = string.Empty;
                         batsmanBall_txt[i].text = string.Empty;
