@@ -40,6 +40,7 @@ public class TossTimer : MonoBehaviour
         yield return new WaitForSeconds(1f);
         if (isStartTime)
         {
+            currentTime--;
             // At zero or below, the pending choice is made at random: selection 0 picks heads or
             // tails, any other value picks bat or bowl.
             if (currentTime <= 0)
@@ -66,8 +67,6 @@ public class TossTimer : MonoBehaviour
                     startTimer(false);
                 }
             }
-            // Nothing here lowers currentTime; the shown value changes only through
-            // setCurrentTime.
             counterTxt.text = currentTime.ToString();
         }
 
