@@ -573,6 +573,7 @@ public class GameManager : instantScorecard
 		return returnVal_bool;
 	}
 
+    int facingId;
     //ResetAll
     public void resetAllObj()
     {
@@ -918,7 +919,18 @@ public class GameManager : instantScorecard
 		mainCamObject.GetComponent<CameraScript>().deactivateforReplay();
 		if (_isAddBall)
 		{
+			// A simulated ball counts for the batsman who faced it: its runs, added when it was
+			// simulated, may have crossed the batsmen since.
+			int crossedId = ScoreCard.strikerId;
+			if (issimulationRun)
+			{
+				ScoreCard.strikerId = facingId;
+			}
 			ScoreCard.addBall();
+			if (issimulationRun && !isInnEnd)
+			{
+				ScoreCard.strikerId = crossedId;
+			}
 			_isAddBall = false;
 		}
 		// Runs are submitted only once per ball. hitBountry and wicket paths set isScoreSubmit so
@@ -1228,6 +1240,7 @@ public class GameManager : instantScorecard
 			// recorded, with up to 3 runs completed.
 			bool isFielderOut = false;
 			bool isStrikerStat = true;
+			facingId = ScoreCard.strikerId;
 			if (score_simulater.getWicket(ScoreCard.strikerId, ScoreCard.currentBowlerId))
 			{
 				if (score_simulater.getIsStrikerWkt()||ScoreCard.batsman1Id == MatchDetail_val.myBat_id|| ScoreCard.batsman2Id == MatchDetail_val.myBat_id)
