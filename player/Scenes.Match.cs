@@ -329,6 +329,7 @@ public static partial class Scenes
         });
 
         Scoreboard(manager, canvas);
+        Notices(manager, canvas);
         Pickers(manager, canvas);
         Summaries(manager, canvas);
         return canvas;
@@ -441,6 +442,30 @@ public static partial class Scenes
             Kit.Add<Outline>(sim.recentBalls[i]);
         }
         sim.playbtn = Kit.Button("simulationContinue", s, manager.simulationContinue, false).gameObject;
+        AutoStartGame autoStart = Kit.Add<AutoStartGame>(sim.playbtn);
+        autoStart._manager = manager;
+        autoStart.timerTxt = Kit.Part<Text>("autoStartTimer", sim.playbtn);
+        // The pace of the simulated balls (seconds a ball).
+        Slider delay = Kit.Slider("simulationDelay", s, manager.changedelay);
+        delay.minValue = 0.05f;
+        delay.maxValue = 0.5f;
+        delay.value = 0.5f;
+    }
+
+    /// <summary>The notices that pause the game until they are answered: the player's turn, the goal, the goal innings break.</summary>
+    static void Notices(GameManager manager, GameObject canvas)
+    {
+        manager.myBatNotification = "Your turn to bat";
+        manager.mybowlnotification = "Your turn to bowl";
+        manager.noti_Obj = Kit.Obj("Notification", canvas, false);
+        manager.notificationBox = Kit.Part<Text>("notification", manager.noti_Obj);
+        Kit.Button("notificationOk", manager.noti_Obj, () => { manager.noti_Obj.SetActive(false); manager.PlayTime(); });
+        manager.goalIcon = Kit.Button("showGoal", canvas, manager.showGoal, false).gameObject;
+        manager.goalAlert = Kit.Obj("GoalAlert", canvas, false);
+        manager.goaldialog = Kit.Part<Text>("goal", manager.goalAlert);
+        Kit.Button("closeGoal", manager.goalAlert, manager.showGoal);
+        manager.innbreaknotiObj = Kit.Obj("GoalInningsBreak", canvas, false);
+        Kit.Button("continueFinalSummary", manager.innbreaknotiObj, () => { manager.PlayTime(); manager.continueFinalSummary(); });
     }
 
     /// <summary>Over end, the bowler and batsman pickers, and the Test match break box.</summary>
@@ -464,9 +489,8 @@ public static partial class Scenes
             bowler.PlayerNames[i] = Kit.Part<Text>("bowlerName" + slot, b.gameObject);
             bowler.bowlStyle[i] = Kit.Part<Text>("bowlerStyle" + slot, b.gameObject);
         }
-        // The lock covers the continue button until a bowler is tapped.
         bowler.lockObj = Kit.Obj("bowlerLock", manager.selectBowler);
-        Kit.Button("continueBowl", manager.selectBowler, () => { if (!bowler.lockObj.activeSelf) bowler.continueBowl(); });
+        Kit.Button("continueBowl", manager.selectBowler, bowler.continueBowl);
 
         manager.select_batsman = Kit.Obj("SelectBatsman", canvas, false);
         SelectNextBatsman batsman = Kit.Add<SelectNextBatsman>(manager.select_batsman);
