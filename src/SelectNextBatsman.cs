@@ -100,6 +100,8 @@ public class SelectNextBatsman : MonoBehaviour
         {
             _scorecard.sweepMyPlayers(_scorecard.batsman1Id, _scorecard.batsman2Id);
         }
+        // The bowlers are found again in their new slots, as after the squad screen's swaps.
+        _scorecard.UpdateTeamList();
         showBatsman();
     }
 

@@ -143,6 +143,8 @@ public class QuickMatchTests
         Game.Play("tap sweepBatsman2");
         Assert.Equal("H Chauhan", Game.Text("batsmanName1"));
         Assert.Equal("Striker", Game.Text("batsmanStrike1"));
+        // He still bowls when the side is in the field.
+        Assert.Equal("H Chauhan", Card.playerName_myteam[Card.myBowlerIds[0]]);
         Game.Play("tap continueBatting", "wait 6");
         Assert.Equal("H Chauhan   ", Game.Text("batsman1"));
         Assert.Equal("S Iyer   ", Game.Text("batsman2"));
