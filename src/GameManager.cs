@@ -1739,13 +1739,16 @@ public class GameManager : instantScorecard
 		replayManager.isstartReplay = false;
 		isShowReplay = false;
 		isresetStart = false;
+		// The next bowler comes on at once: until the reset below puts the players back, any reset
+		// (Update's, for players out of place) would otherwise find the over unfinished and show
+		// its end again.
+		ScoreCard.auto_selectBowler();
 		StartCoroutine(continue_OverEnd());
 	}
 	IEnumerator continue_OverEnd()
 	{
 
 		yield return new WaitForSeconds(0.1f);
-		ScoreCard.auto_selectBowler();
 		resetAllObj();
 	}
 
