@@ -99,6 +99,9 @@ public static partial class Scenes
         Kit.Add<gameMessages>(root);
         manager.score_simulater = Kit.Add<scoreSimulations>(root);
         manager.sounds_game = Kit.Add<gameSounds>(root);
+        // Each commentary list holds the FMOD events of its kind (one each here).
+        foreach (System.Reflection.FieldInfo list in typeof(commendrySounds).GetFields())
+            if (list.FieldType == typeof(string[])) list.SetValue(manager.sounds_game, new[] { "event:/commentary/" + list.Name });
         manager.replayManager = Kit.Add<RecordGamePlay>(root);
         manager.hackEyeFn = Kit.Add<hackeye>(root);
         manager.EffectScript = Kit.Add<Special_Effects>(root);
@@ -637,6 +640,7 @@ public static partial class Scenes
         cut._two_BatsmanEntry_cutscene = Clip("twoBatsmanEntry", clips, cut, "end");
         cut._one_BatsmanEntry_cutscene = Clip("oneBatsmanEntry", clips, cut, "end");
         cut._overEnd_cutscene = Clip("overEndScene", clips, cut, null);
+        cut._overEnd_cutscene.GetComponent<Timeline>().bound = new[] { manager.striker, manager.nonstriker, manager.keeper };
         cut.overend_dupObj = Kit.Obj("overEndDup", clips, false);
         cut._toss_cutscene = Clip("tossScene", clips, cut, null);
         cut.partnership_cutscene = Clip("partnershipScene", clips, cut, "end");

@@ -35,6 +35,14 @@ public class QuickMatchTests
         if (choice == "Bat") Game.Play("tap continueBatting", "wait 6");
     }
 
+    /// <summary>The end of a ball the player bats live: its ball and runs are counted, then the scene is reset for the next.</summary>
+    static void PlayedBall(int runs)
+    {
+        Card.addBall();
+        Card.addScore(runs);
+        Engine.Do(Manager.resetAllObj);
+    }
+
     [Fact]
     public void SetUpPicksTeamsOversAndVenueAndReachesTheStadiumWithBothSquads()
     {
@@ -319,5 +327,34 @@ public class QuickMatchTests
         Assert.Equal(Card.playerName_oppteam[Card.oppBowlerIds[1]], Game.Text("topBowler1"));
         Assert.Equal(Card.playerName_oppteam[Card.oppBowlerIds[2]], Game.Text("topBowler2"));
         Assert.Equal(Card.playerName_oppteam[Card.oppBowlerIds[0]], Game.Text("topBowler3"));
+    }
+
+    [Fact]
+    public void PlayersOverShowsMilestonePartnershipAndOverEndCards()
+    {
+        ToFirstBall("Bat");
+        int striker = Card.strikerId;
+        for (int i = 0; i < 4; i++) PlayedBall(10);
+        Assert.False(Manager.PlayerInfoShow.GetComponent<playerInfoCutscene>().fiftyhundred.activeSelf);
+        PlayedBall(10);
+        Assert.Equal(Card.playerName_myteam[striker], Game.Text("milestoneName"));
+        Assert.Equal("50", Game.Text("milestoneRuns"));
+        Assert.Equal("5", Game.Text("milestoneBalls"));
+        Assert.Equal("1000", Game.Text("milestoneStrikeRate"));
+        Game.Play("wait 2.5");
+        Assert.Equal("50  in 5  Balls", Game.Text("partnershipInfo"));
+        Game.Play("wait 2.5", "tap showWagonWheel");
+        Assert.True(Manager.wagon.wagonObj.activeSelf);
+        Assert.False(Manager.ingameScoreObj.activeSelf);
+        Game.Play("tap hideWagonWheel");
+        Assert.Equal("50-0", Game.Text("battingScore"));
+
+        // The over's last ball: the over end screen, then the opposition's next bowler from its order.
+        PlayedBall(1);
+        Assert.True(Manager.overEnd.activeSelf);
+        Game.Play("tap ContinuetoNextOver", "wait 1");
+        Assert.False(Manager.overEnd.activeSelf);
+        Assert.Equal("2", Card.Bowl_order_oppteam[Card.currentBowlerId]);
+        Assert.Equal(striker, Card.strikerId);
     }
 }
