@@ -609,14 +609,14 @@ public class showInningsSummary : MonoBehaviour {
                 }
 
                 // The margin is in runs when the player's side batted first. Otherwise it is the
-                // wickets in hand: for example, 10 - 4 = 6 wickets.
+                // wickets in hand in the last innings: for example, 10 - 4 = 6 wickets.
                 if (scoreCard.myInn == 1 || detail.myLastInnings == 1)
                 {
                     Result_txt.text = detail.getMyteamName() + " win by " + (myTotal_final - oppTotal_final) + " runs .";
                 }
                 else
                 {
-                    Result_txt.text = detail.getMyteamName() + " win by " + (10 - scoreCard.myWkt) + " Wickets .";
+                    Result_txt.text = detail.getMyteamName() + " win by " + (10 - (scoreCard.currentInn > 2 ? scoreCard.myWkt_inn2 : scoreCard.myWkt)) + " Wickets .";
                 }
 
                 // Rows are built from every player slot. If any of the parallel arrays is shorter,
@@ -703,7 +703,7 @@ public class showInningsSummary : MonoBehaviour {
                 }
                 else
                 {
-                    Result_txt.text = detail.getOppTeamName() + " win by " + (10 - scoreCard.oppWkt) + " Wickets .";
+                    Result_txt.text = detail.getOppTeamName() + " win by " + (10 - (scoreCard.currentInn > 2 ? scoreCard.oppWkt_inn2 : scoreCard.oppWkt)) + " Wickets .";
                 }
                 // Only the first 11 opponent slots are used here, with no exception guard.
                 for (int i = 0; i < 11; i++)

@@ -357,4 +357,28 @@ public class QuickMatchTests
         Assert.Equal("2", Card.Bowl_order_oppteam[Card.currentBowlerId]);
         Assert.Equal(striker, Card.strikerId);
     }
+
+    [Fact]
+    public void TestWonInTheFourthInningsCountsItsWicketsInHand()
+    {
+        Game.AsGuest();
+        Game.Play("tap QuickPlay", "wait 3", "tap goToGame");
+        Game.Detail.isTestMatch = true;
+        Game.Play("wait 7", "tap continueToToss", "tap SelectToss_wait");
+        Random.InitState(3);
+        Game.Play("tap Heads", "wait 3", "tap Bat", "wait 10", "tap continueBatting", "wait 6");
+        // Three innings all out (200, 150, 100): the opposition bats fourth, needing 151.
+        Card.myTotal = 200; Card.myWkt = 10;
+        Card.oppTotal = 150; Card.oppWkt = 10;
+        Card.myTotal_inn2 = 100; Card.myWkt_inn2 = 10;
+        Game.Detail.myLastInnings = 1;
+        Game.Detail.myInnings = Card.myInn = 3;
+        Engine.Do(() => Card.setCurrentInnings(4, Manager));
+        Card.oppWkt_inn2 = 3;
+        Card.addScore(150);
+        Assert.False(Manager.FinalSummary.activeSelf);
+        Card.addScore(1);
+        Assert.True(Manager.FinalSummary.activeSelf);
+        Assert.Equal("Aus win by 7 Wickets .", Game.Text("result"));
+    }
 }
