@@ -480,7 +480,7 @@ public class QuickPlayManager : QuickplayPlayerlist
             MatchDetailObj.GetComponent<MatchDetail>().myTexture_selection = jersy_selection[myId_ipl - 1];
             MatchDetailObj.GetComponent<MatchDetail>().OppTexture_selection = jersy_selection[oppId_ipl - 1];
             MatchDetailObj.GetComponent<MatchDetail>().stadiummyflag = null;
-            MatchDetailObj.GetComponent<MatchDetail>().stadiummyflag = null;
+            MatchDetailObj.GetComponent<MatchDetail>().stadiumoppflag = null;
             MatchDetailObj.GetComponent<MatchDetail>().myCapton = getCapton("", myId_ipl - 1);
             MatchDetailObj.GetComponent<MatchDetail>().oppCapton = getCapton("", oppId_ipl - 1);
         }

@@ -381,4 +381,24 @@ public class QuickMatchTests
         Assert.True(Manager.FinalSummary.activeSelf);
         Assert.Equal("Aus win by 7 Wickets .", Game.Text("result"));
     }
+
+    [Fact]
+    public void LeagueTourSetsUpTheLeagueSidesAfterAnInternationalMatch()
+    {
+        ToLineups();
+        Assert.NotNull(Game.Detail.stadiumoppflag);
+        // Back from the squad screen to the set-up, then the league sides.
+        Game.Play("tap editSquad", "wait 3", "tap gotoQuickPlay", "wait 1");
+        Assert.Equal("Practice_Match", Scene);
+        Game.Play("tap changeCurrentTour", "wait 1");
+        Assert.Equal("Indian League", Game.Text("tour"));
+        Assert.Equal("CHN", Game.Text("myTeamName"));
+        Assert.Equal("PUN", Game.Text("oppTeamName"));
+        Game.Play("tap goToGame", "wait 7");
+        Assert.Equal("PUN", Game.Detail.getOppTeamName());
+        Assert.Equal("G Bailey", Card.playerName_oppteam[2]);
+        Assert.Equal("G Bailey", Game.Detail.oppCapton);
+        Assert.Null(Game.Detail.stadiummyflag);
+        Assert.Null(Game.Detail.stadiumoppflag);
+    }
 }
