@@ -160,8 +160,8 @@ public static partial class Scenes
         manager.keeper = Player("keeper", manager._fieldParent, manager.ball);
         Kit.Add<BoxCollider>(manager.keeper);
         Kit.Add<WicketKeeper>(manager.keeper).gameManager = manager;
-        manager.mainUmp = Player("mainUmpire", root, manager.ball);
-        manager.secondUmp = Player("secondUmpire", root, manager.ball);
+        manager.mainUmp = Kit.Add<Animator>(Kit.Obj("mainUmpire", root)).gameObject;
+        manager.secondUmp = Kit.Add<Animator>(Kit.Obj("secondUmpire", root)).gameObject;
 
         FieldingManager field = Kit.Add<FieldingManager>(Kit.Obj("FieldingManager", root));
         manager._fieldingManager = field;
@@ -640,7 +640,7 @@ public static partial class Scenes
         cut._two_BatsmanEntry_cutscene = Clip("twoBatsmanEntry", clips, cut, "end");
         cut._one_BatsmanEntry_cutscene = Clip("oneBatsmanEntry", clips, cut, "end");
         cut._overEnd_cutscene = Clip("overEndScene", clips, cut, null);
-        cut._overEnd_cutscene.GetComponent<Timeline>().bound = new[] { manager.striker, manager.nonstriker, manager.keeper };
+        cut._overEnd_cutscene.GetComponent<CutsceneTimeline>().bound = new[] { manager.striker, manager.nonstriker, manager.keeper };
         cut.overend_dupObj = Kit.Obj("overEndDup", clips, false);
         cut._toss_cutscene = Clip("tossScene", clips, cut, null);
         cut.partnership_cutscene = Clip("partnershipScene", clips, cut, "end");
@@ -654,7 +654,7 @@ public static partial class Scenes
         cut._bowlerDisappointment_cutscene = Clip("bowlerDisappointed", clips, cut, "end");
         cut._CaptonDisappointment_cutscene = Clip("captainDisappointed", clips, cut, "end");
         cut._bowlerShiningball_cutscene = Clip("bowlerShiningBall", clips, cut, "end");
-        cut._bowlerShiningball_cutscene.GetComponent<Timeline>().bound = new[] { manager.Bowler };
+        cut._bowlerShiningball_cutscene.GetComponent<CutsceneTimeline>().bound = new[] { manager.Bowler };
         cut._drsCall_batsman_cutscene = Clip("drsBatsman", clips, cut, null);
         cut._drsCall_bowler_cutscene = Clip("drsBowler", clips, cut, null);
         cut._drsCall_wicket = Clip("drsWicket", clips, cut, "end");
@@ -719,7 +719,7 @@ public static partial class Scenes
         playback._returnObj = cut.gameObject;
         playback.GameCanvas = cut.gameCanvas;
         Kit.Leave(playback, "resetObjCall");
-        Kit.Add<Timeline>(clip).marker = marker;
+        Kit.Add<CutsceneTimeline>(clip).marker = marker;
         return clip;
     }
 
@@ -757,7 +757,7 @@ public static partial class Scenes
 /// runs, its animation track holds the bound characters on the clip's spot; after length seconds of game time its
 /// marker reaches timelineEditorPlayback.getState.
 /// </summary>
-public class Timeline : MonoBehaviour
+public class CutsceneTimeline : MonoBehaviour
 {
     public string marker = "end";
     public float length = 2f;
