@@ -156,6 +156,10 @@ public class QuickMatchTests
         Game.Play("tap continueBatting", "wait 6");
         Assert.Equal("H Chauhan   ", Game.Text("batsman1"));
         Assert.Equal("S Iyer   ", Game.Text("batsman2"));
+        // The innings' scorecard lists the opposition's bowlers, whatever slots the player's bowlers moved to.
+        Game.Play("tap showScoreCard");
+        Assert.Equal("H Chauhan", Game.Text("cardBatsman1"));
+        Assert.Equal("M Dawson", Game.Text("cardBowler1"));
     }
 
     [Fact]
@@ -193,6 +197,7 @@ public class QuickMatchTests
         Assert.Equal((Card.oppTotal * 600 / 6 / 100f).ToString(), Game.Text("crr"));
         int need = Card.myTotal + 1 - Card.oppTotal;
         Assert.Equal((need * 600 / 114 / 100f).ToString(), Game.Text("rrr"));
+        Assert.Equal("RRR : " + (need * 600 / 114 / 100f), Game.Text("simRrr"));
         Assert.Equal("Need " + need + " Runs in 114 Balls", Game.Text("scroll"));
         Assert.Equal("Target " + (Card.myTotal + 1), Game.Text("target"));
 
