@@ -684,7 +684,7 @@ public class FastSimulation : MonoBehaviour
             }
             if (detail.isLeague)
             {
-                detail.fixtureObj.updateValues("tie", detail.getMyteamName(), getArrangeList(values, 1)[0][0], detail.fixtureObj.NxtFixtureId);
+                detail.fixtureObj.updateValues("tie", "tie", getArrangeList(values, 1)[0][0], detail.fixtureObj.NxtFixtureId);
                 detail.fixtureObj.updateFixture();
             }
             else if (detail.issemifinal)

@@ -769,7 +769,7 @@ public class showInningsSummary : MonoBehaviour {
                 if (detail.isLeague)
                 {
                     PlayerPrefs.SetInt("relationActmatCount", PlayerPrefs.GetInt("relationActmatCount") - 1);
-                    detail.fixtureObj.updateValues("tie", detail.getMyteamName(), getArrangeList(batDetailArr_final, 1)[0][0], detail.fixtureObj.NxtFixtureId);
+                    detail.fixtureObj.updateValues("tie", "tie", getArrangeList(batDetailArr_final, 1)[0][0], detail.fixtureObj.NxtFixtureId);
                     detail.fixtureObj.updateFixture();
                 }
                 else if (detail.issemifinal)
