@@ -76,7 +76,7 @@ public class gameProgress : MonoBehaviour
             // The selection trial is started from its own screen; only the menu details load.
             getAllDetail();
         }
-        else if (myTeam == string.Empty && offerObj && (tourId == "div1" || tourId == "div2" || tourId == "div3" || tourId == "ipl" || tourId == "bbl"))
+        else if (myTeam == string.Empty && offerObj && (tourId == "div1" || tourId == "div2" || tourId == "div3" || tourId.StartsWith("ipl") || tourId.StartsWith("bbl")))
         {
             // A new season or league stored without a team starts with the team offers; confirming
             // one stores the team and reopens the career with it.
@@ -126,6 +126,8 @@ public class gameProgress : MonoBehaviour
         {
             // World cups ("wc", "WC-20", "WC-50", the u19 ones) and the other country events: the
             // ten-team cup, whose table matches the points table's ten rows.
+            // worldcup (sixteen teams) is not started: no cup id gets sixteen table rows; a Test
+            // series is oneandone's first slot, so oneandone_Test has no id of its own.
             gameObject.AddComponent<worldcupNew>().startTour(detailObj, team_names, team_images, myTeam, fixtureObj);
         }
     }

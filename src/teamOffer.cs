@@ -233,7 +233,7 @@ public class teamOffer : stringFunctions
                 offerTeamVal[2] = 9;
             }
         }
-        else if (currentOffer == "ipl")
+        else if (currentOffer.StartsWith("ipl"))
         {
             // League ids run 0-7 with min_id 0, so the offsets are the team ids themselves.
             curr_id = 0;
@@ -274,7 +274,7 @@ public class teamOffer : stringFunctions
                 offerTeamVal[2] = 6;
             }
         }
-        else if (currentOffer == "bbl")
+        else if (currentOffer.StartsWith("bbl"))
         {
             curr_id = 0;
             min_id = 0;
