@@ -140,6 +140,41 @@ public class TourTests
         Assert.All(Enumerable.Range(7, 4), r => Assert.Equal(new[] { "1", "0", "1", "0", "0" }, Row(r).Skip(1)));
     }
 
+    [Fact]
+    public void MyTiedMatchGivesBothTeamsATieAndAPoint()
+    {
+        OpenCareer("div3", "Bears");
+        Environment.SetEnvironmentVariable("CRICKET_SIMULATE", "1");
+        try
+        {
+            Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 1", "tap Continue", "wait 1", "tap closeToss",
+                "type myTeamScores 140", "type myTeamWkts 5", "type oppTeamScores 140", "type oppTeamWkts 6", "type myRuns 40", "type myBalls 30",
+                "tap featchResult", "tap submitDetail", "wait 1", "tap loadNextScene", "wait 1", "tap loadmainmenu", "wait 3");
+        }
+        finally { Environment.SetEnvironmentVariable("CRICKET_SIMULATE", null); }
+        Settle();
+        Assert.Equal("tie", Game.Detail.fixtureObj.winner[1]);
+        Game.Play("tap Points");
+        string[][] rows = Enumerable.Range(1, 10).Select(Row).Where(r => r[0] == "Bears" || r[0] == "Wolves").ToArray();
+        Assert.All(rows, r => Assert.Equal(new[] { "1", "0", "0", "1", "1" }, r.Skip(1)));
+    }
+
+    [Fact]
+    public void MyTiedLiveMatchIsStoredAsATie()
+    {
+        OpenCareer("div3", "Bears");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 1", "tap Continue", "wait 8",
+            "tap continueToToss", "wait 1", "tap SelectToss_wait", "wait 12", "tap msgskip", "wait 2", "tap hideAlortMenu", "wait 10");
+        // The player's side made 150 in its 20 overs; the chase is level after its last ball.
+        ScoreCardManager card = Game.Detail.Scores;
+        card.myTotal = 150; card.myWkt = 5; card.mytotalBall = 120;
+        Engine.Do(() => card.setCurrentInnings(2, GameObject.Find("GameManager").GetComponent<GameManager>()));
+        card.oppTotal = 150; card.opptotalBall = 119;
+        Engine.Do(card.addBall);
+        Assert.Equal("Match Drawn", Game.Text("tossDetail"));
+        Assert.Equal("tie", ((string)Game.Db(Path("fixture")).Child("winner").Value).Split(',')[1]);
+    }
+
     static string[] Row(int r) =>
         new[] { "rowTeam", "rowPlayed", "rowWon", "rowLost", "rowTied", "rowPoints" }.Select(c => Game.Text(c + r)).ToArray();
 
@@ -268,7 +303,9 @@ public class TourTests
 
     [Theory]
     [InlineData("div2", "Now you have three offers from DIV2.Choose a team by tapping on it", "Foxes", "Goats", "Gorillas", "Gorillas")]
-    [InlineData("ipl", "Now you have three offers from IPL.Choose a team by tapping on it", "Delhi", "Punjab", "Bangalore", "Kolkata")]
+    // The leagues after a division (ipl_div1, bbl_div2...) keep their tour id, which the winners' next-tour rules read.
+    [InlineData("ipl_div1", "Now you have three offers from IPL.Choose a team by tapping on it", "Delhi", "Punjab", "Bangalore", "Kolkata")]
+    [InlineData("bbl_div2", "Now you have three offers from BPL.Choose a team by tapping on it", "Perth", "Adelaide", "Sydney", "Sydney")]
     public void TeamOfferSignsTheChosenTeamForTheTour(string tour, string info, string first, string second, string third, string browsed)
     {
         OpenCareer(tour, "");
