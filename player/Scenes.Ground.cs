@@ -163,8 +163,8 @@ public static partial class Scenes
         reach.size = new Vector3(1.6f, 2f, 1.6f);
         ClipHost bowler = ClipHost.On(manager.Bowler, manager, "Stand");
         // The run-up to the release (a spinner's is shorter) and on through the follow-through.
-        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && manager.isFastBowl, 2.3f, 0f, ClipHost.Event(2f, "startThrow")) { start = ClipHost.RunUp });
-        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && !manager.isFastBowl, 1.5f, 0f, ClipHost.Event(1.2f, "startThrow")) { start = ClipHost.RunUp });
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && manager.isFastBowl, ClipHost.RunUp + 0.3f, 0f, ClipHost.Event(ClipHost.RunUp, "startThrow")) { start = ClipHost.StartRunUp });
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && !manager.isFastBowl, 1.5f, 0f, ClipHost.Event(1.2f, "startThrow")) { start = ClipHost.StartRunUp });
         bowler.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6f) { loop = true });
         bowler.Add(new ClipHost.Clip("Collect", a => a.GetBool("Catch"), 0.7f, 0f, ClipHost.Event(0.15f, "Collect")));
         bowler.Add(new ClipHost.Clip("Throw", a => a.GetBool("isthrowBlend"), 0.9f, 0f, ClipHost.Event(0.45f, "ThrowBall")));
@@ -367,6 +367,8 @@ public static partial class Scenes
 /// </summary>
 public class ClipHost : MonoBehaviour
 {
+    /// <summary>A fast bowler's run-up to the release, in seconds (a spinner's takes 1.2).</summary>
+    internal const float RunUp = 2f;
     /// <summary>Where the bowler lets the ball go (fast bowlers run in from x -24, spinners from x -14).</summary>
     const float ReleaseX = -9.9f;
     /// <summary>The batting swing: the bat comes into the ball's path at Swing[0] after the shot starts and out at
@@ -417,7 +419,7 @@ public class ClipHost : MonoBehaviour
 
     void Update()
     {
-        if (manager.replayManager.isstartReplay) return;
+        if (manager != null && manager.replayManager.isstartReplay) return;
         // The game rebound the animator or gave it a new controller: its clips start over.
         if (playing != null && !anim.GetCurrentAnimatorStateInfo(0).IsName(playing))
         {
@@ -487,7 +489,7 @@ public class ClipHost : MonoBehaviour
 
     /// <summary>The run-up's root motion carries the bowler from his mark to the release point by the time of the
     /// release event.</summary>
-    internal static void RunUp(ClipHost host)
+    internal static void StartRunUp(ClipHost host)
     {
         host.speed = (ReleaseX - host.transform.position.x) / host.current.events[0].Key;
     }

@@ -99,6 +99,9 @@ public static partial class Scenes
         Kit.Add<gameMessages>(root);
         manager.score_simulater = Kit.Add<scoreSimulations>(root);
         manager.sounds_game = Kit.Add<gameSounds>(root);
+        // Each commentary list holds the FMOD events of its kind (one each here).
+        foreach (System.Reflection.FieldInfo list in typeof(commendrySounds).GetFields())
+            if (list.FieldType == typeof(string[])) list.SetValue(manager.sounds_game, new[] { "event:/commentary/" + list.Name });
         manager.replayManager = Kit.Add<RecordGamePlay>(root);
         manager.hackEyeFn = Kit.Add<hackeye>(root);
         manager.EffectScript = Kit.Add<Special_Effects>(root);
@@ -122,6 +125,7 @@ public static partial class Scenes
         Cutscenes(manager, canvas);
         DailyResult(manager);
         StadiumGround(root, manager);
+        TutorialPanel(manager);
         Kit.Done();
     }
 
@@ -158,8 +162,8 @@ public static partial class Scenes
         manager.keeper = Player("keeper", manager._fieldParent, manager.ball);
         Kit.Add<BoxCollider>(manager.keeper);
         Kit.Add<WicketKeeper>(manager.keeper).gameManager = manager;
-        manager.mainUmp = Player("mainUmpire", root, manager.ball);
-        manager.secondUmp = Player("secondUmpire", root, manager.ball);
+        manager.mainUmp = Kit.Add<Animator>(Kit.Obj("mainUmpire", root)).gameObject;
+        manager.secondUmp = Kit.Add<Animator>(Kit.Obj("secondUmpire", root)).gameObject;
 
         FieldingManager field = Kit.Add<FieldingManager>(Kit.Obj("FieldingManager", root));
         manager._fieldingManager = field;
@@ -330,6 +334,7 @@ public static partial class Scenes
         });
 
         Scoreboard(manager, canvas);
+        Notices(manager, canvas);
         Pickers(manager, canvas);
         Summaries(manager, canvas);
         return canvas;
@@ -442,6 +447,30 @@ public static partial class Scenes
             Kit.Add<Outline>(sim.recentBalls[i]);
         }
         sim.playbtn = Kit.Button("simulationContinue", s, manager.simulationContinue, false).gameObject;
+        AutoStartGame autoStart = Kit.Add<AutoStartGame>(sim.playbtn);
+        autoStart._manager = manager;
+        autoStart.timerTxt = Kit.Part<Text>("autoStartTimer", sim.playbtn);
+        // The pace of the simulated balls (seconds a ball).
+        Slider delay = Kit.Slider("simulationDelay", s, manager.changedelay);
+        delay.minValue = 0.05f;
+        delay.maxValue = 0.5f;
+        delay.value = 0.5f;
+    }
+
+    /// <summary>The notices that pause the game until they are answered: the player's turn, the goal, the goal innings break.</summary>
+    static void Notices(GameManager manager, GameObject canvas)
+    {
+        manager.myBatNotification = "Your turn to bat";
+        manager.mybowlnotification = "Your turn to bowl";
+        manager.noti_Obj = Kit.Obj("Notification", canvas, false);
+        manager.notificationBox = Kit.Part<Text>("notification", manager.noti_Obj);
+        Kit.Button("notificationOk", manager.noti_Obj, () => { manager.noti_Obj.SetActive(false); manager.PlayTime(); });
+        manager.goalIcon = Kit.Button("showGoal", canvas, manager.showGoal, false).gameObject;
+        manager.goalAlert = Kit.Obj("GoalAlert", canvas, false);
+        manager.goaldialog = Kit.Part<Text>("goal", manager.goalAlert);
+        Kit.Button("closeGoal", manager.goalAlert, manager.showGoal);
+        manager.innbreaknotiObj = Kit.Obj("GoalInningsBreak", canvas, false);
+        Kit.Button("continueFinalSummary", manager.innbreaknotiObj, () => { manager.PlayTime(); manager.continueFinalSummary(); });
     }
 
     /// <summary>Over end, the bowler and batsman pickers, and the Test match break box.</summary>
@@ -465,9 +494,8 @@ public static partial class Scenes
             bowler.PlayerNames[i] = Kit.Part<Text>("bowlerName" + slot, b.gameObject);
             bowler.bowlStyle[i] = Kit.Part<Text>("bowlerStyle" + slot, b.gameObject);
         }
-        // The lock covers the continue button until a bowler is tapped.
         bowler.lockObj = Kit.Obj("bowlerLock", manager.selectBowler);
-        Kit.Button("continueBowl", manager.selectBowler, () => { if (!bowler.lockObj.activeSelf) bowler.continueBowl(); });
+        Kit.Button("continueBowl", manager.selectBowler, bowler.continueBowl);
 
         manager.select_batsman = Kit.Obj("SelectBatsman", canvas, false);
         SelectNextBatsman batsman = Kit.Add<SelectNextBatsman>(manager.select_batsman);
@@ -614,6 +642,7 @@ public static partial class Scenes
         cut._two_BatsmanEntry_cutscene = Clip("twoBatsmanEntry", clips, cut, "end");
         cut._one_BatsmanEntry_cutscene = Clip("oneBatsmanEntry", clips, cut, "end");
         cut._overEnd_cutscene = Clip("overEndScene", clips, cut, null);
+        cut._overEnd_cutscene.GetComponent<CutsceneTimeline>().bound = new[] { manager.striker, manager.nonstriker, manager.keeper };
         cut.overend_dupObj = Kit.Obj("overEndDup", clips, false);
         cut._toss_cutscene = Clip("tossScene", clips, cut, null);
         cut.partnership_cutscene = Clip("partnershipScene", clips, cut, "end");
@@ -627,7 +656,7 @@ public static partial class Scenes
         cut._bowlerDisappointment_cutscene = Clip("bowlerDisappointed", clips, cut, "end");
         cut._CaptonDisappointment_cutscene = Clip("captainDisappointed", clips, cut, "end");
         cut._bowlerShiningball_cutscene = Clip("bowlerShiningBall", clips, cut, "end");
-        cut._bowlerShiningball_cutscene.GetComponent<Timeline>().bound = new[] { manager.Bowler };
+        cut._bowlerShiningball_cutscene.GetComponent<CutsceneTimeline>().bound = new[] { manager.Bowler };
         cut._drsCall_batsman_cutscene = Clip("drsBatsman", clips, cut, null);
         cut._drsCall_bowler_cutscene = Clip("drsBowler", clips, cut, null);
         cut._drsCall_wicket = Clip("drsWicket", clips, cut, "end");
@@ -692,7 +721,7 @@ public static partial class Scenes
         playback._returnObj = cut.gameObject;
         playback.GameCanvas = cut.gameCanvas;
         Kit.Leave(playback, "resetObjCall");
-        Kit.Add<Timeline>(clip).marker = marker;
+        Kit.Add<CutsceneTimeline>(clip).marker = marker;
         return clip;
     }
 
@@ -723,7 +752,7 @@ public static partial class Scenes
 /// runs, its animation track holds the bound characters on the clip's spot; after length seconds of game time its
 /// marker reaches timelineEditorPlayback.getState.
 /// </summary>
-public class Timeline : MonoBehaviour
+public class CutsceneTimeline : MonoBehaviour
 {
     public string marker = "end";
     public float length = 2f;
