@@ -26,6 +26,14 @@ public static partial class Scenes
         BattingControls(manager);
         BowlingControls(manager);
         Reviews(manager, root);
+        Commentary(manager.sounds_game);
+    }
+
+    /// <summary>The commentary lines' FMOD event paths (audio the repository does not hold): one line each.</summary>
+    static void Commentary(commendrySounds sounds)
+    {
+        foreach (System.Reflection.FieldInfo lines in typeof(commendrySounds).GetFields())
+            if (lines.FieldType == typeof(string[])) lines.SetValue(sounds, new[] { "event:/Commentary/" + lines.Name });
     }
 
     /// <summary>The pitch (the first bounce of a delivery), the outfield a shade lower, and the boundary ring.</summary>
@@ -154,7 +162,9 @@ public static partial class Scenes
         reach.center = new Vector3(0f, 1f, 0f);
         reach.size = new Vector3(1.6f, 2f, 1.6f);
         ClipHost bowler = ClipHost.On(manager.Bowler, manager, "Stand");
-        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready"), ClipHost.RunUp + 0.3f, 0f, ClipHost.Event(ClipHost.RunUp, "startThrow")) { start = ClipHost.StartRunUp });
+        // The run-up to the release (a spinner's is shorter) and on through the follow-through.
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && manager.isFastBowl, ClipHost.RunUp + 0.3f, 0f, ClipHost.Event(ClipHost.RunUp, "startThrow")) { start = ClipHost.StartRunUp });
+        bowler.Add(new ClipHost.Clip("Bowl", a => a.GetBool("ready") && !manager.isFastBowl, 1.5f, 0f, ClipHost.Event(1.2f, "startThrow")) { start = ClipHost.StartRunUp });
         bowler.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6f) { loop = true });
         bowler.Add(new ClipHost.Clip("Collect", a => a.GetBool("Catch"), 0.7f, 0f, ClipHost.Event(0.15f, "Collect")));
         bowler.Add(new ClipHost.Clip("Throw", a => a.GetBool("isthrowBlend"), 0.9f, 0f, ClipHost.Event(0.45f, "ThrowBall")));
@@ -192,9 +202,12 @@ public static partial class Scenes
             fielder.GetComponent<Animator>().defaultState = "Idle";
             ClipHost host = ClipHost.On(fielder, manager, "Field");
             host.Add(new ClipHost.Clip("ReadyToField", a => a.GetBool("readytofield"), 0.6f, 0f));
-            host.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6.5f) { loop = true });
+            // Pulling up from a run carries a fielder some 20 cm on.
+            host.Add(new ClipHost.Clip("Run", a => a.GetBool("run"), 0f, 6.5f) { loop = true, stop = new ClipHost.Clip("RunEnd", null, 0.3f, 0.67f) });
             host.Add(new ClipHost.Clip("Collect", a => a.GetBool("collect"), 0.8f, 0f, ClipHost.Event(0.25f, "Collect")));
-            host.Add(new ClipHost.Clip("Throw", a => a.GetBool("isThrowBlend"), 1f, 0f, ClipHost.Event(0.5f, "ThrowBall")));
+            // A pick-up ends in the throw, unless the fielder celebrates a catch or stands on the boundary.
+            host.Add(new ClipHost.Clip("Throw", a => a.GetBool("isThrowBlend") || a.GetBool("collect") && !a.GetBool("isCele") && !a.GetBool("hitfour"),
+                1f, 0f, ClipHost.Event(0.5f, "ThrowBall")));
             host.Add(new ClipHost.Clip("Celebrate", a => a.GetBool("isCele"), 2f, 0f, ClipHost.Event(1.2f, "catchCeleAnim")));
         }
     }
@@ -233,12 +246,17 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>The batting controls: the play button goes as it is pressed; the swipe area is the joystick; shot
-    /// (lofted or along the ground) and run/cancel buttons; the call-outs.</summary>
+    /// <summary>The batting controls: the play button goes as it is pressed; the swipe area is the joystick, with its
+    /// foot buttons; shot (lofted or along the ground) and run/cancel buttons; the call-outs.</summary>
     static void BattingControls(GameManager manager)
     {
         GameObject canvas = manager.mainCanvas.gameObject;
         manager.playBtn.GetComponent<Button>().onClick.AddListener(() => manager.playBtn.SetActive(false));
+        // With the joystick control, the foot buttons pick the foot the stick's shot is played off (button values
+        // are the foot plus one: back foot 1, front foot 2).
+        Joystick stick = manager.joystick.GetComponent<Joystick>();
+        manager.back_foot_btn.GetComponent<Button>().onClick.AddListener(() => stick.setFootval(1));
+        manager.front_foot_btn.GetComponent<Button>().onClick.AddListener(() => stick.setFootval(2));
         manager.bat_ui = Kit.Obj("batUI", canvas, false);
         manager.set1_bat = Kit.Obj("shotControls", manager.bat_ui, false);
         manager.acc_btn = Kit.Button("accorNormal", manager.set1_bat, manager.accorNormal, false).gameObject;
@@ -349,8 +367,9 @@ public static partial class Scenes
 /// </summary>
 public class ClipHost : MonoBehaviour
 {
-    /// <summary>Run-up to release (fast bowlers run from x -24, spinners from x -14, both release at x -9.9).</summary>
-    internal static float RunUp = 2f;
+    /// <summary>A fast bowler's run-up to the release, in seconds (a spinner's takes 1.2).</summary>
+    internal const float RunUp = 2f;
+    /// <summary>Where the bowler lets the ball go (fast bowlers run in from x -24, spinners from x -14).</summary>
     const float ReleaseX = -9.9f;
     /// <summary>The batting swing: the bat comes into the ball's path at Swing[0] after the shot starts and out at
     /// Swing[4]; its events grade the timing of a contact by the part of the swing it falls in.</summary>
@@ -364,6 +383,8 @@ public class ClipHost : MonoBehaviour
         internal readonly KeyValuePair<float, KeyValuePair<string, object>>[] events;
         internal bool loop;
         internal Action<ClipHost> start;
+        // What a looping clip gives way to when its parameter drops (else the resting state).
+        internal Clip stop;
 
         internal Clip(string state, Func<Animator, bool> when, float length, float speed, params KeyValuePair<float, KeyValuePair<string, object>>[] events)
         {
@@ -408,7 +429,11 @@ public class ClipHost : MonoBehaviour
         }
         foreach (Clip c in clips)
             if (!c.when(anim)) played.Remove(c);
-        if (current != null && current.loop && !current.when(anim)) End();
+        if (current != null && current.loop && !current.when(anim))
+        {
+            if (current.stop != null) Begin(current.stop);
+            else End();
+        }
         if (current == null || current.loop)
         {
             Clip next = clips.Find(c => c != current && !played.Contains(c) && (current == null || !c.loop) && c.when(anim));
@@ -462,13 +487,11 @@ public class ClipHost : MonoBehaviour
         playing = rest;
     }
 
-    /// <summary>The bowler's run-up carries him from his mark to the release point in RunUp seconds (a spinner's
-    /// shorter run in 0.6 of it) and on through his follow-through.</summary>
+    /// <summary>The run-up's root motion carries the bowler from his mark to the release point by the time of the
+    /// release event.</summary>
     internal static void StartRunUp(ClipHost host)
     {
-        float run = host.manager.isFastBowl ? RunUp : RunUp * 0.6f;
-        host.speed = (ReleaseX - host.transform.position.x) / run;
-        host.current.events[0] = Event(run, "startThrow");
+        host.speed = (ReleaseX - host.transform.position.x) / host.current.events[0].Key;
     }
 
     /// <summary>
