@@ -372,8 +372,10 @@ public class ClipHost : MonoBehaviour
     /// <summary>Where the bowler lets the ball go (fast bowlers run in from x -24, spinners from x -14).</summary>
     const float ReleaseX = -9.9f;
     /// <summary>The batting swing: the bat comes into the ball's path at Swing[0] after the shot starts and out at
-    /// Swing[4]; its events grade the timing of a contact by the part of the swing it falls in.</summary>
-    internal static readonly float[] Swing = { 0.25f, 0.35f, 0.45f, 0.58f, 0.72f };
+    /// Swing[4]; its events grade the timing of a contact by the part of the swing it falls in. A shot meets the ball
+    /// best 0.25-0.38 s after it starts (the tutorial plays its shots as the ball passes x -1.5, some 0.3 s before
+    /// the bat; the computer batsman's shot, from x -5.8, still finds the bat in the line).</summary>
+    internal static readonly float[] Swing = { 0.05f, 0.15f, 0.25f, 0.38f, 0.72f };
 
     internal class Clip
     {

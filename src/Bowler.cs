@@ -152,7 +152,6 @@ public class Bowler : Bowlingvariation {
         if (!manager.isFastBowl) {
             yield return new WaitForSeconds(gravityActVal);
         }
-        Ball.GetComponent<Rigidbody>().useGravity = true;
     }
 
     public void actBowlerForLegHit() {

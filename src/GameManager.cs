@@ -1051,6 +1051,8 @@ public class GameManager : instantScorecard
 		if (ball.GetComponent<Rigidbody>())
 		{
 			ball.GetComponent<Rigidbody>().isKinematic = true;
+			// Gravity stays off until the delivery pitches (GroundCollider turns it on), so it lands on the marker.
+			ball.GetComponent<Rigidbody>().useGravity = false;
 		}
 		if (!MatchDetail_val.isTutorialPlay)
 		{

@@ -294,6 +294,8 @@ public class Tutorial : MonoBehaviour
     {
         Time.timeScale = 1;
         isTutSplit = false;
+        // The boundary steps' shots run to the rope unfielded; the running step's is fielded.
+        _gameManager._fieldingManager.isTutStopField = arrowId < 2;
 
         if (arrowId == 0)
         {

@@ -66,8 +66,8 @@ public class LiveBallTests
     public void ABallDrivenAndRunIsScored()
     {
         ToFirstBall("Bat");
-        Random.InitState(5);
-        Game.Play("tap playBtn", "wait 4.2", "swipe down", "wait 1");
+        Random.InitState(10);
+        Game.Play("tap playBtn", "wait 4.4", "swipe down", "wait 1");
         Assert.True(Manager._ballScript.isHit);
         Assert.Equal("perfect", Manager.striker.GetComponent<BattingAnimations>().bathittime);
         Game.Play("tap startRun", "wait 10");
@@ -82,7 +82,7 @@ public class LiveBallTests
     {
         ToFirstBall("Bat");
         Random.InitState(5);
-        Game.Play("tap playBtn", "tap accorNormal", "wait 4.2", "swipe downleft", "wait 3");
+        Game.Play("tap playBtn", "tap accorNormal", "wait 4.4", "swipe downleft", "wait 3");
         Assert.True(Manager._ballScript.ishitBountry);
         Assert.False(Manager._ballScript.isHitGround);
         Game.Play("wait 4");
@@ -93,7 +93,7 @@ public class LiveBallTests
         Assert.Equal("6-0", Game.Text("battingScore"));
         Assert.Contains("playBtn", Screen);
 
-        Game.Play("tap playBtn", "wait 4.2", "swipe down", "wait 6");
+        Game.Play("tap playBtn", "wait 4.4", "swipe down", "wait 6");
         Assert.True(Manager._ballScript.isHitGround);
         Game.Play("wait 20");
         Assert.Equal(1, Card.myInn_totsix);
@@ -122,13 +122,13 @@ public class LiveBallTests
     }
 
     [Theory]
-    [InlineData(5, "downleft", "catch", "(c)")]
-    [InlineData(7, "downright", "runOut", "(R/O)")]
+    [InlineData(13, "downleft", "catch", "(c)")]
+    [InlineData(19, "downleft", "runOut", "(R/O)")]
     public void AFielderHoldsTheCatchOrTheThrowRunsOutTheRunner(int seed, string shot, string wicket, string detail)
     {
         ToFirstBall("Bat");
         Random.InitState(seed);
-        Game.Play("tap playBtn", "wait 4.2", "swipe " + shot, "wait 1");
+        Game.Play("tap playBtn", "wait 4.4", "swipe " + shot, "wait 1");
         for (int i = 0; i < 4; i++) Game.Play("tap startRun", "wait 1.6");
         Game.Play("wait 12");
         Assert.Equal(wicket, WicketType);

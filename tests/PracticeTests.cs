@@ -20,7 +20,7 @@ public class PracticeTests
         Assert.Equal(new Vector3(6f, 0f, -0.3f), practice.wicketkeeper.transform.position);
 
         // A ball from the left-arm spinner, driven with the down arrow and S, runs along the ground to the rope.
-        Game.Play("tap startBowl", "wait 2.55", "key down s", "wait 3.2");
+        Game.Play("tap startBowl", "wait 2.75", "key down s", "wait 3.2");
         Transform ball = practice.ball.transform;
         Assert.True(practice.isBatHitBall);
         Assert.Null(ball.parent);

@@ -1,11 +1,13 @@
-// J16: the tutorial match played through the player: the main menu starts it, and Tutorial's steps run in the stadium.
+// J16: the tutorial match played through the player: the main menu starts it, Tutorial's steps run in the stadium, and
+// the match ends with EndFinalTutorial's result.
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class TutorialTests
 {
     [Fact]
-    public void TutorialMatchStopsTheBallForTheShotAndAFailedStepRollsTheBallBack()
+    public void TutorialMatchGoesThroughItsStepsToTheResultAndTheMatchEnd()
     {
         Game.AsGuest();
         Game.Play("tap startTutorielMatch", "wait 3", "tap Continue", "wait 7");
@@ -21,22 +23,32 @@ public class TutorialTests
         Game.Play("tap nextScreen");
         Assert.StartsWith("I have a feeling he's going to bowl a ball that can be cover driven", Game.Text("tutorialMessage"));
 
-        // The next step bowls; the ball stops short of the striker until the arrow is swiped.
+        // The next step bowls; the ball stops short of the striker until the arrow is swiped, and the cover drive
+        // runs to the rope.
         Game.Play("tap nextScreen", "wait 4.5");
         Rigidbody ball = GameObject.Find("Ball").GetComponent<Rigidbody>();
         Assert.True(ball.isKinematic);
         Game.Play("tap sweepArrow", "wait 0.1");
         Assert.False(ball.isKinematic);
         Assert.Equal(BattingAnimatorValues.CoverDrive, GameObject.Find("striker").GetComponent<Animator>().GetFloat("shortId"));
+        Game.Play("wait 20");
+        Assert.StartsWith("Awesome", Game.Text("tutorialMessage"));
+        Assert.True(detail.Scores.myTotal >= 4);
 
-        // No four: the retry message, and going on takes the ball back off the card.
-        Game.Play("wait 9");
-        Assert.StartsWith("It's alright, let's try again", Game.Text("tutorialMessage"));
-        Assert.Equal(1, detail.Scores.mytotalBall);
-        Game.Play("tap nextScreen");
-        Assert.Equal(0, detail.Scores.mytotalBall);
-        Game.Play("tap nextScreen", "wait 4.5");
-        Assert.StartsWith("I have a feeling", Game.Text("tutorialMessage"));
-        Assert.Contains("sweepArrow", Game.Play("screen"));
+        // The lofted shot (the hand on its button, then the arrow) goes for six; the last step's push is run.
+        Game.Play("tap nextScreen", "tap nextScreen", "tap nextScreen", "wait 3", "tap tutorialHand", "wait 2", "tap sweepArrow", "wait 20");
+        Assert.StartsWith("Whoa", Game.Text("tutorialMessage"));
+        Game.Play("tap nextScreen", "tap nextScreen", "wait 4.5", "tap sweepArrow", "wait 1", "tap runHand", "wait 12");
+        Assert.StartsWith("Wonderful", Game.Text("tutorialMessage"));
+        Assert.Equal(3, detail.Scores.mytotalBall);
+
+        // The rest of the over is played as in any match; at its end the tutorial gives its result.
+        Game.Play("tap nextScreen", "tap nextScreen", "wait 3");
+        for (int i = 0; i < 3; i++) Game.Play("tap playBtn", "wait 3.85", "swipe down", "wait 20");
+        Assert.Equal(6, detail.Scores.mytotalBall);
+        Assert.EndsWith("win by 10 Wickets .", Game.Text("result"));
+        Assert.StartsWith("That was a good opportunity", Game.Text("tutorialMessage"));
+        Game.Play("tap nextScreen", "wait 3");
+        Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
     }
 }
