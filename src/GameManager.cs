@@ -2738,13 +2738,22 @@ public class GameManager : instantScorecard
 				ScoreCard.batsman1Id = ScoreCard.lastWkt;
 			}
 		}
+		// The bowler loses the wicket he was credited with (a run-out never was).
 		if (ScoreCard.currentInn == ScoreCard.myInn)
 		{
 			ScoreCard.myWkt--;
+			if (_wicketType != "runOut")
+			{
+				ScoreCard.WktCount_oppteam[ScoreCard.currentBowlerId]--;
+			}
 		}
 		else
 		{
 			ScoreCard.oppWkt--;
+			if (_wicketType != "runOut")
+			{
+				ScoreCard.WktCount_myteam[ScoreCard.currentBowlerId]--;
+			}
 		}
 	}
 	public void activeResetFn()

@@ -172,12 +172,14 @@ public class LiveBallTests
         Assert.Equal(1, Card.myWkt);
         Game.Play("tap watchAdsToSkip", "wait 2");
         Assert.Equal(0, Card.myWkt);
+        Assert.Equal(0, Card.WktCount_oppteam[Card.currentBowlerId]);
         Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
 
         Game.Play("tap playBtn", "wait 4.1");
         IntoTheStumps();
         Game.Play("wait 16", "tap nowatchAds", "wait 2");
         Assert.Equal(1, Card.myWkt);
+        Assert.Equal(1, Card.WktCount_oppteam[Card.currentBowlerId]);
         Assert.StartsWith("(b)", Card.WktDetail_myteam[Game.Detail.myBat_id]);
     }
 
@@ -197,6 +199,7 @@ public class LiveBallTests
         Game.Play("wait 20");
         Assert.False(Manager.hackEyeFn.hitWicket);
         Assert.Equal(0, Card.myWkt);
+        Assert.Equal(0, Card.WktCount_oppteam[Card.currentBowlerId]);
         Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
         Assert.Contains("playBtn", Screen);
     }
