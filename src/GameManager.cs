@@ -926,12 +926,12 @@ public class GameManager : instantScorecard
 			{
 				ScoreCard.strikerId = facingId;
 			}
+			_isAddBall = false;
 			ScoreCard.addBall();
 			if (issimulationRun && !isInnEnd)
 			{
 				ScoreCard.strikerId = crossedId;
 			}
-			_isAddBall = false;
 		}
 		// Runs are submitted only once per ball. hitBountry and wicket paths set isScoreSubmit so
 		// that the runs are not added a second time here.

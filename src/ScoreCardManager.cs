@@ -1423,6 +1423,9 @@ public class ScoreCardManager: datasofScorecard
     /// </summary>
     void checkInningsEnd()
     {
+        // A simulated ball's runs or wicket come before the ball itself is counted (resetAllObj):
+        // the check waits for the count, so the ball that ends the innings is in the overs.
+        if (manager.issimulationRun && manager._isAddBall) return;
         bool Isbreak = false;
         if (Detail.lastClicked == "dailyChallenge")
         {

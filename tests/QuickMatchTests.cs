@@ -300,6 +300,22 @@ public class QuickMatchTests
     }
 
     [Fact]
+    public void TheSimulatedBallThatWinsTheChaseIsCountedInTheOvers()
+    {
+        ToFirstBall("Bowl");
+        Game.Play("tap setCurrentBowler1", "tap continueBowl", "wait 4", "tap skipCurrentInn", "slide simulationDelay 0.05", "wait 10");
+        Game.Play("tap continueInnings", "wait 12", "tap continueBatting", "wait 6");
+        // One run wins it: the simulated balls (seed 2) are a dot, then a six.
+        Card.oppTotal = 0;
+        Random.InitState(2);
+        Game.Play("tap skipCurrentInn", "wait 2");
+        Assert.True(Manager.FinalSummary.activeSelf);
+        Assert.Equal(6, Card.myTotal);
+        Assert.Equal(2, Card.mytotalBall);
+        Assert.Equal("0.2", Game.Text("overs"));
+    }
+
+    [Fact]
     public void LevelScoresAfterTheLastBallDrawTheMatch()
     {
         ToFirstBall("Bowl");
