@@ -124,6 +124,7 @@ public static partial class Scenes
         GameObject canvas = MatchCanvas(manager);
         Cutscenes(manager, canvas);
         DailyResult(manager);
+        CareerMatchEnd(manager, canvas);
         StadiumGround(root, manager);
         TutorialPanel(manager);
         Kit.Done();
