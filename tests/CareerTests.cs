@@ -1,4 +1,5 @@
-// J18, J22, J23: a new career, the selection match, the simulated career match and the settlement after it.
+// J18, J22, J23, J27: a new career, the selection match (simulated and live), the career match (simulated and played),
+// the settlement after it and the player's stats screen.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -10,6 +11,8 @@ public class CareerTests : IDisposable
     static string Uid => Game.Detail.fbconnect.user_id;
     static object Row(string path) => Game.Db("CCFinalDB/CCFinal/" + Uid + "/1/" + path).Value;
     static string Scene => SceneManager.GetActiveScene().name;
+    static GameManager Manager => GameObject.Find("GameManager").GetComponent<GameManager>();
+    static ScoreCardManager Card => Game.Detail.Scores;
 
     /// <summary>Career matches are simulated (the Loader's isSimulateRun) only for the test that asks.</summary>
     public void Dispose() => Environment.SetEnvironmentVariable("CRICKET_SIMULATE", null);
@@ -96,6 +99,111 @@ public class CareerTests : IDisposable
         Game.Play("tap continueToToss", "wait 1", "tap SelectToss_wait", "wait 12");
         Assert.Equal("Score 50 runs to Impress Div3 clubs", Game.Text("tossGoalText"));
         Assert.True(Game.Detail.isgoalMatch);
+    }
+
+    /// <summary>The player's live ball, put on the stumps' line just after it is bowled: he is bowled. The balls before
+    /// it, while he is not on strike, are simulated.</summary>
+    static void Bowled()
+    {
+        for (int i = 0; i < 30 && !(Manager.playBtn.activeSelf && Card.strikerId == Game.Detail.myBat_id && !Manager.overEnd.activeSelf && !Manager.noti_Obj.activeSelf && !Manager.scoreCardObj_sim.activeSelf); i++)
+            Game.Play("wait 1", "tap notificationOk", "tap ContinuetoNextOver", "tap simulationContinue");
+        Game.Play("wait 1", "tap playBtn");
+        for (int i = 0; i < 60 && !Manager._ballScript.isBowling; i++) Game.Play("wait 0.1");
+        Engine.Do(() =>
+        {
+            Manager.ball.transform.position = new Vector3(3.6f, 0.35f, 0f);
+            Manager.ball.GetComponent<Rigidbody>().velocity = new Vector3(12f, 0f, 0f);
+        });
+        Game.Play("wait 16");
+    }
+
+    /// <summary>The rest of the match is simulated (the fastest pace the slider offers), up to the final summary.</summary>
+    static void SimulateToTheEnd()
+    {
+        Game.Play("slide simulationDelay 0.05");
+        for (int i = 0; i < 60 && !Manager.FinalSummary.activeSelf; i++)
+            Game.Play("tap continueInnings", "tap continueFinalSummary", "wait 3");
+        Assert.True(Manager.FinalSummary.activeSelf);
+    }
+
+    [Fact]
+    public void SelectionMatchPlayedLiveEndsInItsResultWithoutCareerBookkeeping()
+    {
+        NewCareer();
+        Game.Play("tap nextMessage", "wait 1", "tap nextMessage", "wait 1", "tap nextMessage", "tap nextMessage", "wait 3", "tap Continue", "wait 8", "tap continueToToss", "wait 1");
+        UnityEngine.Random.InitState(1);
+        Game.Play("tap SelectToss_wait", "wait 12", "tap msgskip", "wait 11");
+        Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
+        Bowled();
+        Assert.StartsWith("(b)", Card.WktDetail_myteam[Game.Detail.myBat_id]);
+        SimulateToTheEnd();
+        Assert.Equal("Kris XI win by 7 Wickets .", Game.Text("result"));
+        // No season row, pay or star points for the selection match.
+        Assert.Null(Row("season"));
+        Assert.Equal("10000", Row("Inventry/Cash"));
+
+        // Its stats screen: a duck in a loss, no pay, and the relationship changes that brings, applied and saved.
+        Game.Play("tap nextScreen_matchEnd", "wait 2");
+        Assert.Equal("0", Game.Text("playerRuns"));
+        Assert.Equal("0", Game.Text("playerCash"));
+        Assert.Equal("-5", Game.Text("coachChange"));
+        Assert.Equal("-5", Game.Text("fansChange"));
+        Assert.Equal("0/10", Game.Text("rating"));
+        Assert.Equal("45", Row("relaction/coach"));
+        Assert.Equal("45", Row("relaction/fans"));
+        Game.Play("tap statsMainMenu", "wait 5");
+        Assert.Equal("MainMenu", Scene);
+        Assert.Equal(new[] { "1", "selection", "none", "none" }, Game.Detail.getCurrentTour());
+    }
+
+    [Fact]
+    public void PlayedDivisionMatchSettlesPostsTheGoalAndShowsThePlayersStats()
+    {
+        Game.AsGuest();
+        MatchDetail d = Game.Detail;
+        d.profileId = "1";
+        d.InsertInto("profile",
+            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
+            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "0", "2019", "0", "18", "RK" });
+        d.insertCurrentTour(new[] { "1", "div3", "none", "Bears" });
+        Game.Play("tap Profiles", "wait 2", "tap openCareer1");
+        gameProgress career = UnityEngine.Object.FindObjectOfType<gameProgress>();
+        for (int i = 0; i < 30 && career.loader.activeSelf; i++) Game.Play("wait 1");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 8", "tap continueToToss", "wait 1");
+        UnityEngine.Random.InitState(11);
+        Game.Play("tap SelectToss_wait", "wait 12", "tap msgskip", "wait 1", "tap hideAlortMenu", "wait 2");
+        // The goal match opens at 58-3 after nine overs, Ravi in on 19 (17 balls); his next ball is live.
+        Bowled();
+        Assert.Equal("Watch an ad to continue your innings?", Game.Text("wicketResetInfo"));
+        Game.Play("tap nowatchAds", "wait 2");
+        SimulateToTheEnd();
+        Assert.Equal("Bears win by 7 runs .", Game.Text("result"));
+        // Settled as the final card shows: the season row, pay for div3 (100 + 2 a run), skill runs; no star points under 30.
+        Assert.Equal("19", Row("season/2019/div3/runs"));
+        Assert.Equal("18", Row("season/2019/div3/balls"));
+        Assert.Equal("1", Row("season/2019/div3/m_count"));
+        Assert.Equal("10138", Row("Inventry/Cash"));
+        Assert.Equal("19", Row("skill/Runs"));
+        Assert.Equal("0", Row("starlevel/myPoint"));
+
+        // The goal is met (the team's total), so the post is the success one; then the stats screen.
+        Game.Play("tap nextScreen_matchEnd", "wait 2");
+        Assert.Equal("Great start Ravi ! You achieved your team's goals and hence helped them to bag a win well done keep it up", Game.Text("postText"));
+        Assert.StartsWith("y,", PlayerPrefs.GetString("1goalState"));
+        Game.Play("tap nextPost", "wait 2");
+        Assert.Equal("19", Game.Text("playerRuns"));
+        Assert.Equal("18", Game.Text("playerBalls"));
+        Assert.Equal("105.55", Game.Text("playerStrikeRate"));
+        Assert.Equal("138", Game.Text("playerCash"));
+        // A win with under 20 runs: the changes are shown; a division tour does not apply them.
+        Assert.Equal("-2", Game.Text("coachChange"));
+        Assert.Equal("50", Row("relaction/coach"));
+
+        Game.Play("tap statsMainMenu", "wait 5");
+        Assert.Equal("MainMenu", Scene);
+        Assert.Equal("10138", Game.Text("cash_txt"));
+        Assert.Equal("Bears shows who's better as they destroy Wolves, Ravi gets out cheaply ", Game.Text("headline"));
+        Assert.Equal("Bulls", Game.Text("oppTeam"));
     }
 
     [Fact]
