@@ -1051,6 +1051,8 @@ public class GameManager : instantScorecard
 		if (ball.GetComponent<Rigidbody>())
 		{
 			ball.GetComponent<Rigidbody>().isKinematic = true;
+			// Gravity stays off until the delivery pitches (GroundCollider turns it on), so it lands on the marker.
+			ball.GetComponent<Rigidbody>().useGravity = false;
 		}
 		if (!MatchDetail_val.isTutorialPlay)
 		{
@@ -2736,13 +2738,22 @@ public class GameManager : instantScorecard
 				ScoreCard.batsman1Id = ScoreCard.lastWkt;
 			}
 		}
+		// The bowler loses the wicket he was credited with (a run-out never was).
 		if (ScoreCard.currentInn == ScoreCard.myInn)
 		{
 			ScoreCard.myWkt--;
+			if (_wicketType != "runOut")
+			{
+				ScoreCard.WktCount_oppteam[ScoreCard.currentBowlerId]--;
+			}
 		}
 		else
 		{
 			ScoreCard.oppWkt--;
+			if (_wicketType != "runOut")
+			{
+				ScoreCard.WktCount_myteam[ScoreCard.currentBowlerId]--;
+			}
 		}
 	}
 	public void activeResetFn()
