@@ -912,6 +912,12 @@ public class FastSimulation : MonoBehaviour
     }
     public void loadmainmenu()
     {
+        if (detail.lastClicked == "career" && detail.getCurrentTour()[1] == "selection")
+        {
+            // The selection trial is over: the career goes on to the Div3 clubs' offers.
+            detail.Update_currentTour("div3", string.Empty);
+            detail.setCurrentTourDetail(new ArrayList { new string[] { detail.profileId, "div3", "none", string.Empty } });
+        }
         detail.setNextScene("MainMenu");
         detail.loadStart();
     }

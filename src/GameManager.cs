@@ -2665,6 +2665,12 @@ public class GameManager : instantScorecard
 
 	public void loadmainmenu()
 	{
+		if (MatchDetail_val.lastClicked == "career" && MatchDetail_val.getCurrentTour()[1] == "selection")
+		{
+			// The selection trial is over: the career goes on to the Div3 clubs' offers.
+			MatchDetail_val.Update_currentTour("div3", string.Empty);
+			MatchDetail_val.setCurrentTourDetail(new ArrayList { new string[] { MatchDetail_val.profileId, "div3", "none", string.Empty } });
+		}
 		if (!MatchDetail_val.isfinal && !MatchDetail_val.islastMatch)
 		{
 			MatchDetail_val.setNextScene("MainMenu");

@@ -1,7 +1,6 @@
 // J18, J22, J23, J27: a new career, the selection match (simulated and live), the career match (simulated and played),
 // the settlement after it and the player's stats screen.
 using System;
-using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -151,13 +150,16 @@ public class CareerTests : IDisposable
         Assert.Equal("0/10", Game.Text("rating"));
         Assert.Equal("45", Row("relaction/coach"));
         Assert.Equal("45", Row("relaction/fans"));
+        // The trial over, the career goes on to the Div3 clubs' offers.
         Game.Play("tap statsMainMenu", "wait 5");
         Assert.Equal("MainMenu", Scene);
-        Assert.Equal(new[] { "1", "selection", "none", "none" }, Game.Detail.getCurrentTour());
+        Assert.Equal(new[] { "1", "div3", "none", "" }, Game.Detail.getCurrentTour());
+        Assert.Equal("div3", Row("c_tour/tour_id"));
+        Assert.Equal("Now you have three offers from DIV3.Choose a team by tapping on it", Game.Text("offerInfo"));
     }
 
-    [Fact]
-    public void PlayedDivisionMatchSettlesPostsTheGoalAndShowsThePlayersStats()
+    /// <summary>Career 1 in div3 with the Bears, opened from the profiles; its next match is started.</summary>
+    static void Div3Match()
     {
         Game.AsGuest();
         MatchDetail d = Game.Detail;
@@ -169,7 +171,14 @@ public class CareerTests : IDisposable
         Game.Play("tap Profiles", "wait 2", "tap openCareer1");
         gameProgress career = UnityEngine.Object.FindObjectOfType<gameProgress>();
         for (int i = 0; i < 30 && career.loader.activeSelf; i++) Game.Play("wait 1");
-        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 8", "tap continueToToss", "wait 1");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 8");
+    }
+
+    [Fact]
+    public void PlayedDivisionMatchSettlesPostsTheGoalAndShowsThePlayersStats()
+    {
+        Div3Match();
+        Game.Play("tap continueToToss", "wait 1");
         UnityEngine.Random.InitState(11);
         Game.Play("tap SelectToss_wait", "wait 12", "tap msgskip", "wait 1", "tap hideAlortMenu", "wait 2");
         // The goal match opens at 58-3 after nine overs, Ravi in on 19 (17 balls); his next ball is live.
@@ -209,22 +218,22 @@ public class CareerTests : IDisposable
     [Fact]
     public void SimulatedDivisionMatchShowsItsGoalAndPostsTheOutcome()
     {
+        // The simulated selection trial leads to the Div3 clubs' offers; the Wolves' first match follows.
         SelectionSimulated();
-        // The match a division tour sets up: match 1 of div3 (the tours are not part of this test).
-        MatchDetail detail = Game.Detail;
-        detail.setCurrentTourDetail(new ArrayList { new[] { "1", "div3", "", "Vijay XI" } });
-        detail.Scores.setTourNameForSave("div3");
-        detail.myCurrentMatch = 1;
         Game.Play("tap Continue", "wait 1");
-        Assert.Equal("Vijay XI Won the Toss and Elected to Bat First", Game.Text("tossText"));
+        Simulate(160, 6, 140, 9, 55, 40);
+        Game.Play("tap loadNextScene", "wait 5");
+        Assert.Equal("div3", Row("c_tour/tour_id"));
+        Game.Play("tap offer2", "tap confirmOffer", "wait 8", "tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 1");
+        Assert.Equal("Wolves Won the Toss and Elected to Bat First", Game.Text("tossText"));
         Assert.Contains(" goal team = 121\n goal player = 63\n", Game.Play("screen"));
         Assert.Equal("58", Game.Text("myTeamScores_text"));
         Assert.Equal("121", Game.Text("oppTeamScores_text"));
 
         Game.Play("tap closeToss", "type myTeamScores 130", "type myRuns 45", "type myBalls 30", "tap featchResult");
-        Assert.StartsWith("Kris XI \t\t\t121", Game.Text("teamRuns"));
+        Assert.StartsWith("Bears \t\t\t121", Game.Text("teamRuns"));
         Game.Play("tap showInnings1");
-        Assert.Equal("Vijay XI \t\t\t130\t\t3\t\t120", Game.Text("teamRuns"));
+        Assert.Equal("Wolves \t\t\t130\t\t3\t\t120", Game.Text("teamRuns"));
         Game.Play("tap submitDetail", "wait 1");
         Assert.Equal("45", Game.Text("statsRuns"));
         Assert.Equal("150", Game.Text("statsStrikeRate"));
@@ -239,29 +248,30 @@ public class CareerTests : IDisposable
     [Fact]
     public void SimulatedMatchSettlesSeasonCashStarAndSkillPointsAndShowsOnTheCareerScreen()
     {
-        SelectionSimulated();
-        Game.Play("tap Continue", "wait 1");
+        Environment.SetEnvironmentVariable("CRICKET_SIMULATE", "1");
+        Div3Match();
         // 100 of the side's 160, so the player is the winning side's top scorer: man of the match.
+        Game.Play("tap closeToss");
         Simulate(160, 6, 140, 9, 100, 60);
-        // Pay for the selection level: 100 + 2 a run = 300, and a tenth of it for the man of the match.
+        // Pay for div3: 100 + 2 a run = 300, and a tenth of it for the man of the match.
         Assert.Equal("300", Game.Text("statsCash"));
         Assert.Equal("30", Game.Text("statsBonus"));
         Assert.Equal("YES", Game.Text("statsMom"));
         Assert.Equal("10330", Row("Inventry/Cash"));
         Assert.Equal("60", Row("Inventry/energyMatch"));
-        Assert.Equal("100", Row("season/2018/selection/runs"));
-        Assert.Equal("1", Row("season/2018/selection/hundred"));
-        Assert.Equal("1", Row("season/2018/selection/mom"));
-        Assert.Equal("1", Row("lastTen/selection/m_count"));
-        Assert.Equal("0", Row("lastTen/selection/over"));
-        Assert.Equal("1", Row("capton/selection/cap_count_overall"));
+        Assert.Equal("100", Row("season/2019/div3/runs"));
+        Assert.Equal("1", Row("season/2019/div3/hundred"));
+        Assert.Equal("1", Row("season/2019/div3/mom"));
+        Assert.Equal("1", Row("lastTen/div3/m_count"));
+        Assert.Equal("0", Row("lastTen/div3/over"));
+        Assert.Equal("1", Row("capton/div3/cap_count_overall"));
         // A win, out, 75 or more: 10 star points. 100 runs roll over into one batting skill point.
         Assert.Equal("10", Row("starlevel/myPoint"));
         Assert.Equal("1", Row("skill/batskil"));
         Assert.Equal("0", Row("skill/Runs"));
         Assert.Equal("10", Row("skill/lifePoint"));
 
-        Game.Play("tap loadNextScene", "wait 5");
+        Game.Play("tap loadNextScene", "wait 1", "tap loadmainmenu", "wait 5");
         Assert.Equal("MainMenu", Scene);
         Assert.Equal("10330", Game.Text("cash_txt"));
         Assert.Contains("Ravi", Game.Text("headline"));
@@ -269,15 +279,15 @@ public class CareerTests : IDisposable
         Assert.Null(Game.Text("headline"));
 
         // A second match adds to the season: runs and matches sum, the high score stays the best.
-        Game.Play("tap nextMessage", "wait 1", "tap nextMessage", "wait 1", "tap nextMessage", "tap nextMessage", "wait 3", "tap Continue", "wait 1");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 1", "tap closeToss");
         Simulate(120, 8, 140, 3, 20, 25);
         Assert.Equal("NO", Game.Text("statsMom"));
-        Assert.Equal("120", Row("season/2018/selection/runs"));
-        Assert.Equal("85", Row("season/2018/selection/balls"));
-        Assert.Equal("2", Row("season/2018/selection/m_count"));
-        Assert.Equal("100", Row("season/2018/selection/high"));
-        Assert.Equal("1", Row("season/2018/selection/mom"));
-        Assert.Equal("100,20", Row("lastTen/selection/runs"));
+        Assert.Equal("120", Row("season/2019/div3/runs"));
+        Assert.Equal("85", Row("season/2019/div3/balls"));
+        Assert.Equal("2", Row("season/2019/div3/m_count"));
+        Assert.Equal("100", Row("season/2019/div3/high"));
+        Assert.Equal("1", Row("season/2019/div3/mom"));
+        Assert.Equal("100,20", Row("lastTen/div3/runs"));
         Assert.Equal("10470", Row("Inventry/Cash"));
         Assert.Equal("10", Row("starlevel/myPoint"));
     }
