@@ -42,15 +42,19 @@ public static partial class Scenes
         BoxCollider pitch = manager._groundCollider.gameObject.AddComponent<BoxCollider>();
         pitch.center = new Vector3(-2.97f, -0.495f, 0f);
         pitch.size = new Vector3(18f, 1f, 3.2f);
+        GroundCollider outfield = Kit.Add<GroundCollider>(Outfield<BoundryColliders>());
+        outfield._gameManager = manager;
+        outfield.isPicth = false;
+    }
+
+    /// <summary>The outfield ("GrassCollider") a shade below the pitch, and a ring of tall triggers just past the
+    /// rope, so a six still passes through one, each with the scene's boundary script T.</summary>
+    static GameObject Outfield<T>() where T : Component
+    {
         GameObject grass = Kit.Obj("GrassCollider");
         BoxCollider field = grass.AddComponent<BoxCollider>();
         field.center = new Vector3(0f, -0.5f, 0f);
         field.size = new Vector3(300f, 1f, 300f);
-        GroundCollider outfield = Kit.Add<GroundCollider>(grass);
-        outfield._gameManager = manager;
-        outfield.isPicth = false;
-
-        // A ring of tall triggers just past the rope, so a six still passes through one.
         GameObject boundary = Kit.Obj("boundary");
         const int segments = 48;
         for (int i = 0; i < segments; i++)
@@ -63,8 +67,9 @@ public static partial class Scenes
             BoxCollider box = part.AddComponent<BoxCollider>();
             box.isTrigger = true;
             box.size = new Vector3(2f * Mathf.PI * (BoundaryRadius + 1f) / segments + 1f, 40f, 2f);
-            Kit.Add<BoundryColliders>(part);
+            Kit.Add<T>(part);
         }
+        return grass;
     }
 
     /// <summary>Both sets of three stumps and two bails (animStump pairs them slot by slot): each piece a kinematic

@@ -66,26 +66,7 @@ public static partial class Scenes
         controller.ground_collider = Kit.Add<gameplaygroundcollider>(pitch);
         controller.ground_collider._gameManager = controller;
         controller.ground_collider.isPicth = true;
-        GameObject grass = Kit.Obj("GrassCollider");
-        BoxCollider field = grass.AddComponent<BoxCollider>();
-        field.center = new Vector3(0f, -0.5f, 0f);
-        field.size = new Vector3(300f, 1f, 300f);
-        Kit.Add<gameplaygroundcollider>(grass)._gameManager = controller;
-
-        GameObject boundary = Kit.Obj("boundary");
-        const int segments = 48;
-        for (int i = 0; i < segments; i++)
-        {
-            float a = i * Mathf.PI * 2f / segments;
-            Vector3 outward = new Vector3(Mathf.Cos(a), 0f, Mathf.Sin(a));
-            GameObject part = Kit.Obj("boundary" + (i + 1), boundary);
-            part.transform.position = outward * (BoundaryRadius + 1f) + new Vector3(0f, 20f, 0f);
-            part.transform.rotation = Quaternion.LookRotation(outward, Vector3.up);
-            BoxCollider box = part.AddComponent<BoxCollider>();
-            box.isTrigger = true;
-            box.size = new Vector3(2f * Mathf.PI * (BoundaryRadius + 1f) / segments + 1f, 40f, 2f);
-            Kit.Add<BoundryColliderChk>(part);
-        }
+        Kit.Add<gameplaygroundcollider>(Outfield<BoundryColliderChk>())._gameManager = controller;
     }
 
     /// <summary>The striker, his bat with its colliders two levels under BatInfo, and his clips: getting ready (which

@@ -52,13 +52,8 @@ public class AccountTests
     public void ProfileCardShowsSlotOneAndDeleteDropsIt()
     {
         Game.AsGuest();
-        MatchDetail detail = Game.Detail;
+        MatchDetail detail = Game.Profile("3");
         string uid = detail.fbconnect.user_id;
-        // The profile creator is not part of this code: the row is written the way dbAccess writes rows.
-        detail.profileId = "1";
-        detail.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "3", "2019", "0", "18", "RK" });
         detail.InsertInto("Inventry", new[] { "Cash" }, new[] { "2500" });
 
         Game.Play("tap Profiles", "wait 5");

@@ -27,11 +27,7 @@ public class CareerScreenTests
     static void Rows(string tour, (string table, string[] cols, string[] vals)[] more)
     {
         Game.AsGuest();
-        MatchDetail d = Game.Detail;
-        d.profileId = "1";
-        d.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "3", "2019", "0", "18", "RK" });
+        MatchDetail d = Game.Profile("3");
         d.insertCurrentTour(new[] { "1", tour, "none", "Karnataka" });
         d.InsertInto("Inventry", new[] { "Profile_id", "energyList", "batList", "energyMatch", "currentBat", "LifeStyle", "sponsors", "isadsBlock", "energy_updatetime", "Cash" },
             new[] { "1", "0,0,0,0", "3,0,0,0,0", "80", "0", string.Join(",", new string[24].Select(s => "False")), string.Join(",", new string[16].Select(s => "False")), "False", d.getTimeFromServer(), "1200" });

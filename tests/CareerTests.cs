@@ -162,11 +162,7 @@ public class CareerTests : IDisposable
     static void Div3Match()
     {
         Game.AsGuest();
-        MatchDetail d = Game.Detail;
-        d.profileId = "1";
-        d.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "0", "2019", "0", "18", "RK" });
+        MatchDetail d = Game.Profile();
         d.insertCurrentTour(new[] { "1", "div3", "none", "Bears" });
         Game.Play("tap Profiles", "wait 2", "tap openCareer1");
         gameProgress career = UnityEngine.Object.FindObjectOfType<gameProgress>();

@@ -37,6 +37,17 @@ public static class Game
 
     public static MatchDetail Detail => GameObject.Find("MatchDetail").GetComponent<MatchDetail>();
 
+    /// <summary>Writes career 1's profile row (Ravi Kumar, first season 2019) the way dbAccess writes rows.</summary>
+    public static MatchDetail Profile(string age = "0", string country = "IND")
+    {
+        MatchDetail detail = Detail;
+        detail.profileId = "1";
+        detail.InsertInto("profile",
+            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
+            new[] { "1", "Ravi", "Kumar", country, "Karnataka", "Right", "Right", "Medium", "", age, "2019", "0", "18", "RK" });
+        return detail;
+    }
+
     public static string Text(string name) =>
         Array.Find(Program.Screen().Split('\n'), l => l.StartsWith(name + ": "))?.Substring(name.Length + 2);
 

@@ -25,11 +25,7 @@ public class LiveBallTests
     static void ToMyCareerBall()
     {
         Game.AsGuest();
-        MatchDetail d = Game.Detail;
-        d.profileId = "1";
-        d.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "0", "2019", "0", "18", "RK" });
+        MatchDetail d = Game.Profile();
         d.insertCurrentTour(new[] { "1", "ipl", "none", "Mumbai" });
         Game.Play("tap Profiles", "wait 2", "tap openCareer1");
         gameProgress career = Object.FindObjectOfType<gameProgress>();

@@ -22,11 +22,7 @@ public class ShopTests
     static void InCareer(int coins, int cash, int energy, string energyList = "0,0,0,0")
     {
         Guest(coins);
-        MatchDetail detail = Game.Detail;
-        detail.profileId = "1";
-        detail.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", "IND", "Karnataka", "Right", "Right", "Medium", "", "3", "2019", "0", "18", "RK" });
+        MatchDetail detail = Game.Profile("3");
         detail.InsertInto("Inventry",
             new[] { "Profile_id", "energyList", "batList", "energyMatch", "currentBat", "LifeStyle", "sponsors", "isadsBlock", "energy_updatetime", "Cash" },
             new[] { "1", energyList, "5,0,0,0,0", energy.ToString(), "0", string.Join(",", new bool[24]), string.Join(",", new bool[16]), "False", detail.getTimeFromServer(), cash.ToString() });

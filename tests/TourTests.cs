@@ -16,11 +16,7 @@ public class TourTests
     static void OpenCareer(string tour, string team, string country = "IND", string age = "0")
     {
         Game.AsGuest();
-        MatchDetail detail = Game.Detail;
-        detail.profileId = "1";
-        detail.InsertInto("profile",
-            new[] { "Profile_id", "firstName", "lastName", "country", "state", "battingStyle", "bowlingHand", "bowlingStyle", "role", "age", "year", "end_age", "jersyNo", "nickName" },
-            new[] { "1", "Ravi", "Kumar", country, "Karnataka", "Right", "Right", "Medium", "", age, "2019", "0", "18", "RK" });
+        MatchDetail detail = Game.Profile(age, country);
         detail.insertCurrentTour(new[] { "1", tour, "none", team });
         Game.Play("tap Profiles", "wait 2", "tap openCareer1");
         Settle();
