@@ -45,7 +45,7 @@ public class selectNextBowler : MonoBehaviour
                             // Integer quota: for example, 20 overs gives 120 balls, and 120 / 5 is
                             // 24 balls per bowler. A limit of 22 overs also gives 132 / 5 = 26,
                             // because the remainder is dropped.
-                            if (_scorecard.Bowl_BallCount_myteam[_scorecard.myBowlerIds[i]] < (_gameManager.MatchDetail_val.getMaxOvers() * 6) / 5)
+                            if (i != oldSelection && _scorecard.Bowl_BallCount_myteam[_scorecard.myBowlerIds[i]] < (_gameManager.MatchDetail_val.getMaxOvers() * 6) / 5)
                             {
                                 currentSelection = i;
                                 break;

@@ -179,6 +179,21 @@ public class QuickMatchTests
     }
 
     [Fact]
+    public void LastOversBowlerIsNotTheDefaultPickThoughHeHasOversLeft()
+    {
+        ToFirstBall("Bowl", "tap overNext");
+        // K Menon (the first in the list) bowls the fourth over; the ten-over order names him for the fifth as well.
+        foreach (int slot in new[] { 2, 3, 4, 1 })
+            Game.Play("tap setCurrentBowler" + slot, "tap continueBowl", "wait 1", "tap simulationContinue", "wait 1", "tap notificationOk", "tap skipcurrentOver", "wait 5");
+        Assert.True(Manager.selectBowler.activeSelf);
+        Assert.Equal(24, Card.opptotalBall);
+        Assert.Equal(6, Card.Bowl_BallCount_myteam[Card.myBowlerIds[0]]);
+        // His button is off, so the tap does nothing and the default bowls the fifth over: not him again.
+        Game.Play("tap setCurrentBowler1", "tap continueBowl");
+        Assert.NotEqual(Card.myBowlerIds[0], Card.currentBowlerId);
+    }
+
+    [Fact]
     public void ScoreboardFollowsTheChase()
     {
         Game.AsGuest();
