@@ -2742,6 +2742,7 @@ public class GameManager : instantScorecard
 		if (ScoreCard.currentInn == ScoreCard.myInn)
 		{
 			ScoreCard.myWkt--;
+			ScoreCard.fow_myteam[ScoreCard.myWkt] = null;
 			if (_wicketType != "runOut")
 			{
 				ScoreCard.WktCount_oppteam[ScoreCard.currentBowlerId]--;

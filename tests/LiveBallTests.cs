@@ -172,6 +172,7 @@ public class LiveBallTests
         Assert.Equal(1, Card.myWkt);
         Game.Play("tap watchAdsToSkip", "wait 2");
         Assert.Equal(0, Card.myWkt);
+        Assert.Null(Card.fow_myteam[0]);
         Assert.Equal(0, Card.WktCount_oppteam[Card.currentBowlerId]);
         Assert.Equal("Ravi", Card.playerName_myteam[Card.strikerId]);
 
