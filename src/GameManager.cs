@@ -2748,6 +2748,7 @@ public class GameManager : instantScorecard
 		if (ScoreCard.currentInn == ScoreCard.myInn)
 		{
 			ScoreCard.myWkt--;
+			ScoreCard.fow_myteam[ScoreCard.myWkt] = null;
 			if (_wicketType != "runOut")
 			{
 				ScoreCard.WktCount_oppteam[ScoreCard.currentBowlerId]--;
