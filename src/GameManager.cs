@@ -1261,7 +1261,7 @@ public class GameManager : instantScorecard
                     }
 				}
 				ScoreCard.setCurrentFielderId(UnityEngine.Random.Range(0, 10));
-				ScoreCard.addWicket(isStrikerStat, isFielderOut, false, true);
+				ScoreCard.addWicket(isStrikerStat, isFielderOut, false, !isFielderOut);
 			}
 			else if (score_simulater.getWideChance())
 			{

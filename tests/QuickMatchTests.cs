@@ -1,5 +1,6 @@
 // J5-J7, J10-J14: the quick match played through the player (Practice_Match, then the stadium scene), and the scoring
 // rules those jobs rest on.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -86,6 +87,9 @@ public class QuickMatchTests
         }
         Assert.Equal(Card.myTotal, runs);
         Assert.Equal(Card.mytotalBall, balls);
+        // The card names the bowler for the wickets he is credited with; a run-out names the fielder.
+        Assert.Equal(Card.WktCount_oppteam.Sum(), Card.WktDetail_myteam.Count(d => d != null && d.StartsWith("(b)")));
+        Assert.Contains(Card.WktDetail_myteam, d => d != null && d.StartsWith("(R/O)"));
         // The simulation window showed the last wicket and its fall.
         scorecardSimulationdisplay sim = Manager.scoreCardObj_sim.GetComponent<scorecardSimulationdisplay>();
         Assert.Equal("Fow : " + Card.fow_myteam[Card.myWkt - 1], sim.fow.text);
