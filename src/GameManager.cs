@@ -2744,8 +2744,18 @@ public class GameManager : instantScorecard
 				ScoreCard.batsman1Id = ScoreCard.lastWkt;
 			}
 		}
-		// The bowler loses the wicket he was credited with (a run-out never was).
-		if (ScoreCard.currentInn == ScoreCard.myInn)
+		// The bowler loses the wicket he was credited with (a run-out never was). In a Test's third
+		// and fourth innings addWicket counted it in the _inn2 tallies.
+		if (ScoreCard.currentInn == ScoreCard.myInn && ScoreCard.currentInn >= 3)
+		{
+			ScoreCard.myWkt_inn2--;
+			ScoreCard.fow_myteam_inn2[ScoreCard.myWkt_inn2] = null;
+			if (_wicketType != "runOut")
+			{
+				ScoreCard.WktCount_oppteam_inn2[ScoreCard.currentBowlerId]--;
+			}
+		}
+		else if (ScoreCard.currentInn == ScoreCard.myInn)
 		{
 			ScoreCard.myWkt--;
 			ScoreCard.fow_myteam[ScoreCard.myWkt] = null;

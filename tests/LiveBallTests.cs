@@ -21,12 +21,13 @@ public class LiveBallTests
         if (choice == "Bat") Game.Play("tap continueBatting", "wait 6");
     }
 
-    /// <summary>An IPL career (a tour with reviews) on its first match day, played live: Ravi opens and is on strike.</summary>
-    static void ToMyCareerBall()
+    /// <summary>An IPL career (a tour with reviews), or the tour given, on its first match day, played live: Ravi opens
+    /// and is on strike.</summary>
+    static void ToMyCareerBall(string tour = "ipl", string team = "Mumbai", string age = "0")
     {
         Game.AsGuest();
-        MatchDetail d = Game.Profile();
-        d.insertCurrentTour(new[] { "1", "ipl", "none", "Mumbai" });
+        MatchDetail d = Game.Profile(age);
+        d.insertCurrentTour(new[] { "1", tour, "none", team });
         Game.Play("tap Profiles", "wait 2", "tap openCareer1");
         gameProgress career = Object.FindObjectOfType<gameProgress>();
         for (int i = 0; i < 30 && career.loader.activeSelf; i++) Game.Play("wait 1");
@@ -178,6 +179,31 @@ public class LiveBallTests
         Assert.Equal(1, Card.myWkt);
         Assert.Equal(1, Card.WktCount_oppteam[Card.currentBowlerId]);
         Assert.StartsWith("(b)", Card.WktDetail_myteam[Game.Detail.myBat_id]);
+    }
+
+    [Fact]
+    public void MyWicketUndoneInMySecondTestInningsComesOffThatInnings()
+    {
+        // India's Test in Afghanistan (season 6): Ravi is bowled in India's first innings and keeps it, the rest of it
+        // and Afghanistan's innings are simulated, and he is bowled again in India's second innings.
+        ToMyCareerBall("oneandone1", "IND", "5");
+        Game.Play("tap playBtn", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 16", "tap nowatchAds", "wait 2", "slide simulationDelay 0.05");
+        for (int i = 0; i < 150 && Card.currentInn < 3; i++)
+            Game.Play("wait 2", "tap continueInnings", Card.currentInn == 2 && !Manager.isSkipInn ? "tap skipCurrentInn" : "wait 0");
+        Game.Play("tap skipallNext", "wait 5", "tap playBtn", "wait 4.1");
+        IntoTheStumps();
+        Game.Play("wait 16");
+        int firstInnings = Card.myWkt, bowler = Card.currentBowlerId, bowlersFirst = Card.WktCount_oppteam[bowler];
+        Assert.Equal(1, Card.myWkt_inn2);
+        Game.Play("tap watchAdsToSkip", "wait 2");
+        Assert.Equal(0, Card.myWkt_inn2);
+        Assert.Null(Card.fow_myteam_inn2[0]);
+        Assert.Equal(0, Card.WktCount_oppteam_inn2[bowler]);
+        Assert.Equal(firstInnings, Card.myWkt);
+        Assert.NotNull(Card.fow_myteam[firstInnings - 1]);
+        Assert.Equal(bowlersFirst, Card.WktCount_oppteam[bowler]);
     }
 
     [Fact]
