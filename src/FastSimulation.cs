@@ -916,7 +916,6 @@ public class FastSimulation : MonoBehaviour
         {
             // The selection trial is over: the career goes on to the Div3 clubs' offers.
             detail.Update_currentTour("div3", string.Empty);
-            detail.setCurrentTourDetail(new ArrayList { new string[] { detail.profileId, "div3", "none", string.Empty } });
         }
         detail.setNextScene("MainMenu");
         detail.loadStart();

@@ -2669,7 +2669,6 @@ public class GameManager : instantScorecard
 		{
 			// The selection trial is over: the career goes on to the Div3 clubs' offers.
 			MatchDetail_val.Update_currentTour("div3", string.Empty);
-			MatchDetail_val.setCurrentTourDetail(new ArrayList { new string[] { MatchDetail_val.profileId, "div3", "none", string.Empty } });
 		}
 		if (!MatchDetail_val.isfinal && !MatchDetail_val.islastMatch)
 		{

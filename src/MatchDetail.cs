@@ -565,6 +565,8 @@ public class MatchDetail : Database
     public void Update_currentTour(string tourname, string offerTeam)
     {
         insertCurrentTour(new string[] { currentProfile.ToString(), tourname, "none", offerTeam });
+        // The loaded tour follows the saved one, as when it is read back.
+        setCurrentTourDetail(new ArrayList { new string[] { currentProfile.ToString(), tourname, "none", offerTeam } });
     }
 
     /// <summary>
