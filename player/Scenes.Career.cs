@@ -76,8 +76,6 @@ public static partial class Scenes
         GameObject root = Kit.Obj("TeamSimulation");
         FastSimulation sim = Kit.Add<FastSimulation>(root);
         gameMessages posts = Kit.Add<gameMessages>(root);
-        // This scene's posts are the end-of-match ones; without a stats panel they end in loadmainmenu.
-        posts.isStart = false;
         Kit.Leave(posts, "stats", "goal_obj", "_detailObj", "score");
         Kit.Leave(sim, "_detailObj");
         sim.tossWindows = Kit.Obj("tossWindow", root, false);
@@ -106,12 +104,8 @@ public static partial class Scenes
         sim.stats_bonus = Kit.Part<Text>("statsBonus", sim.statsObj);
         Kit.Button("loadNextScene", sim.statsObj, sim.loadNextScene);
 
-        posts.msg_parent = Kit.Obj("posts", root, false);
-        posts.msg_child = Kit.Obj("post", posts.msg_parent);
-        posts.messageBox = Kit.Part<Text>("postText", posts.msg_child);
-        posts.image_messager = Kit.Part<Image>("postAvatar", posts.msg_child);
-        posts.icon_messager = new Sprite[5];
-        posts.msgAnimator = Kit.Add<Animator>(posts.msg_parent);
+        // Without a stats panel, this scene's posts end in loadmainmenu.
+        Posts(posts, root);
         Kit.Button("loadmainmenu", posts.msg_parent, sim.loadmainmenu);
         Kit.Done();
     }

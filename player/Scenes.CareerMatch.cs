@@ -9,14 +9,7 @@ public static partial class Scenes
     static void CareerMatchEnd(GameManager manager, GameObject canvas)
     {
         gameMessages posts = manager.GetComponent<gameMessages>();
-        // The stadium's posts are the end-of-match ones (nextScreen_matchEnd sets isEnd, never isStart).
-        posts.isStart = false;
-        posts.msg_parent = Kit.Obj("posts", canvas, false);
-        posts.msg_child = Kit.Obj("post", posts.msg_parent);
-        posts.messageBox = Kit.Part<Text>("postText", posts.msg_child);
-        posts.image_messager = Kit.Part<Image>("postAvatar", posts.msg_child);
-        posts.icon_messager = Sprites(5);
-        posts.msgAnimator = Kit.Add<Animator>(posts.msg_parent);
+        Posts(posts, canvas);
         Kit.Button("nextPost", posts.msg_parent, posts.showNextMsg);
 
         posts.stats = Kit.Obj("PlayerStats", canvas, false);
@@ -37,5 +30,18 @@ public static partial class Scenes
         stats.myrating = Kit.Part<Text>("rating", posts.stats);
         stats.lock_img = Kit.Objs("relationLock", posts.stats, 5, false);
         Kit.Button("statsMainMenu", posts.stats, stats.loadmainmenu);
+    }
+
+    /// <summary>gameMessages' posts panel under parent. Both the stadium's and the simulation's posts are the
+    /// end-of-match ones (nextScreen_matchEnd and loadNextScene set isEnd, never isStart).</summary>
+    static void Posts(gameMessages posts, GameObject parent)
+    {
+        posts.isStart = false;
+        posts.msg_parent = Kit.Obj("posts", parent, false);
+        posts.msg_child = Kit.Obj("post", posts.msg_parent);
+        posts.messageBox = Kit.Part<Text>("postText", posts.msg_child);
+        posts.image_messager = Kit.Part<Image>("postAvatar", posts.msg_child);
+        posts.icon_messager = Sprites(5);
+        posts.msgAnimator = Kit.Add<Animator>(posts.msg_parent);
     }
 }

@@ -36,6 +36,18 @@ public class QuickMatchTests
         if (choice == "Bat") Game.Play("tap continueBatting", "wait 6");
     }
 
+    /// <summary>A quick match made a Test (as a Test fixture of the career sets it), the toss won and batting, up to the
+    /// first ball.</summary>
+    static void ToTestFirstBall()
+    {
+        Game.AsGuest();
+        Game.Play("tap QuickPlay", "wait 3", "tap goToGame");
+        Game.Detail.isTestMatch = true;
+        Game.Play("wait 7", "tap continueToToss", "tap SelectToss_wait");
+        Random.InitState(3);
+        Game.Play("tap Heads", "wait 3", "tap Bat", "wait 10", "tap continueBatting", "wait 6");
+    }
+
     /// <summary>The end of a ball the player bats live: its ball and runs are counted, then the scene is reset for the next.</summary>
     static void PlayedBall(int runs)
     {
@@ -259,12 +271,8 @@ public class QuickMatchTests
     [Fact]
     public void TestMatchBreaksForLunchAndPlayResumes()
     {
-        Game.AsGuest();
-        Game.Play("tap QuickPlay", "wait 3", "tap goToGame");
-        Game.Detail.isTestMatch = true;   // as a Test fixture of the career sets it
-        Game.Play("wait 7", "tap continueToToss", "tap SelectToss_wait");
-        Random.InitState(3);
-        Game.Play("tap Heads", "wait 3", "tap Bat", "wait 10", "tap continueBatting", "wait 6", "tap skipCurrentInn", "slide simulationDelay 0.05");
+        ToTestFirstBall();
+        Game.Play("tap skipCurrentInn", "slide simulationDelay 0.05");
         for (int i = 0; i < 60 && !Manager.testInfoBox.activeSelf; i++) Game.Play("wait 0.5");
         Assert.Equal("Day 1 - Lunch Break", Game.Text("testInfo"));
         Assert.Equal(180, Card.mytotalBall);
@@ -278,12 +286,7 @@ public class QuickMatchTests
     [Fact]
     public void TestInningsIsDeclaredOnceNoBatsmanIsNearHisMilestone()
     {
-        Game.AsGuest();
-        Game.Play("tap QuickPlay", "wait 3", "tap goToGame");
-        Game.Detail.isTestMatch = true;
-        Game.Play("wait 7", "tap continueToToss", "tap SelectToss_wait");
-        Random.InitState(3);
-        Game.Play("tap Heads", "wait 3", "tap Bat", "wait 10", "tap continueBatting", "wait 6");
+        ToTestFirstBall();
         int declare = Manager.getDeclareVal();
         Card.myTotal = declare - 4;
         Card.Score_myteam[Card.strikerId] = 44;
@@ -401,12 +404,7 @@ public class QuickMatchTests
     [Fact]
     public void TestWonInTheFourthInningsCountsItsWicketsInHand()
     {
-        Game.AsGuest();
-        Game.Play("tap QuickPlay", "wait 3", "tap goToGame");
-        Game.Detail.isTestMatch = true;
-        Game.Play("wait 7", "tap continueToToss", "tap SelectToss_wait");
-        Random.InitState(3);
-        Game.Play("tap Heads", "wait 3", "tap Bat", "wait 10", "tap continueBatting", "wait 6");
+        ToTestFirstBall();
         // Three innings all out (200, 150, 100): the opposition bats fourth, needing 151.
         Card.myTotal = 200; Card.myWkt = 10;
         Card.oppTotal = 150; Card.oppWkt = 10;
