@@ -1274,11 +1274,12 @@ public class GameManager : instantScorecard
 			{
 				striker.GetComponent<BattingAnimations>().Run = score_simulater.getRuns(6, ScoreCard.strikerId,this);
 			}
-			// Simulated 4s and 6s go through hitBountry so that boundary counts are updated. Other
-			// run totals are added directly.
+			// Simulated 4s and 6s go through hitBountry so that boundary counts are updated; the replay
+			// it asks for belongs to a live ball, so it is cleared. Other run totals are added directly.
 			if(striker.GetComponent<BattingAnimations>().Run == 4 || striker.GetComponent<BattingAnimations>().Run == 6)
             {
 				hitBountry(striker.GetComponent<BattingAnimations>().Run);
+				isShowReplay = false;
 			}
             else
             {

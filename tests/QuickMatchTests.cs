@@ -109,6 +109,20 @@ public class QuickMatchTests
     }
 
     [Fact]
+    public void SkippingTheInningsAfterASkippedOverThatEndedOnASimulatedBoundary()
+    {
+        ToFirstBall("Bat", "tap overNext");
+        // Under seed 5 the skipped over's last simulated ball is a boundary.
+        Random.InitState(5);
+        Game.Play("tap skipcurrentOver", "wait 5", "tap simulationContinue", "wait 1", "tap notificationOk");
+        Assert.Equal(6, Card.mytotalBall);
+        Assert.Equal(1, Card.fourCount_myteam.Sum() + Card.sixCount_myteam.Sum());
+        Game.Play("tap skipCurrentInn", "slide simulationDelay 0.05", "wait 10");
+        Assert.True(Manager.InningsEnd.activeSelf);
+        Assert.Equal(Card.myTotal + "-" + Card.myWkt, Game.Text("battingTotal"));
+    }
+
+    [Fact]
     public void WinningTheTossAndBowlingPutsThePlayerInTheSecondInnings()
     {
         ToToss();
