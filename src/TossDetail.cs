@@ -441,13 +441,14 @@ public class TossDetail : MonoBehaviour {
 
     public void selectToss()
     {
-        // In all-play mode the pick is random whenever the player cannot choose. If both flags are
-        // true, nothing is invoked.
+        // In all-play mode the pick is random whenever the player cannot choose, except in the
+        // tutorial, whose steps are batting steps: its team bats first. If both flags are true,
+        // nothing is invoked.
         if (MatchDetail_val.isAllPlay)
         {
             if (!isMyBatSelect)
             {
-                if (Random.Range(0, 10) > 5)
+                if (!MatchDetail_val.isTutorialPlay && Random.Range(0, 10) > 5)
                 {
                     bat.GetComponent<Button>().onClick.Invoke();
                     currentSelection.text = "Bat";
@@ -463,7 +464,7 @@ public class TossDetail : MonoBehaviour {
             else if (!isMySelection )
             {
             
-                 if (Random.Range(0, 10) > 5)
+                 if (MatchDetail_val.isTutorialPlay || Random.Range(0, 10) > 5)
                 {
                     bat.GetComponent<Button>().onClick.Invoke();
                     currentSelection.text = "Bat";

@@ -101,15 +101,15 @@ public class relactionshipQuestions : stringFunctions {
 			if(photoId >= 6){
 				photoId = 0;
 			}
-			// The match-fixer slot (5) is only kept when the offer is unlocked and the tournament
-			// is "country" or "ipl". Otherwise it falls back to the coach.
-			if(PlayerPrefs.GetString("creepyPersonUnlocked","no")=="no" || (_detailObj.Scores.getTournameforsave()!="country" && _detailObj.Scores.getTournameforsave()!="ipl")){
+			// The match-fixer slot (5) falls back to the coach while the offer is locked outside the
+			// "country" and "ipl" tours.
+			if(PlayerPrefs.GetString("creepyPersonUnlocked","no")=="no" && (_detailObj.Scores.getTournameforsave()!="country" && _detailObj.Scores.getTournameforsave()!="ipl")){
 				if(photoId==5){
 					photoId = 0;
 				}
 			}else{	
-				// This branch is only reached when the flag already reads "yes". Writing it again
-				// leaves the value as it was.
+				// In a "country" or "ipl" tour (or once unlocked) the slot is kept and the offer
+				// unlocked.
 				PlayerPrefs.SetString("creepyPersonUnlocked","yes");
 			}
 			// The dating check only runs while showGirlfrdReq is 0 or above 5. Every alert below

@@ -96,6 +96,25 @@ public class CareerScreenTests
     }
 
     [Fact]
+    public void IplMatchDayOffersTheMatchFixersDealWhenTheQuestionsComeRoundToIt()
+    {
+        Career("ipl", ("c_tour", new[] { "offerName" }, new[] { "Mumbai" }));
+        Assert.Equal("Mumbai", Game.Text("myTeam"));
+        string question = null;
+        for (int i = 0; i < 6 && question?.StartsWith("Creepy person") != true; i++)
+        {
+            // The match end counts the matches down to the next activity; at none left match day opens it.
+            PlayerPrefs.SetInt("relationActmatCount", 0);
+            Game.Play("tap CloseActivity", "tap CloseAlert", "tap startMatch", "wait 1");
+            question = Game.Text("question");
+        }
+        Assert.Equal("Creepy person offers you (3 times match salaries) for you to score below 20 the next game", question);
+        Game.Play("tap answer1", "wait 1");
+        Assert.Equal("yes", PlayerPrefs.GetString("creepyPersonDeal"));
+        Assert.Equal(20, PlayerPrefs.GetInt("creepyPersonCondition"));
+    }
+
+    [Fact]
     public void StarPointsRaiseTheLevelAndTheFirstSponsorIsSignedForItsCash()
     {
         // The sponsor meter is full enough for a deal (an answered activity filled it), but no sponsor is signed.

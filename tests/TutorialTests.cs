@@ -16,8 +16,8 @@ public class TutorialTests
         Assert.Equal(1, detail.getMaxOvers());
         Assert.Equal("EAGLE XI  LINEUP", Game.Text("myLineup"));
         Assert.Equal("FALCON XI  LINEUP", Game.Text("oppLineup"));
-        // The captain calls: with seed 1 Eagle XI win the toss and bat.
-        Random.InitState(1);
+        // The captain calls: with seed 2 Falcon XI win the toss, and put Eagle XI in to bat.
+        Random.InitState(2);
         Game.Play("tap continueToToss", "tap SelectToss_wait", "wait 15", "tap continueBatting", "wait 6");
         Assert.StartsWith("Let's get you off to a good start", Game.Text("tutorialMessage"));
         Game.Play("tap nextScreen");
