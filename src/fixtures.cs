@@ -41,7 +41,7 @@ public class fixtures : MonoBehaviour
 		{
 			tourname = "state";
 		}
-		else if (tourname == "div3_u19" || tourname == "div2_u19" || tourname == "div1_u19" || tourname == "state" || tourname == "state_div1" || tourname == "state_div2" || tourname == "state_div3")
+		else if (tourname == "div3_u19" || tourname == "div2_u19" || tourname == "div1_u19" || tourname == "state" || tourname == "state_div1" || tourname == "state_div2" || tourname == "state_div3" || tourname == "state_test" || tourname == "state_odi" || tourname == "state_t20" || tourname == "state_div1_odi")
 		{
 			tourname = "state";
 		}

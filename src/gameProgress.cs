@@ -8,8 +8,9 @@ using UnityEngine.UI;
 /// object (the tours find matchDay beside them and are answered here by fixtureandCallender) and
 /// starts it. A tour ends its set-up with the season load, whose last step asks for
 /// getAllDetail: the sponsors, star level and followers, the kit and lifestyle, then the
-/// relationships and skill points (with the match goals) are read one after another, since
-/// every database read answers through the one callback slot. The loaders show until then.
+/// relationships, skill points (with the match goals) and career totals are read one after
+/// another, since every database read answers through the one callback slot. The loaders show
+/// until then.
 /// </summary>
 public class gameProgress : MonoBehaviour
 {
@@ -33,7 +34,7 @@ public class gameProgress : MonoBehaviour
     public GameObject[] lifeStyleItems;
 
     /// <summary>
-    /// 0 idle, 1 waiting for the kit and lifestyle, 2 relationships, 3 skill points.
+    /// 0 idle, 1 waiting for the kit and lifestyle, 2 relationships, 3 skill points, 4 career totals.
     /// </summary>
     int detailStep;
 
@@ -218,11 +219,23 @@ public class gameProgress : MonoBehaviour
     }
 
     /// <summary>
-    /// skilCalculater also reads the goal states back; the menu is then ready.
+    /// skilCalculater also reads the goal states back; the career totals follow.
     /// </summary>
     public void getSkillFromDB(ArrayList list)
     {
         detailObj.skilCal.getSkilPointFromDB(list);
+        detailStep = 4;
+        detailObj.CallBackObj = gameObject;
+        detailObj.CallBackFn = "getOverAllFromDB";
+        StartCoroutine(detailObj.SingleSelectWhere("overAll", detailObj.Scores.getTournameforsave_save(), "*", detailObj.profileId));
+    }
+
+    /// <summary>
+    /// The career totals of the current save name, which each match's settlement adds to.
+    /// </summary>
+    public void getOverAllFromDB(ArrayList list)
+    {
+        summary.setOverAllValues(list);
         detailStep = 0;
         active(loader, false);
         active(loader_circle, false);

@@ -295,6 +295,7 @@ public class triserius : arrangeTeams {
         detailObj.GetComponent<MatchDetail>().stadiumoppflag = flags.getFlagForstadium("country", nextTeam2, 1);
 
         this.gameObject.GetComponent<matchDay>().showFlag(new Sprite[] { flags.getFlag("country", nextTeam1, 0), flags.getFlag("country", nextTeam2, 0) }, "country", detailObj);
+        detailObj.seasonObj.generateSeason();
 
     }
 

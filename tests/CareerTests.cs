@@ -34,7 +34,7 @@ public class CareerTests : IDisposable
     }
 
     /// <summary>Types the four scores and the player's innings, then shows and submits the result.</summary>
-    static void Simulate(int my, int myWkts, int opp, int oppWkts, int runs, int balls)
+    internal static void Simulate(int my, int myWkts, int opp, int oppWkts, int runs, int balls)
     {
         Game.Play("type myTeamScores " + my, "type myTeamWkts " + myWkts, "type oppTeamScores " + opp, "type oppTeamWkts " + oppWkts,
             "type myRuns " + runs, "type myBalls " + balls, "tap featchResult", "tap submitDetail", "wait 1");

@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class TourTests
+public class TourTests : IDisposable
 {
     static string Scene => SceneManager.GetActiveScene().name;
     static string Path(string table) => "CCFinalDB/CCFinal/" + Game.Detail.fbconnect.user_id + "/1/" + table;
@@ -28,6 +28,19 @@ public class TourTests
         gameProgress progress = UnityEngine.Object.FindObjectOfType<gameProgress>();
         Game.Play("wait 1");
         for (int i = 0; i < 30 && progress.loader.activeSelf && !GameObject.Find("WinnerPanel") && !GameObject.Find("TeamOffer"); i++) Game.Play("wait 1");
+    }
+
+    /// <summary>Career matches are simulated (the Loader's isSimulateRun) only for the test that asks.</summary>
+    public void Dispose() => Environment.SetEnvironmentVariable("CRICKET_SIMULATE", null);
+
+    /// <summary>My next match from match day, simulated with these scores, settled, and the career screen again.</summary>
+    static void SimulateMyMatch(int my, int opp, int runs, int balls)
+    {
+        Environment.SetEnvironmentVariable("CRICKET_SIMULATE", "1");
+        Game.Play("tap startMatch", "tap messangerContinue", "tap continueMatch", "wait 12", "tap Continue", "wait 1", "tap closeToss");
+        CareerTests.Simulate(my, 6, opp, 9, runs, balls);
+        Game.Play("tap loadNextScene", "wait 1", "tap loadmainmenu", "wait 5");
+        Settle();
     }
 
     static void Reopen()
@@ -104,14 +117,49 @@ public class TourTests
     }
 
     [Fact]
-    public void StateMatchAtHomeIsHomeAndAwayIsAway()
+    public void StateT20FixturesShowMyTeamAndItsMatchAtHomeIsHomeAndAwayIsAway()
     {
         // Karnataka (2) plays Delhi (1) at home first, then Madhya Pradesh (0) away.
         OpenCareer("state_t20", "Karnataka");
+        Game.Play("tap Fixtures");
+        Assert.Equal(new[] { "KA", "DEL" }, new[] { Game.Text("fixTeam1_1"), Game.Text("fixTeam2_1") });
+        Assert.Equal(new[] { "MP", "KA" }, new[] { Game.Text("fixTeam1_2"), Game.Text("fixTeam2_2") });
+        Game.Play("tap CloseFixtures");
         Assert.True(Game.Detail.ishomePlay);
         WinMyMatch();
         Assert.Equal("MadhyaPradesh", Game.Detail.getOppTeamName());
         Assert.False(Game.Detail.ishomePlay);
+    }
+
+    [Fact]
+    public void TriSeriesOpensItsMatchDayAndSettlesMySimulatedMatch()
+    {
+        OpenCareer("triserius", "IND");
+        // The season and the career details load: the standing card and the cash show.
+        Assert.False(UnityEngine.Object.FindObjectOfType<gameProgress>().loader.activeSelf);
+        Assert.Equal("1st", Game.Text("standPos"));
+        Assert.Equal("10000", Game.Text("cash_txt"));
+        // 55 runs and the match award: 2000 + 20 a run at country level, and a tenth more.
+        SimulateMyMatch(160, 140, 55, 40);
+        Assert.Equal("13410", Game.Db(Path("Inventry/Cash")).Value);
+        Assert.Equal("55", Game.Db(Path("season/2019/triserius/runs")).Value);
+        Assert.Equal("Sri Lanka", Game.Text("oppTeam"));
+    }
+
+    [Fact]
+    public void CareerTotalsKeepEveryMatchAcrossARelaunch()
+    {
+        OpenCareer("div3", "Bears");
+        SimulateMyMatch(160, 140, 55, 40);
+        // The game is closed and started again (the sign-in is kept) and the career opened from its card.
+        Engine.Reset();
+        Scenes.Start();
+        Game.Play("wait 3", "tap Profiles", "wait 2", "tap openCareer1");
+        Settle();
+        SimulateMyMatch(120, 140, 20, 25);
+        Assert.Equal("75", Game.Db(Path("overAll/div3/runs")).Value);
+        Assert.Equal("2", Game.Db(Path("overAll/div3/m_count")).Value);
+        Assert.Equal("75", Game.Text("standRuns"));
     }
 
     [Fact]
