@@ -187,7 +187,7 @@ public class gameProgress : MonoBehaviour
         {
             unlockFirstSponsor();
             detailStep = 2;
-            readTable("relaction", detailObj.profileId, "getRelactionFromDB");
+            readTable(detailObj.SingleSelectWhere("relaction", "*", detailObj.profileId), "getRelactionFromDB");
         }
     }
 
@@ -208,14 +208,17 @@ public class gameProgress : MonoBehaviour
     {
         detailObj._relaction.getrelactionFromDB(list);
         detailStep = 3;
-        readTable("skill", detailObj.currentProfile, "getSkillFromDB");
+        readTable(detailObj.SingleSelectWhere("skill", "*", detailObj.currentProfile), "getSkillFromDB");
     }
 
-    void readTable(string table, string profile, string callBack)
+    /// <summary>
+    /// Starts a read whose answer comes to callBack on this object (the read takes the slot as it starts).
+    /// </summary>
+    void readTable(IEnumerator select, string callBack)
     {
         detailObj.CallBackObj = gameObject;
         detailObj.CallBackFn = callBack;
-        StartCoroutine(detailObj.SingleSelectWhere(table, "*", profile));
+        StartCoroutine(select);
     }
 
     /// <summary>
@@ -225,9 +228,7 @@ public class gameProgress : MonoBehaviour
     {
         detailObj.skilCal.getSkilPointFromDB(list);
         detailStep = 4;
-        detailObj.CallBackObj = gameObject;
-        detailObj.CallBackFn = "getOverAllFromDB";
-        StartCoroutine(detailObj.SingleSelectWhere("overAll", detailObj.Scores.getTournameforsave_save(), "*", detailObj.profileId));
+        readTable(detailObj.SingleSelectWhere("overAll", detailObj.Scores.getTournameforsave_save(), "*", detailObj.profileId), "getOverAllFromDB");
     }
 
     /// <summary>
