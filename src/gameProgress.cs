@@ -232,11 +232,15 @@ public class gameProgress : MonoBehaviour
     }
 
     /// <summary>
-    /// The career totals of the current save name, which each match's settlement adds to.
+    /// The career totals of the current save name, which each match's settlement adds to. The
+    /// season load drew the standing card before they were read, so it is drawn again with them
+    /// (the selection trial has no season load and no card).
     /// </summary>
     public void getOverAllFromDB(ArrayList list)
     {
         summary.setOverAllValues(list);
+        if (detailObj.getCurrentTour()[1] != "selection")
+            standsObj.GetComponent<updateStands>().updateDetail();
         detailStep = 0;
         active(loader, false);
         active(loader_circle, false);

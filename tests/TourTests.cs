@@ -156,6 +156,7 @@ public class TourTests : IDisposable
         Scenes.Start();
         Game.Play("wait 3", "tap Profiles", "wait 2", "tap openCareer1");
         Settle();
+        Assert.Equal("55", Game.Text("standRuns"));
         SimulateMyMatch(120, 140, 20, 25);
         Assert.Equal("75", Game.Db(Path("overAll/div3/runs")).Value);
         Assert.Equal("2", Game.Db(Path("overAll/div3/m_count")).Value);
