@@ -482,7 +482,7 @@ public class AllTeam : MonoBehaviour
 					
 					switch(PlayerPrefs.GetInt("currentYear")%5)
 					{
-					case 0: temp=country;  break;
+					case 0: temp=(string[])country.Clone();  break;
 					case 1:
 						for(int i=0;i<3;i++)
 						{temp[i]=country[i+1];}  break;
