@@ -949,8 +949,8 @@ public class BallScript : forceApplybypoint
     {
         if (isstriker)
         {
-            // The targets are the two sets of stumps at x 4.23 and -10.16. The force uses world
-            // forward rather than the facing set by LookAt.
+            // The targets are the two sets of stumps at x 4.23 and -10.16. The force follows the
+            // facing set by LookAt.
             gameObject.transform.LookAt(new Vector3(4.23f, 0.3f, 0f));
         }
         else
@@ -960,7 +960,7 @@ public class BallScript : forceApplybypoint
 
         gameObject.GetComponent<Rigidbody>().isKinematic = false;
         gameObject.GetComponent<Rigidbody>().useGravity = true;
-        gameObject.GetComponent<Rigidbody>().AddForce(Vector3.forward * 500.0f, ForceMode.Acceleration);
+        gameObject.GetComponent<Rigidbody>().AddForce(transform.forward * 500.0f, ForceMode.Acceleration);
         isdirecthit = true;
     }
 
