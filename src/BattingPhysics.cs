@@ -756,9 +756,8 @@ public class BattingPhysics : MonoBehaviour
 
         Debug.Log("power output : " + batpower);
 
-        // batpower is applied once in the vector above and once more here. For example, a power of
-        // 2 multiplies the base direction by 4.
-        return hitVector* batpower;
+        // batpower is applied once, in the vector above.
+        return hitVector;
     }
 
     /// <summary>
