@@ -166,6 +166,8 @@ public class FBScript : MonoBehaviour
         }
         else
         {
+            isConnectClicked = false;
+            startlogin = false;
             internetObj.SetActive(true);
         }
     }
