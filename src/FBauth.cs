@@ -167,7 +167,7 @@ public class FBAuth : MonoBehaviour
     {
         if (fb.isInterNetConn == true && isUserLogin == true)
         {
-            // The Graph calls go out once per component lifetime. Later calls only refresh the UI
+            // The Graph calls go out once per login. Later calls only refresh the UI
             // from whatever the callbacks have stored so far.
             if (isrequested == false)
             {
@@ -263,6 +263,7 @@ public class FBAuth : MonoBehaviour
                 fb.user_id = string.Empty;
                 fb.fb_user_id = string.Empty;
                 fb.userName = string.Empty;
+                isrequested = false;
                 if(fbBtn.activeSelf == false)
                 {
                     fbBtn.SetActive(true);
