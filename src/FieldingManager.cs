@@ -364,8 +364,8 @@ public class FieldingManager : MonoBehaviour
                 {
 
 
-                    // The else-branch only swaps when obj beats firstNearest. An obj closer than
-                    // secondNearest but not firstNearest leaves secondNearest unchanged.
+                    // The else-branch swaps when obj beats firstNearest. An obj closer than
+                    // secondNearest but not firstNearest replaces secondNearest.
                     if (firstNearest == null)
                     {
                         firstNearest = obj;
@@ -390,6 +390,11 @@ public class FieldingManager : MonoBehaviour
                         {
                             secondNearest = firstNearest;
                             firstNearest = obj;
+                        }
+                        else if (Vector2.Distance(new Vector2(secondNearest.transform.position.x, secondNearest.transform.position.z), new Vector2(ball.transform.position.x, ball.transform.position.z)) >
+                        Vector2.Distance(new Vector2(obj.transform.position.x, obj.transform.position.z), new Vector2(ball.transform.position.x, ball.transform.position.z)))
+                        {
+                            secondNearest = obj;
                         }
                     }
                 }
