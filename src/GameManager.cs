@@ -1253,6 +1253,7 @@ public class GameManager : instantScorecard
 				else
 				{
 					isFielderOut = true;
+					isStrikerStat = false;
 					SetWicket("runout",false,false);
 					striker.GetComponent<BattingAnimations>().Run =score_simulater.getRuns(3, ScoreCard.strikerId, this);
 					if((striker.GetComponent<BattingAnimations>().Run%2)>0)
@@ -1845,7 +1846,7 @@ public class GameManager : instantScorecard
 		scoreCardObj_sim.SetActive(false);
 		if (isGoalShown)
 		{
-			if (MatchDetail_val.getCurrentTour()[1] == "div3" && MatchDetail_val.getCurrentTour()[1] == "div2")
+			if (MatchDetail_val.getCurrentTour()[1] == "div3" || MatchDetail_val.getCurrentTour()[1] == "div2")
 			{
 				gameObject.GetComponent<gameMessages>().isEnd = true;
 				gameObject.GetComponent<gameMessages>()._detailObj = MatchDetail_val;
@@ -2176,27 +2177,27 @@ public class GameManager : instantScorecard
 				{
 					if (MatchDetail_val.Scores.getTournameforsave() == "bbl" || MatchDetail_val.Scores.getTournameforsave() == "ipl" || MatchDetail_val.Scores.getTournameforsave() == "country" || MatchDetail_val.Scores.getTournameforsave() == "div_u19_wc")
 					{
-						if (markerpos > -1.0f)
+						if (markerpos < -1.0f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(50, 100));
 						}
-						else if (markerpos > -0.75f)
+						else if (markerpos < -0.75f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 70));
 						}
-						else if (markerpos > -0.5f)
+						else if (markerpos < -0.5f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 50));
 						}
-						else if (markerpos > -0.25f)
+						else if (markerpos < -0.25f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 30));
 						}
-						else if (markerpos > 0.1f)
+						else if (markerpos < 0.1f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 10));
 						}
-						else if (markerpos > 0.2f)
+						else if (markerpos < 0.2f)
 						{
 							returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 5));
 						}
@@ -2212,33 +2213,33 @@ public class GameManager : instantScorecard
 				}
 				else
 				{
-					if (markerpos > 1.0f)
+					if (markerpos < -1.0f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(-50, -100));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(50, 100));
 					}
-					else if (markerpos > 0.75f)
+					else if (markerpos < -0.75f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -70));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 70));
 					}
-					else if (markerpos > 0.5f)
+					else if (markerpos < -0.5f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -50));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 50));
 					}
-					else if (markerpos > 0.25f)
+					else if (markerpos < -0.25f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -30));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 30));
 					}
-					else if (markerpos > -0.1f)
+					else if (markerpos < 0.1f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -10));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 10));
 					}
-					else if (markerpos > -0.2f)
+					else if (markerpos < 0.2f)
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -5));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 5));
 					}
 					else
 					{
-						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, -1));
+						returnVal = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 1));
 					}
 				}
 			}
