@@ -31,8 +31,8 @@ public class GettingMeetingPoint : MonoBehaviour
         // (the landing x relative to x = 0).
         if (isballUp&& (_fieldermanager.ball.transform.position.y - oldPos.y < 0)&& !highestPosAcquired)
         {
-            xPos = (-2.0f) * (initialPos.x - oldPos.x);
-            zPos= (-2f) * (initialPos.z - oldPos.z);
+            xPos = initialPos.x + (-2.0f) * (initialPos.x - oldPos.x);
+            zPos= initialPos.z + (-2f) * (initialPos.z - oldPos.z);
             highestPosAcquired = true;
         }
         else
