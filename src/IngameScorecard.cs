@@ -511,16 +511,16 @@ public class IngameScorecard : MonoBehaviour
 			bowlerOver.text = scoreCard.Bowl_BallCount_myteam_inn2[scoreCard.currentBowlerId] / 6 + "." + scoreCard.Bowl_BallCount_myteam_inn2[scoreCard.currentBowlerId] % 6;
 			try
 			{
-				crr.text = (scoreCard.oppTotal * 600 / scoreCard.opptotalBall / 100f).ToString();
+				crr.text = (scoreCard.oppTotal_inn2 * 600 / scoreCard.opptotalBall_inn2 / 100f).ToString();
 				if (!Detail.isTestMatch)
 				{
-					scrollTxt.text = "Projected Score :" + (scoreCard.oppTotal * Detail.getMaxOvers() * 6 / scoreCard.opptotalBall).ToString();
+					scrollTxt.text = "Projected Score :" + (scoreCard.oppTotal_inn2 * Detail.getMaxOvers() * 6 / scoreCard.opptotalBall_inn2).ToString();
 				}
 				else
 				{
 					scrollTxt.text = string.Empty;
 				}
-				if (scoreCard.opptotalBall > 1)
+				if (scoreCard.opptotalBall_inn2 > 1)
 				{
 					scrollObj.SetActive(value: true);
 				}
@@ -531,7 +531,7 @@ public class IngameScorecard : MonoBehaviour
 				if (scoreCard.currentInn == 3)
 				{
 					rrr.text = ((float)((scoreCard.myTotal + 1 - scoreCard.oppTotal) * 600 / (Detail.getMaxOvers() * 6 - scoreCard.opptotalBall) / 100)).ToString();
-					scrollTxt.text = "Trail By " + (scoreCard.myTotal - scoreCard.oppTotal) + " Runs in " + (Detail.getMaxOvers() * 6 - scoreCard.opptotalBall) + " Balls";
+					scrollTxt.text = "Trail By " + (scoreCard.myTotal - (scoreCard.oppTotal + scoreCard.oppTotal_inn2)) + " Runs";
 					if (scoreCard.myTotal < scoreCard.oppTotal + scoreCard.oppTotal_inn2)
 					{
 						scrollTxt.text = "Lead By " + (scoreCard.oppTotal + scoreCard.oppTotal_inn2 - scoreCard.myTotal) + " Runs";
