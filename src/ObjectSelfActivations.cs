@@ -15,8 +15,9 @@ public class ObjectSelfActivations : MonoBehaviour
     void OnEnable()
     {
         Curr_parent = transform.parent.gameObject;
-        // The world position is stored but restored as a local position in ResetObj.
-        Curr_pos = transform.position;
+        // The local position and rotation are stored and restored in ResetObj.
+        Curr_pos = transform.localPosition;
+        Curr_rot = transform.localEulerAngles;
 
         transform.parent = _parent.transform;
         transform.localPosition = pos;
@@ -27,6 +28,7 @@ public class ObjectSelfActivations : MonoBehaviour
     {
         transform.parent = Curr_parent.transform;
         transform.localPosition = Curr_pos;
+        transform.localRotation = Quaternion.Euler(Curr_rot);
 
     }
 }
