@@ -193,8 +193,10 @@ public class RecordGamePlay : MonoBehaviour {
         //set bool for update recording
         isstopGame = false;
         // Clears the lists so a new recording never mixes with the previous ball.
-        // cinimachineLookObj and cinimachineFollowObj are not cleared here.
+        // cinimachineLookObj and cinimachineFollowObj are cleared here too.
         isReplayTimeSlow.Clear();
+        cinimachineLookObj.Clear ();
+        cinimachineFollowObj.Clear ();
 
         //clear arraylist
         charRotation.Clear ();
@@ -277,10 +279,9 @@ public class RecordGamePlay : MonoBehaviour {
 
 
         animStump animStp = stump.GetComponent<animStump>();
-        // Ten slots, filled as keeper stump then bowler stump in turn. animWKStump may hold at
-        // most five items and animBowlStump needs at least as many. Slots left unfilled stay null,
-        // yet later loops walk all of stumps.Length.
-        stumps = new GameObject[10];
+        // Two slots per keeper stump, filled as keeper stump then bowler stump in turn.
+        // animBowlStump needs at least as many items as animWKStump, so every slot is filled.
+        stumps = new GameObject[animStp.animWKStump.Length * 2];
         for (int i = 0; i < animStp.animWKStump.Length; i++) {
             stumps [k] = animStp.animWKStump [i];
             k += 1;
