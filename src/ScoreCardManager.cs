@@ -390,7 +390,7 @@ public class ScoreCardManager: datasofScorecard
         {
             if (last2bowlId[1] == -1 || last2bowlId[1] == currentBowlerId)
             {
-                last2bowlId[0] = currentBowlerId;
+                last2bowlId[1] = currentBowlerId;
             }
             else
             {
@@ -581,7 +581,7 @@ public class ScoreCardManager: datasofScorecard
         {
             if (last2bowlId[1] == -1 || last2bowlId[1] == currentBowlerId)
             {
-                last2bowlId[0] = currentBowlerId;
+                last2bowlId[1] = currentBowlerId;
             }
             else
             {
