@@ -689,9 +689,8 @@ public class TeamSelection : MonoBehaviour
             {
                 shift += stateteam_count[i];
             }
-            // Scans only the first 8 teams of the country block, so a name beyond the eighth team
-            // returns 0.
-            for (int i = 0; i < 8; i++)
+            // Scans every team of the country block.
+            for (int i = 0; i < stateteam_count[getCountryId(OppCountry)]; i++)
             {
                 if (team_name == stateTeams[i + shift] || team_name == state_team_shortner[i + shift])
                 {
