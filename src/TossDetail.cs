@@ -126,6 +126,8 @@ public class TossDetail : MonoBehaviour {
             // to 1.
             StartCoroutine(pausegame());
             Manager.MatchDetail_val.toosInfo = alortSkipTxt.text.ToString();
+            dialog.text = goalMsg;
+            Manager.MatchDetail_val.goalMsg = goalMsg;
         }
 
         
