@@ -112,6 +112,10 @@ public class UserBowlingUI : MonoBehaviour
             {
                 // The first upward step is 0.015, but after the first bounce the step is 0.01 in
                 // both directions.
+                if (speedChangeVal == 0)
+                {
+                    speedChangeVal = 0.01f;
+                }
                 speedChange += speedChangeVal;
 
                 // The fill can overshoot a little past 0 or 1 before the step reverses.
@@ -156,8 +160,8 @@ public class UserBowlingUI : MonoBehaviour
         if (bowlSelectScreen.activeInHierarchy)
         {
             manager.noballForBowl(false);
-            // A zero step freezes the meter while the selection screen is open; it starts moving
-            // again only after a bounce sets a nonzero step, which cannot happen while it is zero.
+            // A zero step freezes the meter while the selection screen is open; startSpeedmeter
+            // restores a nonzero step once the screen is closed.
             speedChangeVal = 0;
         }
     }
