@@ -423,13 +423,13 @@ public class WicketKeeper : MonoBehaviour
     }
 
     /// <summary>
-    /// Collect is only repeated here if it has already run. Whatever calls Collect first decides
-    /// the outcome.
+    /// Collect is called here as a fallback if it has not run yet and the keeper has not been reset
+    /// since (the reset's Rebind clears isCatch). Whatever calls Collect first decides the outcome.
     /// </summary>
     private IEnumerator CollectChecking()
     {
         yield return new WaitForSeconds(2.4f);
-        if (isEndCollectCalled)
+        if (!isEndCollectCalled && Anim.GetBool("isCatch"))
         {
             Collect();
         }
