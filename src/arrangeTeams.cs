@@ -271,7 +271,7 @@ public class arrangeTeams : stringFunctions
         }
 
         // On equal points, the player's team moves above the first team level with it;
-        // teamNames_short is not swapped here, so short names stay with the row positions.
+        // every parallel array, teamNames_short included, is swapped so rows stay intact.
         for (int i = 0; i < pointsCount; i++)
         {
             if (i >= myTeamPos)
@@ -280,6 +280,7 @@ public class arrangeTeams : stringFunctions
             if(points[i] == points[myTeamPos])
             {
                 string tempName = teamNames[i];
+                string tempNameShort = teamNames_short[i];
                 int tempWin = win[i];
                 int tempLoss = loss[i];
                 int tempTie = tie[i];
@@ -287,6 +288,7 @@ public class arrangeTeams : stringFunctions
                 Sprite tempFlag = flags[i];
 
                 teamNames[i] = teamNames[myTeamPos];
+                teamNames_short[i] = teamNames_short[myTeamPos];
                 win[i] = win[myTeamPos];
                 loss[i] = loss[myTeamPos];
                 tie[i] = tie[myTeamPos];
@@ -294,6 +296,7 @@ public class arrangeTeams : stringFunctions
                 flags[i] = flags[myTeamPos];
 
                 teamNames[myTeamPos] = tempName;
+                teamNames_short[myTeamPos] = tempNameShort;
                 win[myTeamPos] = tempWin;
                 loss[myTeamPos] = tempLoss;
                 tie[myTeamPos] = tempTie;
