@@ -393,10 +393,10 @@ public class bbl : arrangeTeams
                     fixtureTable.updateFixture_semifinal();
                 }
             }
-            else
+            else if (isMyTeam(int.Parse(fixtureVal[3])) || isMyTeam(int.Parse(fixtureVal[4])))
             {
-                // For a played semifinal, the winner in index 6 is compared with the player's team
-                // name to count wins, ties and losses.
+                // For the player's played semifinal, the winner in index 6 is compared with the
+                // player's team name to count wins, ties and losses.
                 if (myTeam == fixtureVal[6])
                 {
                     detailObj.myWinCount++;
@@ -485,9 +485,8 @@ public class bbl : arrangeTeams
                 int team_1 = int.Parse(fixtureVal[3]);
                 int team_2 = int.Parse(fixtureVal[4]);
 
-                // The first two conditions here are the same, so a player match always goes
-                // through the first branch.
-                if (team_names.GetComponent<TeamSelection>().getTeamNames("bbl", team_1,1) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("bbl", team_2,1) == myTeam)//win = true
+                // The first branch catches myTeam given as a short name, the second the full name.
+                if (team_names.GetComponent<TeamSelection>().getTeamNames("bbl", team_1,2) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("bbl", team_2,2) == myTeam)//win = true
                 {
                     fixtureTable.NxtFixtureId = 0;
                     nextMatch(fixtureVal[3], fixtureVal[4], fixtureVal[2]);
@@ -527,6 +526,12 @@ public class bbl : arrangeTeams
     public bool getIsNewFixerGen()
     {
         return isNewFixure;
+    }
+
+    private bool isMyTeam(int id)
+    {
+        TeamSelection names = team_names.GetComponent<TeamSelection>();
+        return names.getTeamNames("bbl", id, 1) == myTeam || names.getTeamNames("bbl", id, 2) == myTeam;
     }
     //EXTRA
     public void setReturnObject(GameObject obj)
