@@ -303,11 +303,11 @@ public class commendrySounds : MonoBehaviour
                 {
                     comm_ids[4] += 1;
                 }
-                if (Square_FourEvent[comm_ids[4]] == "event:/Boundry/Squarecutanddrive/Scsd05")
+                if (comm_ids[4] < Square_FourEvent.Length && Square_FourEvent[comm_ids[4]] == "event:/Boundry/Squarecutanddrive/Scsd05")
                 {
                     comm_ids[4] += 1;
                 }
-                if (Square_FourEvent[comm_ids[4]] == "event:/Boundry/Squarecutanddrive/Scsd06")
+                if (comm_ids[4] < Square_FourEvent.Length && Square_FourEvent[comm_ids[4]] == "event:/Boundry/Squarecutanddrive/Scsd06")
                 {
                     comm_ids[4] += 1;
                 }
@@ -1146,15 +1146,15 @@ public class commendrySounds : MonoBehaviour
         }
         else if (isacc)
         {
-            // This branch reads catch_General_Event using cursor 5, but when it wraps it
+            // This branch reads catch_Acc_Event using cursor 5, and when it wraps it
             // reshuffles list 5, which is catch_Acc_Event.
-            temp = RuntimeManager.CreateInstance(catch_General_Event[otherComm_counter[5]]);
+            temp = RuntimeManager.CreateInstance(catch_Acc_Event[otherComm_counter[5]]);
 
             RuntimeManager.AttachInstanceToGameObject(temp, transform, GetComponent<Rigidbody>());
             temp.start();
 
             otherComm_counter[5]++;
-            if (otherComm_counter[5] >= catch_General_Event.Length)
+            if (otherComm_counter[5] >= catch_Acc_Event.Length)
             {
                 otherComm_counter[5] = 0;
                 stableCommandry(false, 5);
@@ -1162,13 +1162,13 @@ public class commendrySounds : MonoBehaviour
         }
         else
         {
-            temp = RuntimeManager.CreateInstance(catch_General_Event[otherComm_counter[6]]);
+            temp = RuntimeManager.CreateInstance(catch_Slip_Event[otherComm_counter[6]]);
 
             RuntimeManager.AttachInstanceToGameObject(temp, transform, GetComponent<Rigidbody>());
             temp.start();
 
             otherComm_counter[6]++;
-            if (otherComm_counter[6] >= catch_General_Event.Length)
+            if (otherComm_counter[6] >= catch_Slip_Event.Length)
             {
                 otherComm_counter[6] = 0;
                 stableCommandry(false, 6);
