@@ -60,4 +60,16 @@ public class cutsceneAudiance : MonoBehaviour
 			commandry.stop(FMOD.Studio.STOP_MODE.ALLOWFADEOUT);
 		}
 	}
+
+	private void OnDestroy()
+	{
+		if (chearing_crowd.isValid())
+		{
+			chearing_crowd.release();
+		}
+		if (commandry.isValid())
+		{
+			commandry.release();
+		}
+	}
 }

@@ -62,6 +62,13 @@ namespace FMOD.Studio
             return RESULT.OK;
         }
 
+        public bool isValid() { return m_State != null; }
+
+        public RESULT release()
+        {
+            return m_State == null ? RESULT.ERR_INVALID_HANDLE : RESULT.OK;
+        }
+
         public RESULT getPlaybackState(out PLAYBACK_STATE state)
         {
             state = m_State != null && m_State.Playing ? PLAYBACK_STATE.PLAYING : PLAYBACK_STATE.STOPPED;
