@@ -216,11 +216,15 @@ public class dailchallengeManager : QuickplayPlayerlist{
 
 	public Sprite[] getSquareFlags(){
 	
-		// Always indexes the international arrays, even for an IPL tour.
+		// Indexes the IPL arrays for an IPL tour, as setCh does.
+		if (tourName.ToLower () == "ipl")
+			return new Sprite[]{iplSprite_square[chalange_detail.team1],iplSprite_square[chalange_detail.team2]};
 		return new Sprite[]{flags_sprite_square[chalange_detail.team1],flags_sprite_square[chalange_detail.team2]};
 	}
 	public string[] getchallangeTeamNames(){
 
+		if (tourName.ToLower () == "ipl")
+			return new string[]{ iplTeamList [chalange_detail.team1], iplTeamList [chalange_detail.team2] };
 		return new string[]{ teamList [chalange_detail.team1], teamList [chalange_detail.team2] };
 
 	}
@@ -566,8 +570,8 @@ public class dailchallengeManager : QuickplayPlayerlist{
 
 		url.LoadImageIntoTexture (textFb2);
 
-		// Uses only an 8 by 8 pixel corner of the loaded texture.
-		img.sprite = Sprite.Create (textFb2, new Rect (0.0f, 0.0f, 8,8), new Vector2 (0.5f,0.5f), 100.0f);
+		// Uses the whole loaded texture.
+		img.sprite = Sprite.Create (textFb2, new Rect (0.0f, 0.0f, textFb2.width, textFb2.height), new Vector2 (0.5f,0.5f), 100.0f);
 
 	}
 
