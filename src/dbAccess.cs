@@ -4,6 +4,7 @@ using System;           // for exceptions
 using System.Text;
 using System.Collections.Generic;
 using Firebase;
+using Firebase.Extensions;
 using Firebase.Unity.Editor;
 using Firebase.Database;
 using Firebase.Analytics;
@@ -87,7 +88,10 @@ public class dbAccess : arrangeData{
         
         WWW timetxt = new WWW(url);
         yield return timetxt;
-        currentTime = DateTime.Parse(timetxt.text);
+        DateTime parsedTime;
+        if (!string.IsNullOrEmpty(timetxt.error) || !DateTime.TryParse(timetxt.text, out parsedTime))
+            yield break;
+        currentTime = parsedTime;
         currentSystemTime = DateTime.Now;
         istimeFeach = true;
     }
@@ -114,7 +118,7 @@ public class dbAccess : arrangeData{
     }
     public void DropProfile(string T_Name)
     {
-        reference.Child(changeDB).Child(GetComponent<FBScript>().user_id).Child(T_Name).RemoveValueAsync().ContinueWith(task=> {
+        reference.Child(changeDB).Child(GetComponent<FBScript>().user_id).Child(T_Name).RemoveValueAsync().ContinueWithOnMainThread(task=> {
             if (task.IsCompleted)
             {
                 PlayerPrefs.SetString("isSponserunlock", false.ToString());
@@ -208,7 +212,7 @@ public class dbAccess : arrangeData{
         isGetData = false;
         resetTime = 15;
          ArrayList readArray= new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -263,7 +267,7 @@ public class dbAccess : arrangeData{
             isGetData = false;
             resetTime = 15;
             ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -319,7 +323,7 @@ public class dbAccess : arrangeData{
         resetTime = 15;
         ArrayList readArray = new ArrayList();
        
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -367,7 +371,7 @@ public class dbAccess : arrangeData{
             {
                 if (fbconnect.isInterNetConn)
                 {
-                    sendObj.SendMessage(sentFn, readArray);
+                    retunSeasonObj.SendMessage(returnSeasonFn, readArray);
                 }
                 isSeasnvalreturn = true;
             }
@@ -389,7 +393,7 @@ public class dbAccess : arrangeData{
             {
                 if (fbconnect.isInterNetConn)
                 {
-                    sendObj.SendMessage(sentFn, readArray);
+                    retunSeasonObj.SendMessage(returnSeasonFn, readArray);
                 }
                 isSeasnvalreturn = true;
             }
@@ -437,7 +441,7 @@ public class dbAccess : arrangeData{
         ArrayList readArray = new ArrayList();
         DatabaseReference ref_val;
         
-        if(tableName2==string.Empty && tableName1 != string.Empty && tableName != string.Empty)
+        if(tableName2!=string.Empty && tableName1 != string.Empty && tableName != string.Empty)
         {
             ref_val = reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child(tableName).Child(tableName1).Child(tableName2);
         }
@@ -845,7 +849,7 @@ public class dbAccess : arrangeData{
             else if (task.IsCompleted)
             {
                 DataSnapshot snapshot = task.Result;
-                returnObj.SendMessage(call_back, snapshot.Value.ToString());
+                returnObj.SendMessage(call_back, snapshot.Value != null ? snapshot.Value.ToString() : isget.ToString());
             }
             else
             {
