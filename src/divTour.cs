@@ -242,18 +242,20 @@ public class divTour : arrangeTeams
 	/// </summary>
 	public void fixtureStart_final(fixtureandCallender fixtureTable)
 	{
+        setBasicObj();
 		detailObj.isfinal = true;
         detailObj.issemifinal = false;
         detailObj.isLeague = false;
-        setBasicObj();
         bool emergencyStop=false;
 		if(!emergencyStop){
 			detailObj.matchTable="final";
 			list=fixtureTable.finalist;
 			string[] match=(string[])list[0];
 					if(match[6]=="none"){
-						int indexOfteam1=int.Parse(match[3], System.Globalization.NumberStyles.Any);
-						int indexOfteam2=int.Parse(match[4], System.Globalization.NumberStyles.Any);
+						int indexOfteam1;
+						int indexOfteam2;
+						int.TryParse(match[3], System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out indexOfteam1);
+						int.TryParse(match[4], System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out indexOfteam2);
 						// Both ids parsing to 0 means the columns hold names rather than ids, so
 						// the ids are looked up by name.
 						if(indexOfteam1==0 && indexOfteam2==0){
@@ -264,12 +266,12 @@ public class divTour : arrangeTeams
 							// Puts the final after the league matches in the player's count.
 							myMatchCount=10;
 							fixtureTable.NxtFixtureId=0;
-							nextMatch(match[3],match[4],match[2]);
+							nextMatch(indexOfteam1.ToString(),indexOfteam2.ToString(),match[2]);
 							emergencyStop=true;
 						}else if(team_names.GetComponent<TeamSelection>().getTeamNames("div",indexOfteam1,0)==myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("div",indexOfteam2,0)==myTeam){
 							myMatchCount=10;
 							fixtureTable.NxtFixtureId=0;
-							nextMatch(match[3],match[4],match[2]);
+							nextMatch(indexOfteam1.ToString(),indexOfteam2.ToString(),match[2]);
 							emergencyStop=true;
 						}else{
 							string[] result=featchResult(team_names.GetComponent<TeamSelection>().getTeamNames("div",indexOfteam1,1),team_names.GetComponent<TeamSelection>().getTeamNames("div",indexOfteam2,1),indexOfteam1,indexOfteam2);
