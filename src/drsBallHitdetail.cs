@@ -46,10 +46,10 @@ public class drsBallHitdetail : MonoBehaviour
             }
         }
 
-        // This branch overwrites the pitch image set above, not the impact image; the impact image
-        // is set by the hit result below.
+        // This branch sets the impact image, not the pitch image; the impact image is then set
+        // again by the hit result below.
         if(hockeyeObj.impactPos.z < 0.135f && hockeyeObj.impactPos.z > -0.135f){
-            picthImage.sprite = hitSprite[1];
+            impact_image.sprite = hitSprite[1];
             impact_txt.text = "IN LINE";
         }else{
             if(_gameManager.isRightHandBat){
