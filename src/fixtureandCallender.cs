@@ -186,6 +186,7 @@ public class fixtureandCallender:stringFunctions {
 	/// </summary>
 	public void removeFixture(){
 		Profile_id=null;tour_id=null;match_id=null;team1=null;team2=null;result=null;winner=null;mom=null;
+		isFixtureGenerate=false;
 		detailObj.DropTable("fixture");
 		detailObj.DropTable("semifinal");
 		detailObj.DropTable("final");
