@@ -29,7 +29,7 @@ public class forceApplybypoint : MonoBehaviour
             direction.y = distance * Mathf.Tan(a);
             // A target too high for the angle makes the root negative. Level target 10 away at 45
             // degrees: √(10·9.81) ≈ 9.9.
-            distance += h / Mathf.Tan(a);
+            distance /= 1 - h / (distance * Mathf.Tan(a));
 
             // Calculate velocity
             float speed = Mathf.Sqrt(distance * Physics.gravity.magnitude / Mathf.Sin(2 * a));

@@ -60,11 +60,11 @@ public class LiveBallTests
     }
 
     [Fact]
-    public void ABallDrivenAndRunIsScored()
+    public void ABallPushedAndRunIsScored()
     {
         ToFirstBall("Bat");
         Random.InitState(10);
-        Game.Play("tap playBtn", "wait 4.4", "swipe down", "wait 1");
+        Game.Play("tap playBtn", "wait 4.4", "swipe up", "wait 1");
         Assert.True(Manager._ballScript.isHit);
         Assert.Equal("perfect", Manager.striker.GetComponent<BattingAnimations>().bathittime);
         Game.Play("tap startRun", "wait 10");
@@ -90,9 +90,9 @@ public class LiveBallTests
         Assert.Equal("6-0", Game.Text("battingScore"));
         Assert.Contains("playBtn", Screen);
 
-        Game.Play("tap playBtn", "wait 4.4", "swipe down", "wait 6");
+        Game.Play("tap playBtn", "wait 4.4", "swipe down", "wait 5");
         Assert.True(Manager._ballScript.isHitGround);
-        Game.Play("wait 20");
+        Game.Play("wait 21");
         Assert.Equal(1, Card.myInn_totsix);
         Assert.Equal(1, Card.myInn_totfour);
         Assert.Equal("10-0", Game.Text("battingScore"));

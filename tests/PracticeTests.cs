@@ -20,12 +20,12 @@ public class PracticeTests
         Assert.Equal(new Vector3(6f, 0f, -0.3f), practice.wicketkeeper.transform.position);
 
         // A ball from the left-arm spinner, driven with the down arrow and S, runs along the ground to the rope.
-        Game.Play("tap startBowl", "wait 2.75", "key down s", "wait 3.2");
+        Game.Play("tap startBowl", "wait 2.75", "key down s", "wait 2.7");
         Transform ball = practice.ball.transform;
         Assert.True(practice.isBatHitBall);
         Assert.Null(ball.parent);
         Assert.True(new Vector2(ball.position.x, ball.position.z).magnitude > 50f);
-        Game.Play("wait 0.5");
+        Game.Play("wait 1");
         Assert.Same(practice.bowler.GetComponent<BallPossitions>().RightMarker.transform, ball.parent);
         Assert.False(practice.isBatHitBall);
         Assert.Contains("startBowl", Game.Play("screen"));
