@@ -146,6 +146,7 @@ new[]{
     {
         yield return normaldelay;
          orgTxt = messageBox.text;
+        isEndTyperating = false;
         messageBox.text = string.Empty;
         for (int i = 0; i < orgTxt.Length; i++)
         {
@@ -616,10 +617,13 @@ new[]{
         yield return new WaitForSeconds(0.5f);
         messageBox.text = msg[msg_id];
         image_messager.sprite = icon_messager[msg_id];
-        // Only the player and team tokens are filled in here. Any other token left in a later post
-        // stays as raw text.
+        // The player, team, score, division and next-tour tokens are filled in here. Any other
+        // token left in a later post stays as raw text.
         messageBox.text = messageBox.text.Replace("#PN", score.playerName_myteam[_detailObj.myBat_id]);
         messageBox.text = messageBox.text.Replace("#PTN", _detailObj.getMyteamName());
+        messageBox.text = messageBox.text.Replace("#CMS", _detailObj.Scores.Score_myteam[_detailObj.myBat_id].ToString());
+        messageBox.text = messageBox.text.Replace("#DIV3", _detailObj.getCurrentTour()[1]);
+        messageBox.text = messageBox.text.Replace("#NS", _detailObj.getCurrentTour()[1] == "div2" ? "div1" : "div2");
         msg_parent.SetActive(true);
         // An empty entry keeps the inner panel hidden, but typing still runs on whatever text it
         // has.
