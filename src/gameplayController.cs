@@ -142,8 +142,8 @@ public class gameplayController : MonoBehaviour
     public Vector3 getSwing()
     {
         returnVal = Vector3.zero;
-        // The integer Random.Range excludes its upper bound, so Range(1, 2) always returns 1.
-        int swingSide = Random.Range(1, 2);
+        // The integer Random.Range excludes its upper bound, so Range(1, 3) returns 1 or 2.
+        int swingSide = Random.Range(1, 3);
         if (isfastbowl)
         {
             if (swingSide == 1)
@@ -195,29 +195,29 @@ public class gameplayController : MonoBehaviour
             }
             else
             {
-                // Every value above -1 is taken here, so the smaller thresholds below only apply
-                // when z is -1 or less.
-                if (zVal > -1)
+                // These mirror the off spin checks: the further the marker sits below -1, the
+                // larger the swing.
+                if (zVal < -1)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(50, 100));
                 }
-                else if (zVal > -0.75f)
+                else if (zVal < -0.75f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 70));
                 }
-                else if (zVal > -0.5f)
+                else if (zVal < -0.5f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 50));
                 }
-                else if (zVal > -0.25f)
+                else if (zVal < -0.25f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 30));
                 }
-                else if (zVal > 0.1f)
+                else if (zVal < 0.1f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 10));
                 }
-                else if (zVal > 0.2f)
+                else if (zVal < 0.2f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 5));
                 }
@@ -257,7 +257,7 @@ public class gameplayController : MonoBehaviour
     public Vector3 getSwing123()
     {
         Vector3 returnVal = Vector3.zero;
-        int swingSide = Random.Range(1, 2);
+        int swingSide = Random.Range(1, 3);
         if (isfastbowl)
         {
             if (swingSide == 1)
@@ -305,27 +305,27 @@ public class gameplayController : MonoBehaviour
             }
             else
             {
-                if (zVal > -1)
+                if (zVal < -1)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(50, 100));
                 }
-                else if (zVal > -0.75f)
+                else if (zVal < -0.75f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 70));
                 }
-                else if (zVal > -0.5f)
+                else if (zVal < -0.5f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 50));
                 }
-                else if (zVal > -0.25f)
+                else if (zVal < -0.25f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 30));
                 }
-                else if (zVal > 0.1f)
+                else if (zVal < 0.1f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 10));
                 }
-                else if (zVal > 0.2f)
+                else if (zVal < 0.2f)
                 {
                     returnVal = new Vector3(0, 0, Random.Range(0, 5));
                 }
