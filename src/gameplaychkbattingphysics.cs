@@ -553,9 +553,9 @@ public class gameplaychkbattingphysics : MonoBehaviour {
 		tmpForce = new Vector3(UnityEngine.Random.Range(x1, x2), (0), UnityEngine.Random.Range(z1, z2)) * batpower;
         Debug.Log("power output : " + batpower);
 
-        // Power is applied a second time here, so the result scales with the square of batpower.
-        // For example, a power of 2 gives 4 times the base range.
-        return tmpForce * batpower;
+        // Power is applied once, so the result scales linearly with batpower.
+        // For example, a power of 2 gives 2 times the base range.
+        return tmpForce;
        
 	}
 
