@@ -217,8 +217,8 @@ public class hackeye : MonoBehaviour
 
 	public void clearAllArray()
 	{
-		// Both fields point to the same list after this, so Clear also empties dup_hackeyePos.
-		dup_hackeyePos = hackeyePos;
+		// dup_hackeyePos keeps its own copy of the finished paths, so Clear leaves it intact.
+		dup_hackeyePos = new ArrayList(hackeyePos);
 		hackeyePos.Clear();
 	}
 
