@@ -52,12 +52,11 @@ public class instantScorecard : MonoBehaviour
                 if (i == zr)
                 {
                     // The remainder goes to one batter so the column still sums to the total; e.g.
-                    // 152 over 5 gives 30 each plus 2 extra. A score of 0 (total below wkt+2)
-                    // makes this modulo divide by zero.
-                    player_Score[i] = score + total % score;
-                    // Same remainder rule for balls; divides by zero when balls is less than
-                    // wkt+2.
-                    player_SRate[i] = balll+ balls % balll;
+                    // 152 over 5 gives 30 each plus 2 extra. The remainder is taken over the
+                    // wkt+2 batters.
+                    player_Score[i] = score + total % (wkt + 2);
+                    // Same remainder rule for balls.
+                    player_SRate[i] = balll+ balls % (wkt + 2);
                 }
                 else
                 {
@@ -87,8 +86,8 @@ public class instantScorecard : MonoBehaviour
             {
                 int val = Random.Range(0, 100);
                 // r3 is a later batter in i+1..wkt; when i equals wkt the range is empty and
-                // Random.Range returns i+1, the last batter.
-                int r3 = Random.Range(i+1, wkt+1);
+                // Random.Range returns i+1, the last batter, capped at the last of the 11 slots.
+                int r3 = Mathf.Min(Random.Range(i+1, wkt+1), 10);
                 int update_run = 0, update_ball = 0;
                 if (i == r1 || i == r2)
                 {
