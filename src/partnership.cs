@@ -23,9 +23,9 @@ public class partnership : MonoBehaviour
 
         extraDetail.text = string.Empty;
         // Extras are the partnership total minus both batters' runs.
-        if(_gameManager.ScoreCard.partnership < (_gameManager.ScoreCard.partnership_score[0] + _gameManager.ScoreCard.partnership_score[1]))
+        if(_gameManager.ScoreCard.partnership > (_gameManager.ScoreCard.partnership_score[0] + _gameManager.ScoreCard.partnership_score[1]))
         {
-            // Only shown when the total is below the batters' sum, so the value shown is negative.
+            // Only shown when the total is above the batters' sum, so the value shown is positive.
             extraDetail.text = "Extras : " + (_gameManager.ScoreCard.partnership - (_gameManager.ScoreCard.partnership_score[0] + _gameManager.ScoreCard.partnership_score[1]));
         }
         flag.sprite = _gameManager.MatchDetail_val.getmyFlag();
