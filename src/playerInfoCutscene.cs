@@ -629,7 +629,7 @@ public class playerInfoCutscene : MonoBehaviour
 
         if (_gameManager.ScoreCard.batsman1Id > _gameManager.ScoreCard.batsman2Id)
         {
-            if (_gameManager.ScoreCard.currentInn > 2)
+            if (_gameManager.ScoreCard.currentInn < 3)
             {
                 if (_gameManager.ScoreCard.BallCount_myteam[_gameManager.ScoreCard.batsman1Id] <= 1)
                 {
@@ -648,9 +648,9 @@ public class playerInfoCutscene : MonoBehaviour
         }
         else
         {
-            if (_gameManager.ScoreCard.currentInn > 2)
+            if (_gameManager.ScoreCard.currentInn < 3)
             {
-                if (_gameManager.ScoreCard.BallCount_myteam[_gameManager.ScoreCard.batsman1Id] <= 1)
+                if (_gameManager.ScoreCard.BallCount_myteam[_gameManager.ScoreCard.batsman2Id] <= 1)
                 {
                     _gameManager.ScoreCard.Score_myteam[_gameManager.ScoreCard.batsman2Id] = 0;
                     _gameManager.ScoreCard.BallCount_myteam[_gameManager.ScoreCard.batsman2Id] = 0;
@@ -658,7 +658,7 @@ public class playerInfoCutscene : MonoBehaviour
             }
             else
             {
-                if (_gameManager.ScoreCard.BallCount_myteam_inn2[_gameManager.ScoreCard.batsman1Id] <= 1)
+                if (_gameManager.ScoreCard.BallCount_myteam_inn2[_gameManager.ScoreCard.batsman2Id] <= 1)
                 {
                     _gameManager.ScoreCard.Score_myteam_inn2[_gameManager.ScoreCard.batsman2Id] = 0;
                     _gameManager.ScoreCard.BallCount_myteam_inn2[_gameManager.ScoreCard.batsman2Id] = 0;
