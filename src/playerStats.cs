@@ -199,9 +199,9 @@ public class playerStats : MonoBehaviour
         // Rating maps coach plus team change, each -5 to 5, onto 0 to 10: both at 5 gives (20 *
         // 100 / 20) / 10 = 10/10, both at -5 gives 0/10.
         myrating.text = ((teammateModifier+10 + coachModifier)* 100/20)/10f +"/10";
-        // fillAmount is clamped to 0 to 1 by Unity, so this sum fills the bar for any positive
-        // total and empties it for zero or below.
-        rateProgress.fillAmount = teammateModifier + coachModifier;
+        // fillAmount takes the same rating scaled to the 0 to 1 range, so the bar matches the
+        // text beside it.
+        rateProgress.fillAmount = (teammateModifier + 10 + coachModifier) / 20f;
 
         // The stat rows are revealed only after every text and slider is set, so no row appears
         // with stale values.
