@@ -95,9 +95,9 @@ public class pointstable : arrangeTeams
                         }
                         else
                         {
-                            // This hides slots by ranked team index, not by display slot, so it
-                            // can hide a slot that has already been filled.
-                            slots[teamId].SetActive(false);
+                            // This hides every display slot not yet filled; a later match shows
+                            // its slot again.
+                            for (int s = apply; s < slots.Length; s++) slots[s].SetActive(false);
                         }
                     }
                 }
@@ -125,7 +125,7 @@ public class pointstable : arrangeTeams
                         }
                         else
                         {
-                            slots[teamId].SetActive(false);
+                            for (int s = apply; s < slots.Length; s++) slots[s].SetActive(false);
                         }
                     }
                 }
