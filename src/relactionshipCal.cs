@@ -116,9 +116,9 @@ public class relactionshipCal : stringFunctions {
                 {
                     _detail.sponsors.sponsorMeterMax = 150;
                 }
-                // sponser is negative here, so the result is above the max. Example: with max 50,
-                // -10 gives 60.
-                _detail.sponsors.sponsorMeterCurrent=  _detail.sponsors.sponsorMeterMax - sponser;
+                // sponser is negative here, so the result is below the max. Example: with max 50,
+                // -10 gives 40.
+                _detail.sponsors.sponsorMeterCurrent=  _detail.sponsors.sponsorMeterMax + sponser;
                 sponser = _detail.sponsors.sponsorMeterCurrent;
             }
             _detail.sponsors.updateSponsors();
