@@ -219,7 +219,7 @@ public class scoreSimulations : MonoBehaviour
             {
                 returnVal_int = 1;
             }
-            else if (Random.Range(0, 10) > 7)
+            else if (Random.Range(0, 10) > 7 && limit > 3)
             {
                 if (Random.Range(0, 10) > 6)
                 {
