@@ -97,8 +97,8 @@ public class showDailychallengeWinner : stringFunctions
         Texture2D textFb2 = new Texture2D(128, 128, TextureFormat.DXT1, false);
         yield return url;
         url.LoadImageIntoTexture(textFb2);
-        // Only a 45 by 45 pixel area from the corner of the 128 texture is used as the sprite.
-        img.sprite = Sprite.Create(textFb2, new Rect(0f, 0f, 45f, 45f), new Vector2(0.5f, 0.5f), 100f);
+        // The whole loaded texture is used as the sprite.
+        img.sprite = Sprite.Create(textFb2, new Rect(0f, 0f, textFb2.width, textFb2.height), new Vector2(0.5f, 0.5f), 100f);
     }
 
     public string getrewardString(string G_Name, string G_Count)
