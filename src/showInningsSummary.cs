@@ -24,6 +24,7 @@ public class showInningsSummary : MonoBehaviour {
 	public Text inningsHeading;
 	public bool isfinal;
 	bool isAddDetail;
+	bool isSettled;
     public GameObject promessageObj, proWin, proLoss;
     public Text proMsg_reward, proMsg_macthfee;
 
@@ -50,7 +51,7 @@ public class showInningsSummary : MonoBehaviour {
 
 		CurrentInn = scoreCard.currentInn;
 
-		shownInn = CurrentInn;
+		shownInn = innShown;
 
 		for (int i = 0; i < battsmanNam.Length; i++)
 		{
@@ -73,7 +74,12 @@ public class showInningsSummary : MonoBehaviour {
             if (prevBtn)
                 prevBtn.SetActive(false);
 
-            // In a Test, going back is offered only once the match is past the first innings.
+            // In a Test, going back is offered only when the shown innings is past the first one,
+            // and going forward only before the current innings.
+            if (shownInn < CurrentInn && nextBtn)
+            {
+                nextBtn.SetActive(true);
+            }
             if (shownInn > 1 && prevBtn)
             {
                 prevBtn.SetActive(true);
@@ -564,8 +570,9 @@ public class showInningsSummary : MonoBehaviour {
         }
         // Settlement runs only when this card is the last one of the match. The winner is decided
         // from the aggregate of both innings per side.
-        if (isfinal)
+        if (isfinal && !isSettled)
         {
+            isSettled = true;
             List<string[]> batDetailArr_final = new List<string[]>();
 
             // In a limited-overs match, the _inn2 totals add to the first-innings totals. For
@@ -640,7 +647,7 @@ public class showInningsSummary : MonoBehaviour {
 
                     Debug.Log(e);
                 }
-                // Man of the match is the top row by first-innings runs joined with the
+                // Man of the match is the top row by first-innings runs added to the
                 // second-innings runs (see getArrangeList_test). The list is sorted in place, so
                 // later calls on it see the reordered rows.
                 MOM.text = "MOM : " + getArrangeList_test(batDetailArr_final, 1, 3)[0][0];
@@ -1113,10 +1120,9 @@ public class showInningsSummary : MonoBehaviour {
         return tem;
     }
     /// <summary>
-    /// Orders rows in place, highest first, by one key built from two columns. The key is the text
-    /// of column id followed by the text of column id2, parsed as one integer. For example, "45"
-    /// and "30" give 4530, and "7" and "120" give 7120. A longer joined string can exceed the int
-    /// range, and int.Parse then throws.
+    /// Orders rows in place, highest first, by one key built from two columns. The key is the
+    /// integer in column id plus the integer in column id2. For example, "45" and "30" give 75,
+    /// and "7" and "120" give 127.
     /// </summary>
     private List<string[]> getArrangeList_test(List<string[]> val, int id, int id2)
     {
@@ -1127,10 +1133,8 @@ public class showInningsSummary : MonoBehaviour {
             for (int j = i + 1; j < tem.Count; j++)
             {
                 string[] val2 = tem[j];
-                // The key joins the two strings before parsing; it does not add them. The first
-                // column's digits therefore carry more weight the more digits the second column
-                // has.
-                if (int.Parse(val1[id] + val1[id2]) < int.Parse(val2[id] + val2[id2]))
+                // The key adds the two parsed columns.
+                if (int.Parse(val1[id]) + int.Parse(val1[id2]) < int.Parse(val2[id]) + int.Parse(val2[id2]))
                 {
 
                     string[] temarr = tem[i];
