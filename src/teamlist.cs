@@ -1088,16 +1088,13 @@ public class teamlist : stringFunctions {
                     {
                         if (tarray[curid + 1][j] > 0)
                         {
-                            // Uses a strict >, so in the next series only slots after the saved
-                            // one qualify. With a saved slot of 2 and three slots, none is found,
-                            // and the stored PlayerPrefs values are left as they were.
-                            if (j > cid && isdropplayer[j] == "no")
+                            // The next series starts from its first slot that has matches and
+                            // is not dropped, whatever slot was saved for the previous series.
+                            if (isdropplayer[j] == "no")
                             {
                                 PlayerPrefs.SetInt(_detail.profileId + "oneandoneId", j);
-                                // The match count is read from row curid (the series just
-                                // finished), not curid + 1, while the slot index comes from the
-                                // next row.
-                                PlayerPrefs.SetInt(_detail.profileId + "oneandoneMCount", tarray[curid][j]);
+                                // The slot index and its match count both come from the next row.
+                                PlayerPrefs.SetInt(_detail.profileId + "oneandoneMCount", tarray[curid + 1][j]);
                                 break;
                             }
                         }
@@ -1119,10 +1116,10 @@ public class teamlist : stringFunctions {
             // tournaments look for the entry that follows them.
             if (currentTourName != "ipl")
             {
-                // temp counts the multi-team entries up to and including index i, so "oneandone" +
-                // temp is the 1-based position of that series among the bilateral entries. In
-                // oneandone_ind_2, "bbl" is at index 6 and "Bangladesh, India" at index 7. Entries
-                // 0–5 and 7 are series, so temp is 7 and "oneandone7" is returned.
+                // temp counts the multi-team entries up to and including index i. The returned id
+                // is the 1-based row index i + 1, as the bilateral path reads it. In
+                // oneandone_ind_2, "bbl" is at index 6 and "Bangladesh, India" at index 7, so
+                // "oneandone8" is returned.
                 int temp = 0;
                 bool isfound = false;
                 for (int i = 0; i < tarray1.Length; i++)
@@ -1146,7 +1143,7 @@ public class teamlist : stringFunctions {
                         {
                             if (tarray1[i].Length > 1)
                             {
-                                retval = "oneandone" + temp;
+                                retval = "oneandone" + (i + 1);
                             }
                             else
                             {
