@@ -343,6 +343,7 @@ public class winnerIpl : arrangeTeams
             previousLevel.text = "IND League";
             detailObj.isSeasonEnd = true;
             newSeason.SetActive(true);
+            isnewSeason = true;
             detailObj.updateAgeandYear(tempAge + 1, tempYear + 1, detailObj.currentProfile, tempDebut);
 
             if (dropstate[0] == "no" && dropstate[1] == "no" && dropstate[2] == "no")
@@ -503,12 +504,12 @@ public class winnerIpl : arrangeTeams
 
 
 
-            // Slots 3 and 4 of the update are written from the same source, data[3]. Entries are
+            // Slots 3 and 4 of the update are written from data[3] and data[4]. Entries are
             // added to them together, so each keeps one item per tour played.
             string[] records1 = stringtoarray(data[3], ",");
             string _toursPlay = data[3];
-            string[] tour_name = stringtoarray(data[3], ",");
-            string _toursName = data[3];
+            string[] tour_name = stringtoarray(data[4], ",");
+            string _toursName = data[4];
             for (int i = 0; i < records1.Length; i++)
             {
                 if (records1[i] == tourType)

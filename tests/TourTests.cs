@@ -311,7 +311,7 @@ public class TourTests : IDisposable
     [Theory]
     [InlineData("div3", "Bears", "winnerLeague", "div", "div2", "", true, "1")]
     [InlineData("state_t20", "Karnataka", "winnerState", "state", "state_test", "Karnataka", true, "1")]
-    [InlineData("ipl", "Mumbai", "winnerIpl", "ipl", "state_test", "Karnataka", false, "1")]
+    [InlineData("ipl", "Mumbai", "winnerIpl", "ipl", "state_test", "Karnataka", true, "1")]
     [InlineData("WC-20", "IND", "winnerCup", "country", "ipl", "", false, "0")]
     public void TourEndShowsTheWinnersAndMovesToTheNextTour(string tour, string team, string panel, string trophy, string next, string nextTeam, bool newSeason, string age)
     {
