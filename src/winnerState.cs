@@ -1299,10 +1299,10 @@ public class winnerState : arrangeTeams
 			}
 			string[] teamSplayedArr = stringtoarray (dbValues [3], ",");
 			string teamSplayed = ((string[])finalSummary [0]) [3];
-			// Both teamSplayed and teamTour start from field 3, and both get a comma together.
+			// teamSplayed starts from field 3 and teamTour from field 4, and both get a comma together.
 			// This keeps the two comma lists the same length, position by position.
-			string[] teamTourArr = stringtoarray (dbValues [3], ",");
-			string teamTour = ((string[])finalSummary [0]) [3];
+			string[] teamTourArr = stringtoarray (dbValues [4], ",");
+			string teamTour = ((string[])finalSummary [0]) [4];
 			for (int i = 0; i < teamSplayedArr.Length; i++)
 			{
 				if (teamSplayedArr [i] == tourloc)
