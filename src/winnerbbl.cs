@@ -419,11 +419,11 @@ public class winnerbbl : arrangeTeams
 			}
 			string[] _teamplayed = stringtoarray(_value2[3],",");
 			string teamplayed = _value2[3];
-			string[] _teamplyedTour = stringtoarray(_value2[3],",");
-			string teamplayedTour = _value2[3];
+			string[] _teamplyedTour = stringtoarray(_value2[4],",");
+			string teamplayedTour = _value2[4];
 
 			// The team id and the tournament name are added in pairs, so teamsplay and team_tour
-			// stay aligned index by index. Both start from the same stored column 3.
+			// stay aligned index by index. They start from stored columns 3 and 4.
 			for(int i=0;i<_teamplayed.Length;i++)
 				{
 					if(_teamplayed[i]==winnerId)
