@@ -422,7 +422,7 @@ public class winnerleague : arrangeTeams
             string[] records1 = stringtoarray(data[3], ",");
             string _toursPlay = data[3];
             string[] tour_name = stringtoarray(data[3], ",");
-            string _toursName = data[3];
+            string _toursName = data[4];
             for (int i = 0; i < records1.Length; i++)
             {
                 if (records1[i] == tourType)
