@@ -139,7 +139,7 @@ public class winneroneandone : arrangeTeams
         else
         {
             // On an empty table, a placeholder row with "0" in the honour column lets
-            // addFinalSummary index data[1] to data[3] without a range error.
+            // addFinalSummary index data[1] to data[4] without a range error.
             finalSummary.Add(new string[]{string.Empty,string.Empty,"0",string.Empty,string.Empty});
         
         }
@@ -389,8 +389,8 @@ public class winneroneandone : arrangeTeams
             string[] teamplays = stringtoarray(data[3], ",");
             string teamsplay = data[3];
 
-            string[] matchplay = stringtoarray(data[3], ",");
-            string team_tour = data[3];
+            string[] matchplay = stringtoarray(data[4], ",");
+            string team_tour = data[4];
 
             for (int i = 0; i < teamplays.Length; i++)
             {
