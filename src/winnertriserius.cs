@@ -602,9 +602,9 @@ public class winnertriserius : arrangeTeams
 			// length.
 			string[] array6 = stringtoarray(array4[3], ",");
 			string text3 = array4[3];
-			// array7 and text4 are read from column 3, the same column as text3.
-			string[] array7 = stringtoarray(array4[3], ",");
-			string text4 = array4[3];
+			// array7 and text4 are read from column 4, the stored team_tour column.
+			string[] array7 = stringtoarray(array4[4], ",");
+			string text4 = array4[4];
 			for (int j = 0; j < array6.Length; j++)
 			{
 				if (array6[j] == text)
