@@ -636,8 +636,8 @@ public class winnerwct20 : arrangeTeams
 
             var teams = stringtoarray(summaryvalue[3], ",");
             string myteam = (string)summaryvalue[3];
-            var teams_tour = stringtoarray(summaryvalue[3], ",");
-            string myteam_tour = (string)summaryvalue[3];
+            var teams_tour = stringtoarray(summaryvalue[4], ",");
+            string myteam_tour = (string)summaryvalue[4];
 
             for (int i = 0; i < teams.Length; i++)
             {
@@ -649,7 +649,7 @@ public class winnerwct20 : arrangeTeams
             if (!isLoop)
             {
                 // The team and its tour name are appended together, so both strings are extended
-                // in the same call. Both start from summary field 3.
+                // in the same call. They start from summary fields 3 and 4.
                 if (myteam != string.Empty) { myteam = myteam + ","; myteam_tour = myteam_tour + ","; }
                 myteam = myteam + myTeam;
                 myteam_tour = myteam_tour + tourName;
