@@ -34,8 +34,8 @@ public class worldcup : arrangeTeams
 
     string myTeam = string.Empty, myOpp = string.Empty;
     /// <summary>
-    /// Holds 27 dates, covering 24 group matches, then 2 semifinals and a final. Only the first 24
-    /// are shifted by the profile offset.
+    /// Holds 27 dates, covering 24 group matches, then 2 semifinals and a final. All 27 are
+    /// shifted by the profile offset.
     /// </summary>
     string[] worldCup_Calender = new string[] { "01/08/2018", "02/08/2018", "03/08/2018", "04/08/2018", "05/08/2018", "06/08/2018", "07/08/2018", "08/08/2018", "09/08/2018", "10/08/2018", "11/08/2018", "12/08/2018", "13/08/2018", "14/08/2018", "15/08/2018", "16/08/2018", "17/08/2018", "18/08/2018", "19/08/2018", "20/08/2018", "21/08/2018", "22/08/2018", "23/08/2018", "24/08/2018", "27/08/2018", "28/08/2018", "31/08/2018" };
     string[] u19wc_callender = new string[] { "18/2/2018", "18/2/2018", "18/2/2018", "18/2/2018", "19/2/2018", "19/2/2018", "19/2/2018", "19/2/2018", "20/2/2018", "20/2/2018", "20/2/2018", "20/2/2018", "21/2/2018", "21/2/2018", "21/2/2018", "21/2/2018", "22/2/2018", "22/2/2018", "22/2/2018", "22/2/2018", "23/2/2018", "23/2/2018", "23/2/2018", "23/2/2018", "26/2/2018", "27/2/2018", "03/03/2018" };
@@ -79,8 +79,8 @@ public class worldcup : arrangeTeams
         // This local hides the date_calender field. The chosen array is edited in place, so the
         // shift persists in worldCup_Calender or u19wc_callender across calls.
         string[] date_calender = worldCup_Calender;
-        // Any tour code other than "wc", compared case-insensitively, uses the under-19 calendar.
-        if (detailObj.getCurrentTour()[1].ToLower() == "wc") {
+        // Any tour code other than "wc" or "wc-50", compared case-insensitively, uses the under-19 calendar.
+        if (detailObj.getCurrentTour()[1].ToLower() == "wc" || detailObj.getCurrentTour()[1].ToLower() == "wc-50") {
             date_calender = worldCup_Calender;
         }
         else {
@@ -101,6 +101,12 @@ public class worldcup : arrangeTeams
             date_to_array[2] += nextmonth;
             date_calender[i] = date_to_array[0] + "/" + date_to_array[1] + "/" + date_to_array[2];
 
+        }
+        for (int i = teamNames_id_home.Length; i < date_calender.Length; i++)
+        {
+            int[] date_to_array = stringToIntArray(date_calender[i], "/");
+            date_to_array[2] += nextmonth;
+            date_calender[i] = date_to_array[0] + "/" + date_to_array[1] + "/" + date_to_array[2];
         }
         list = tableDetail;
         fixtureTable.setFixture(tableDetail);
@@ -375,7 +381,7 @@ public class worldcup : arrangeTeams
                 int team1 = int.Parse(match_detail[3]);
                 int team2 = int.Parse(match_detail[4]);
 
-                if (team_names.GetComponent<TeamSelection>().getTeamNames("country", team1, 1) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", team2, 1) == myTeam)
+                if (team_names.GetComponent<TeamSelection>().getTeamNames("country", team1, 2) == myTeam || team_names.GetComponent<TeamSelection>().getTeamNames("country", team2, 2) == myTeam)
                 {
                     detailObj.fixtureObj.NxtFixtureId = 0;
                     nextMatch(match_detail[3], match_detail[4], match_detail[2]);
@@ -505,8 +511,8 @@ public class worldcup : arrangeTeams
     public IEnumerator getDate(string returnFn)
     {
         yield return new WaitForSeconds(0.2f);
-        // Always sends worldCup_Calender, even for under-19 tours, whose shifted dates live in
-        // u19wc_callender.
-        this.returnObj.SendMessage(returnFn, worldCup_Calender);
+        // Sends worldCup_Calender for senior tours and u19wc_callender for under-19 tours.
+        string tourCode = detailObj.getCurrentTour()[1].ToLower();
+        this.returnObj.SendMessage(returnFn, (tourCode == "wc" || tourCode == "wc-50") ? worldCup_Calender : u19wc_callender);
     }
 }
