@@ -1,5 +1,4 @@
 using UnityEngine;
-using LoadingImage;
 
 public partial class AllPlayers : AllTeam
 {
