@@ -458,8 +458,8 @@ public class Bowler : Bowlingvariation {
 
     public void stumpHitByKeeper() {
         manager.stumps.GetComponent<animStump>().animStump_for_hit("Bowl");
-        bool huhu = false;
-        bool huhu2 = false;
+        bool isThirdUmpireCall = false;
+        bool isBallReset = false;
         if (manager.isRunoutChance()) {
             manager.isShowReplay = true;
             manager.sounds_game.crowddissappointStart();
@@ -470,17 +470,17 @@ public class Bowler : Bowlingvariation {
                 Debug.Log("Check gameManager.striker.transform.position.x " + manager.striker.transform.position.x);
                 manager.SetWicket("runOut", true, false);
                 if (manager.striker.transform.position.x < -7.5f) {
-                    huhu = true;
+                    isThirdUmpireCall = true;
                 } else {
-                    huhu2 = true;
+                    isBallReset = true;
                 }
             } else {
                 Debug.Log("Check gameManager.nonstriker.transform.position.x " + manager.nonstriker.transform.position.x);
                 manager.SetWicket("runOut", false, false);
                 if (manager.nonstriker.transform.position.x < -7.5f) {
-                    huhu = true;
+                    isThirdUmpireCall = true;
                 } else {
-                    huhu2 = true;
+                    isBallReset = true;
                 }
             }
             manager.isKeeperhitstump = false;
@@ -490,12 +490,12 @@ public class Bowler : Bowlingvariation {
             // these go to the third umpire and the rest get a not-out decision.
             StartCoroutine(startApple());
             if (Random.Range(0, 10) > 4) {
-                huhu = true;
+                isThirdUmpireCall = true;
             }
         }
-        if (huhu) {
+        if (isThirdUmpireCall) {
             StartCoroutine(manager.thirdUmpCallStart());
-        } else if (!huhu2) {
+        } else if (!isBallReset) {
             StartCoroutine(manager.umpirenotoutDessition());
         } else {
             StartCoroutine(manager.delayedresetAllObj());
