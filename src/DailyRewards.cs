@@ -298,12 +298,12 @@ public class DailyRewards : stringFunctions
     /// </summary>
     public void getRemoteValue()
     {
-        string stringValue = FirebaseRemoteConfig.GetValue("DailyRewardType").StringValue;
-        type = stringtoarray(stringValue, ",");
-        string stringValue2 = FirebaseRemoteConfig.GetValue("RewardIds").StringValue;
-        Id = stringtoarray(stringValue2, ",");
-        string stringValue3 = FirebaseRemoteConfig.GetValue("DailyRewardCount").StringValue;
-        Count = stringtoarray(stringValue3, ",");
+        string typeValue = FirebaseRemoteConfig.GetValue("DailyRewardType").StringValue;
+        type = stringtoarray(typeValue, ",");
+        string idsValue = FirebaseRemoteConfig.GetValue("RewardIds").StringValue;
+        Id = stringtoarray(idsValue, ",");
+        string countValue = FirebaseRemoteConfig.GetValue("DailyRewardCount").StringValue;
+        Count = stringtoarray(countValue, ",");
     }
 
     public void SetUI()

@@ -111,31 +111,31 @@ public class getdailChallenge : stringFunctions
             if (fetchTask.IsCompleted)
             {
                 FirebaseRemoteConfig.ActivateFetched();
-                string stringValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Balls", null).StringValue;
-                string stringValue2 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Reward", null).StringValue;
-                string stringValue3 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team1", null).StringValue;
-                string stringValue4 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team2", null).StringValue;
-                string stringValue5 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Wickets", null).StringValue;
-                string stringValue6 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Tour", null).StringValue;
+                string ballsValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Balls", null).StringValue;
+                string rewardValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Reward", null).StringValue;
+                string team1Value = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team1", null).StringValue;
+                string team2Value = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team2", null).StringValue;
+                string wicketsValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Wickets", null).StringValue;
+                string tourValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Tour", null).StringValue;
                 // Range(1, 10) on ints returns 1 to 9, so values 6 to 9 (four out of nine) swap
                 // which configured team is team1.
                 if (UnityEngine.Random.Range(1, 10) > 5)
                 {
-                    team1 = stringtoint(stringValue4);
-                    team2 = stringtoint(stringValue3);
+                    team1 = stringtoint(team2Value);
+                    team2 = stringtoint(team1Value);
                 }
                 else
                 {
-                    team1 = stringtoint(stringValue3);
-                    team2 = stringtoint(stringValue4);
+                    team1 = stringtoint(team1Value);
+                    team2 = stringtoint(team2Value);
                 }
-                maxwicket = stringtoint(stringValue5);
-                reward = stringValue2;
+                maxwicket = stringtoint(wicketsValue);
+                reward = rewardValue;
                 // Config holds balls, not overs, and integer division drops any remainder: 20
                 // balls gives 3 overs, and fewer than 6 balls gives 0, which keeps Update
                 // fetching.
-                maxovers = stringtoint(stringValue) / 6;
-                tourName = stringValue6;
+                maxovers = stringtoint(ballsValue) / 6;
+                tourName = tourValue;
                 
             }
             
@@ -148,51 +148,51 @@ public class getdailChallenge : stringFunctions
             case LastFetchStatus.Success:
                 {
                     FirebaseRemoteConfig.ActivateFetched();
-                    string stringValue7 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Balls", null).StringValue;
-                    string stringValue8 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Reward", null).StringValue;
-                    string stringValue9 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team1", null).StringValue;
-                    string stringValue10 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team2", null).StringValue;
-                    string stringValue11 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Wickets", null).StringValue;
-                    string stringValue12 = FirebaseRemoteConfig.GetValue("Daily_Challenge_Tour", null).StringValue;
-                    tourName = stringValue12;
+                    string ballsValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Balls", null).StringValue;
+                    string rewardValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Reward", null).StringValue;
+                    string team1Value = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team1", null).StringValue;
+                    string team2Value = FirebaseRemoteConfig.GetValue("Daily_Challenge_Team2", null).StringValue;
+                    string wicketsValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Wickets", null).StringValue;
+                    string tourValue = FirebaseRemoteConfig.GetValue("Daily_Challenge_Tour", null).StringValue;
+                    tourName = tourValue;
                     if (UnityEngine.Random.Range(1, 10) > 5)
                     {
-                        team1 = stringtoint(stringValue10);
-                        team2 = stringtoint(stringValue9);
+                        team1 = stringtoint(team2Value);
+                        team2 = stringtoint(team1Value);
                     }
                     else
                     {
-                        team1 = stringtoint(stringValue9);
-                        team2 = stringtoint(stringValue10);
+                        team1 = stringtoint(team1Value);
+                        team2 = stringtoint(team2Value);
                     }
-                    maxwicket = stringtoint(stringValue11);
-                    reward = stringValue8;
-                    maxovers = stringtoint(stringValue7) / 6;
+                    maxwicket = stringtoint(wicketsValue);
+                    reward = rewardValue;
+                    maxovers = stringtoint(ballsValue) / 6;
                     // When activation reports new values, teams take their configured order with
                     // no random swap.
                     if (FirebaseRemoteConfig.ActivateFetched())
                     {
-                        team1 = stringtoint(stringValue9);
-                        team2 = stringtoint(stringValue10);
-                        maxwicket = stringtoint(stringValue11);
-                        reward = stringValue8;
-                        maxovers = stringtoint(stringValue7) / 6;
+                        team1 = stringtoint(team1Value);
+                        team2 = stringtoint(team2Value);
+                        maxwicket = stringtoint(wicketsValue);
+                        reward = rewardValue;
+                        maxovers = stringtoint(ballsValue) / 6;
                     }
                     else
                     {
                         if (UnityEngine.Random.Range(1, 10) > 5)
                         {
-                            team1 = stringtoint(stringValue10);
-                            team2 = stringtoint(stringValue9);
+                            team1 = stringtoint(team2Value);
+                            team2 = stringtoint(team1Value);
                         }
                         else
                         {
-                            team1 = stringtoint(stringValue9);
-                            team2 = stringtoint(stringValue10);
+                            team1 = stringtoint(team1Value);
+                            team2 = stringtoint(team2Value);
                         }
-                        maxwicket = stringtoint(stringValue11);
-                        reward = stringValue8;
-                        maxovers = stringtoint(stringValue7) / 6;
+                        maxwicket = stringtoint(wicketsValue);
+                        reward = rewardValue;
+                        maxovers = stringtoint(ballsValue) / 6;
                     }
                     break;
                 }
