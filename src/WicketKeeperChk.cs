@@ -393,10 +393,10 @@ public class WicketKeeperChk : MonoBehaviour
 
 	private IEnumerator CollectChecking()
 	{
-		// Gives the catch animation 2.4 s. Collect only runs here if it was already called, for
-		// example from an animation event.
+		// Gives the catch animation 2.4 s. Collect runs here if no animation event has called it
+		// and the keeper has not been reset since (the reset's Rebind clears isCatch).
 		yield return new WaitForSeconds(2.4f);
-		if (isEndCollectCalled)
+		if (!isEndCollectCalled && Anim.GetBool("isCatch"))
 		{
 			Collect();
 		}
