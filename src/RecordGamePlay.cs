@@ -613,7 +613,7 @@ public class RecordGamePlay : MonoBehaviour {
                     GameObject stumpObj_temp = GameObject.Find("stumpObj");
                     int kl = 0;
                     animStump animStp = stumpObj_temp.GetComponent<animStump>();
-                    stumps = new GameObject[10];
+                    stumps = new GameObject[animStp.animWKStump.Length * 2];
                     for (int i = 0; i < animStp.animWKStump.Length; i++) {
                         stumps [kl] = animStp.animWKStump [i];
                         kl += 1;
