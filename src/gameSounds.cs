@@ -122,6 +122,14 @@ public class gameSounds : commendrySounds
 		StartLoad_otherSounds();
 	}
 
+	private void OnDestroy()
+	{
+		foreach (FMOD.Studio.EventInstance instance in new[] { chearing_crowd, dissappoint_crowd, bowlerrunup, air_hit, normal_hit, miss_bat, run_bat, run_bat_two, run_bat_three, norun_bat, perfectTime_bat, oktime_bat, ump_noball, ump_noball_four, ump_noball_six, ump_noball_freehit, ump_out, ump_notout, ump_wide, ump_bye, ump_legbye, ump_four, ump_six, fastbowl_delivery, spinbowl_delivery, boundry })
+		{
+			instance.release();
+		}
+	}
+
 	/// <summary>
 	/// Stops only the crowd, run-up, hit and boundary instances. Run calls, timing, umpire and
 	/// delivery sounds are left playing.
