@@ -172,6 +172,18 @@ public class DailyTests
         Assert.Equal(total.ToString(), Game.Db("CCFinalDB/DailyChallenge/LeaderBoard/" + Uid + "/score").Value);
     }
 
+    /// <summary>A target challenge that starts after a collapse (20 for 5 after 1 over) shares those runs and balls out.</summary>
+    [Fact]
+    public void TargetChallengeAfterACollapseStartsWithItsRunsAndBallsOnTheCard()
+    {
+        Game.AsGuest();
+        Server("DailyChallenge/dailyChallenge/1/isTarget", "True");
+        Server("DailyChallenge/dailyChallenge/1/entry", "1,1,20,5");
+        Game.Play("tap DailyChallenge", "wait 1", "tap startGame", "wait 3", "tap Continue", "wait 7", "tap msgskip", "wait 11");
+        Assert.Equal(20, Card.Score_myteam.Sum());
+        Assert.Equal(6, Card.BallCount_myteam.Sum());
+    }
+
     /// <summary>A missed target gives no reward, and a score below my best leaves my leaderboard row.</summary>
     [Fact]
     public void FailedChallengeBelowMyBestChangesNothing()
