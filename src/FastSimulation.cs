@@ -263,8 +263,8 @@ public class FastSimulation : MonoBehaviour
                     {
                         // This row also absorbs the integer-division remainders, so the rows add
                         // up to the full runs and balls.
-                        player_runs[i] = avgball + total % avgball;
-                        player_ball[i] = avgestball + balls % avgestball;
+                        player_runs[i] = avgball + total % (inn == 1 ? wkt + 1 : wkt + 2);
+                        player_ball[i] = avgestball + balls % (inn == 1 ? wkt + 1 : wkt + 2);
                     }
                     else
                     {
@@ -305,7 +305,7 @@ public class FastSimulation : MonoBehaviour
                     //Random count
                     int outSln = Random.Range(0, 100);
                     // The partner is drawn from rows after i, up to wkt.
-                    int partnerBoundCount= Random.Range(i + 1, wkt + 1);
+                    int partnerBoundCount= Mathf.Min(Random.Range(i + 1, wkt + 1), 10);
                     // If the draw lands on the player's fixed row, the partner becomes i itself.
                     // The add and the subtract then cancel out and nothing moves.
                     if (partnerBoundCount == myBatId && inn == 1)
