@@ -408,7 +408,7 @@ public class divTour : arrangeTeams
 			if(i<wkt+2){
 				if(i==runner){
 					runs[i]=run+(total%run);
-					ball[i]=ball1+(balls%ball1);
+					ball[i]=ball1+(balls%(wkt+2));
 				}else{
 					runs[i]=run;
 					ball[i]=ball1;
