@@ -300,7 +300,7 @@ public class state : arrangeTeams
 				int team1 = int.Parse (val [3]);
 				int team2 = int.Parse (val [4]);
 
-				if (team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team1,1) == myTeam|| team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team2,1) == myTeam)
+				if (team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team1,2) == myTeam|| team_names.GetComponent<TeamSelection> ().getTeamNames ("state",team2,2) == myTeam)
 				{
 
 					detailObj.fixtureObj.NxtFixtureId = 0;

@@ -480,10 +480,9 @@ public class ipl : arrangeTeams
                 int team1 = int.Parse(singleMatch[3]);
                 int team2 = int.Parse(singleMatch[4]);
 
-                // The final matches on the long name in both branches, unlike the league and
-                // semifinal scans, which also accept the short name.
-                if (team_names.GetComponent<TeamSelection>().getTeamNames("ipl", team1, 1) == myTeam ||
-                    team_names.GetComponent<TeamSelection>().getTeamNames("ipl", team2, 1) == myTeam)
+                // As in the league and semifinal scans, the short name and the long name both match.
+                if (team_names.GetComponent<TeamSelection>().getTeamNames("ipl", team1, 2) == myTeam ||
+                    team_names.GetComponent<TeamSelection>().getTeamNames("ipl", team2, 2) == myTeam)
                 {
                     fixtureTable.NxtFixtureId = 0;
                     nextMatch(singleMatch[3], singleMatch[4], singleMatch[2]);
