@@ -337,7 +337,10 @@ public class TourTests : IDisposable
         Assert.Equal(next, Game.Detail.getCurrentTour()[1]);
         Assert.Equal(age, (string)Game.Db(Path("profile")).Child("age").Value);
         if (newSeason)
+        {
+            Assert.NotNull(GameObject.Find(panel + "NewSeason"));
             Game.Play("tap newSeasonContinue", "wait 2");
+        }
         Assert.Equal("MainMenu", Scene);
         Settle();
         if (nextTeam == "")
