@@ -365,7 +365,7 @@ public class dbAccess : arrangeData{
         isSeasnvalreturn = false;
         StartCoroutine(chkSeasonreturnSuccess());
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -453,7 +453,7 @@ public class dbAccess : arrangeData{
         {
             ref_val = reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child(tableName);
         }
-        ref_val.GetValueAsync().ContinueWith(task =>
+        ref_val.GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -660,7 +660,7 @@ public class dbAccess : arrangeData{
     public ArrayList getchallenge(string tableName, string call_back,GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child("challenges").Child(tableName).Child("challenge").GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child("challenges").Child(tableName).Child("challenge").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -695,7 +695,7 @@ public class dbAccess : arrangeData{
     public ArrayList getdailychallenge(string tableName,string ch_id, string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child("DailyChallenge").Child(tableName).Child(ch_id).GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child(tableName).Child(ch_id).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -731,7 +731,7 @@ public class dbAccess : arrangeData{
     {
         int randomVal = UnityEngine.Random.Range(1, 9);
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child("GiftOverAll").Child(randomVal.ToString()).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child("GiftOverAll").Child(randomVal.ToString()).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -765,7 +765,7 @@ public class dbAccess : arrangeData{
     public ArrayList getDailyRewads(string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child("UserData").GetValueAsync().ContinueWith(task =>
+        reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child("UserData").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -838,7 +838,7 @@ public class dbAccess : arrangeData{
     {
         ArrayList readArray = new ArrayList();
         bool isget = false;
-        reference.Child(child1).Child(child2).GetValueAsync().ContinueWith(task =>{
+        reference.Child(child1).Child(child2).GetValueAsync().ContinueWithOnMainThread(task =>{
             if (task.IsFaulted)
             {
                 if (fbconnect.isInterNetConn)
@@ -870,7 +870,7 @@ public class dbAccess : arrangeData{
         reference.Child("DailyChallenge").Child("LeaderBoard").Child("name").RemoveValueAsync();
         reference.Child("DailyChallenge").Child("LeaderBoard").Child("score").RemoveValueAsync();
 
-        reference.Child("DailyChallenge").Child("LeaderBoard").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("LeaderBoard").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -919,7 +919,7 @@ public class dbAccess : arrangeData{
     public void getdailchallengeWinner(string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child("DailyChallenge").Child("DailychallengeWinner").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("DailychallengeWinner").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -961,7 +961,7 @@ public class dbAccess : arrangeData{
         if (fbconnect.isInterNetConn)
             // change the getValue as dailyChallenge_next and update the info into dailychallenge
         // as new ItKnee event
-        reference.Child("DailyChallenge").Child("dailyChallenge_next").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("dailyChallenge_next").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
