@@ -184,6 +184,15 @@ public class CareerScreenTests
         Assert.Equal("450", PlayerPrefs.GetString("mycash_pro"));
     }
 
+    [Fact]
+    public void ProChallengeMatchShowsItsTargetAtTheToss()
+    {
+        Career("selection", ("profile_pro", new[] { "level", "cash", "batCount" }, new[] { "3", "400", "0,0,0,0" }));
+        PlayerPrefs.SetString("myLevel", "3");
+        Game.Play("tap ProChallenge", "wait 1", "tap startProCricketMatch", "wait 1", "tap Continue", "wait 8", "tap continueToToss", "wait 1");
+        Assert.Equal("Score 48 Runs to win the challenge", Game.Text("tossGoalText"));
+    }
+
     /// <summary>A paid creepy person deal that is found out (the roll above 50), stepped to the end of the punishment.</summary>
     static void Punishment()
     {
