@@ -4,6 +4,7 @@ using System;           // for exceptions
 using System.Text;
 using System.Collections.Generic;
 using Firebase;
+using Firebase.Extensions;
 using Firebase.Unity.Editor;
 using Firebase.Database;
 using Firebase.Analytics;
@@ -87,7 +88,10 @@ public class dbAccess : arrangeData{
         
         WWW timetxt = new WWW(url);
         yield return timetxt;
-        currentTime = DateTime.Parse(timetxt.text);
+        DateTime parsedTime;
+        if (!string.IsNullOrEmpty(timetxt.error) || !DateTime.TryParse(timetxt.text, out parsedTime))
+            yield break;
+        currentTime = parsedTime;
         currentSystemTime = DateTime.Now;
         istimeFeach = true;
     }
@@ -114,7 +118,7 @@ public class dbAccess : arrangeData{
     }
     public void DropProfile(string T_Name)
     {
-        reference.Child(changeDB).Child(GetComponent<FBScript>().user_id).Child(T_Name).RemoveValueAsync().ContinueWith(task=> {
+        reference.Child(changeDB).Child(GetComponent<FBScript>().user_id).Child(T_Name).RemoveValueAsync().ContinueWithOnMainThread(task=> {
             if (task.IsCompleted)
             {
                 PlayerPrefs.SetString("isSponserunlock", false.ToString());
@@ -208,7 +212,7 @@ public class dbAccess : arrangeData{
         isGetData = false;
         resetTime = 15;
          ArrayList readArray= new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -263,7 +267,7 @@ public class dbAccess : arrangeData{
             isGetData = false;
             resetTime = 15;
             ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -319,7 +323,7 @@ public class dbAccess : arrangeData{
         resetTime = 15;
         ArrayList readArray = new ArrayList();
        
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -361,13 +365,13 @@ public class dbAccess : arrangeData{
         isSeasnvalreturn = false;
         StartCoroutine(chkSeasonreturnSuccess());
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child(gameObject.GetComponent<FBScript>().user_id).Child(profileId).Child(tableName).Child(tableName1).Child(tableName2).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
                 if (fbconnect.isInterNetConn)
                 {
-                    sendObj.SendMessage(sentFn, readArray);
+                    retunSeasonObj.SendMessage(returnSeasonFn, readArray);
                 }
                 isSeasnvalreturn = true;
             }
@@ -389,7 +393,7 @@ public class dbAccess : arrangeData{
             {
                 if (fbconnect.isInterNetConn)
                 {
-                    sendObj.SendMessage(sentFn, readArray);
+                    retunSeasonObj.SendMessage(returnSeasonFn, readArray);
                 }
                 isSeasnvalreturn = true;
             }
@@ -437,7 +441,7 @@ public class dbAccess : arrangeData{
         ArrayList readArray = new ArrayList();
         DatabaseReference ref_val;
         
-        if(tableName2==string.Empty && tableName1 != string.Empty && tableName != string.Empty)
+        if(tableName2!=string.Empty && tableName1 != string.Empty && tableName != string.Empty)
         {
             ref_val = reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child(tableName).Child(tableName1).Child(tableName2);
         }
@@ -449,7 +453,7 @@ public class dbAccess : arrangeData{
         {
             ref_val = reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child(tableName);
         }
-        ref_val.GetValueAsync().ContinueWith(task =>
+        ref_val.GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -656,7 +660,7 @@ public class dbAccess : arrangeData{
     public ArrayList getchallenge(string tableName, string call_back,GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child("challenges").Child(tableName).Child("challenge").GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child("challenges").Child(tableName).Child("challenge").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -691,7 +695,7 @@ public class dbAccess : arrangeData{
     public ArrayList getdailychallenge(string tableName,string ch_id, string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child("DailyChallenge").Child(tableName).Child(ch_id).GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child(tableName).Child(ch_id).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -727,7 +731,7 @@ public class dbAccess : arrangeData{
     {
         int randomVal = UnityEngine.Random.Range(1, 9);
         ArrayList readArray = new ArrayList();
-        reference.Child(changeDB).Child("GiftOverAll").Child(randomVal.ToString()).GetValueAsync().ContinueWith(task =>
+        reference.Child(changeDB).Child("GiftOverAll").Child(randomVal.ToString()).GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -761,7 +765,7 @@ public class dbAccess : arrangeData{
     public ArrayList getDailyRewads(string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child("UserData").GetValueAsync().ContinueWith(task =>
+        reference.Child(commonRef).Child(gameObject.GetComponent<FBScript>().user_id).Child("UserData").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -834,7 +838,7 @@ public class dbAccess : arrangeData{
     {
         ArrayList readArray = new ArrayList();
         bool isget = false;
-        reference.Child(child1).Child(child2).GetValueAsync().ContinueWith(task =>{
+        reference.Child(child1).Child(child2).GetValueAsync().ContinueWithOnMainThread(task =>{
             if (task.IsFaulted)
             {
                 if (fbconnect.isInterNetConn)
@@ -845,7 +849,7 @@ public class dbAccess : arrangeData{
             else if (task.IsCompleted)
             {
                 DataSnapshot snapshot = task.Result;
-                returnObj.SendMessage(call_back, snapshot.Value.ToString());
+                returnObj.SendMessage(call_back, snapshot.Value != null ? snapshot.Value.ToString() : isget.ToString());
             }
             else
             {
@@ -866,7 +870,7 @@ public class dbAccess : arrangeData{
         reference.Child("DailyChallenge").Child("LeaderBoard").Child("name").RemoveValueAsync();
         reference.Child("DailyChallenge").Child("LeaderBoard").Child("score").RemoveValueAsync();
 
-        reference.Child("DailyChallenge").Child("LeaderBoard").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("LeaderBoard").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -915,7 +919,7 @@ public class dbAccess : arrangeData{
     public void getdailchallengeWinner(string call_back, GameObject returnObj)
     {
         ArrayList readArray = new ArrayList();
-        reference.Child("DailyChallenge").Child("DailychallengeWinner").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("DailychallengeWinner").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
@@ -957,7 +961,7 @@ public class dbAccess : arrangeData{
         if (fbconnect.isInterNetConn)
             // change the getValue as dailyChallenge_next and update the info into dailychallenge
         // as new ItKnee event
-        reference.Child("DailyChallenge").Child("dailyChallenge_next").GetValueAsync().ContinueWith(task =>
+        reference.Child("DailyChallenge").Child("dailyChallenge_next").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             if (task.IsFaulted)
             {
