@@ -20,7 +20,7 @@ public class forceApplybypoint : MonoBehaviour
             direction.y = 0;
             float distance = direction.magnitude;
 
-            float a = ((float)(angle + i)) * Mathf.Deg2Rad;
+            float a = (angle + i) * Mathf.Deg2Rad;
             if (a == 0)
             {
                 // This substitute is in radians, about 28.6 degrees.
