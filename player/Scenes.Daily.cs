@@ -13,7 +13,7 @@ public static partial class Scenes
         DailyRewards rewards = Kit.Add<DailyRewards>(Kit.Obj("dailychallengeManager", root));
         rewards.fbauth = GameObject.Find("FBAuth").GetComponent<FBAuth>();
 
-        // J31: the seven-day reward panel and the sign-in bonus
+        // The seven-day reward panel and the sign-in bonus
         GameObject panel = rewards.DailyRewads = Kit.Obj("DailyRewardPanel", root, false);
         rewards.RewardImg = Kit.Part<Image>("RewardImg", panel);
         rewards.uicoincount = Kit.Part<Text>("RewardInfo", panel);
@@ -42,7 +42,7 @@ public static partial class Scenes
         rewards.Signin_reward_Coin_text = Kit.Part<Text>("SigninRewardCoins", signin);
         Kit.Button("collectSigninReward", signin, () => { rewards.Signin_reward_Coll(); signin.SetActive(false); });
 
-        // J32: the challenge screen (teams, targets, leaderboard with my rank, play)
+        // The challenge screen (teams, targets, leaderboard with my rank, play)
         GameObject screen = Kit.Obj("DailyChallengePanel", root, false);
         dailchallengeManager challenge = rewards._dailchallenge = Kit.Add<dailchallengeManager>(screen);
         GetRemoteValues next = Kit.Add<GetRemoteValues>(screen);
@@ -84,7 +84,7 @@ public static partial class Scenes
         challenge.dailyRewadbat = Array.ConvertAll(inventry.batName, Blank);
         challenge.dailyRewadEnergy = Array.ConvertAll(inventry.energyItemName, Blank);
 
-        // J33: yesterday's winners, shown once a day
+        // Yesterday's winners, shown once a day
         GameObject winners = challenge.dailychallengeWinner = Kit.Obj("DailyChallengeWinners", root);
         showDailychallengeWinner board = Kit.Add<showDailychallengeWinner>(winners);
         Kit.Button("CloseWinners", winners, () => winners.SetActive(false));
@@ -95,7 +95,7 @@ public static partial class Scenes
         board.reward_Box = Array.ConvertAll(board.OverallObj, o => Kit.Part<Text>(o.name + "Reward", o));
         board.url_Box = Array.ConvertAll(board.OverallObj, o => Kit.Part<Image>(o.name + "Pic", o));
 
-        // J33: the form that writes a challenge row
+        // The form that writes a challenge row
         GameObject form = Kit.Obj("ChallengeCreatePanel", root, false);
         dailychallengeCreate create = Kit.Add<dailychallengeCreate>(form);
         Kit.Button("CreateChallenge", root, () => form.SetActive(true));

@@ -1,4 +1,4 @@
-// J1-J4: start and sign-in, the profile card, settings and the gameplay report, played through the player.
+// Start and sign-in, the profile card, settings and the gameplay report, played through the player.
 using System.Globalization;
 using System.Linq;
 using Firebase.Auth;

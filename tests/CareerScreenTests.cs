@@ -1,4 +1,4 @@
-// J26-J30: the career screens (performance, relationships, star level and sponsors, pro challenge and gift, creepy
+// The career screens (performance, relationships, star level and sponsors, pro challenge and gift, creepy
 // person punishment), played from the career panel of a profile with two career matches behind it.
 using System;
 using System.Linq;

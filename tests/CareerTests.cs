@@ -1,4 +1,4 @@
-// J18, J22, J23, J27: a new career, the selection match (simulated and live), the career match (simulated and played),
+// A new career, the selection match (simulated and live), the career match (simulated and played),
 // the settlement after it and the player's stats screen.
 using System;
 using UnityEngine;

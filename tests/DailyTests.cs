@@ -1,4 +1,4 @@
-// J31-J33: the daily reward streak and sign-in bonus, the daily challenge screen, its winners and creating a
+// The daily reward streak and sign-in bonus, the daily challenge screen, its winners and creating a
 // challenge, played through the player's main menu.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// J8, J9, J15: the live ball played through the player (bowling, batting, running, boundaries, wickets, the retry
+// The live ball played through the player (bowling, batting, running, boundaries, wickets, the retry
 // offer, the review and the replay), and the rules the results rest on.
 using System.Reflection;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J17: the batting practice ("Practice", the gameplayController cluster) played through the player.
+// The batting practice ("Practice", the gameplayController cluster) played through the player.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;

@@ -1,4 +1,4 @@
-// J5-J7, J10-J14: the quick match played through the player (Practice_Match, then the stadium scene), and the scoring
+// The quick match played through the player (Practice_Match, then the stadium scene), and the scoring
 // rules those jobs rest on.
 using System.Linq;
 using UnityEngine;

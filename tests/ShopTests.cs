@@ -1,4 +1,4 @@
-// J34-J36: the shops, the inventory and the energy recharge, played from the main menu and the career screen.
+// The shops, the inventory and the energy recharge, played from the main menu and the career screen.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Purchasing;

@@ -1,4 +1,4 @@
-// J19-J21, J24, J25: the career tours from the career screen: fixtures and results, the points table, match day,
+// The career tours from the career screen: fixtures and results, the points table, match day,
 // the end of a tour and the next one, and the team offers, played through the player. A career is set up behind
 // its start (profile and current tour rows, as the game writes them); the player's own match ends the way the
 // match end writes it, and the career screen opens again, as it does when the game comes back from a match.

@@ -1,4 +1,4 @@
-// J16: the tutorial match played through the player: the main menu starts it, Tutorial's steps run in the stadium, and
+// The tutorial match played through the player: the main menu starts it, Tutorial's steps run in the stadium, and
 // the match ends with EndFinalTutorial's result.
 using UnityEngine;
 using UnityEngine.SceneManagement;
