@@ -1116,18 +1116,12 @@ public class teamlist : stringFunctions {
             // tournaments look for the entry that follows them.
             if (currentTourName != "ipl")
             {
-                // temp counts the multi-team entries up to and including index i. The returned id
-                // is the 1-based row index i + 1, as the bilateral path reads it. In
-                // oneandone_ind_2, "bbl" is at index 6 and "Bangladesh, India" at index 7, so
+                // The returned id is the 1-based row index i + 1, as the bilateral path reads it.
+                // In oneandone_ind_2, "bbl" is at index 6 and "Bangladesh, India" at index 7, so
                 // "oneandone8" is returned.
-                int temp = 0;
                 bool isfound = false;
                 for (int i = 0; i < tarray1.Length; i++)
                 {
-                    if (tarray1[i].Length > 1)
-                    {
-                        temp++;
-                    }
                     // Matches the first entry with this key. In schedules where a key appears
                     // twice, the search continues from its first occurrence.
                     if (tarray1[i][0] == currentTourName)
