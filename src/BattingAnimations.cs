@@ -164,10 +164,9 @@ public class BattingAnimations : BattingPhysics
             else
             {
                 isFirstInn = true;
+                wicketremainai = 10 - _gameManager.ScoreCard.oppWkt;
                 if (!istestMatch)
                 {
-                    // wicketremainai is assigned only in the chase branch. In a first innings it
-                    // holds its last value, 0 before any chase.
                     if (wicketremainai > 7)
                     {
                         if (Random.Range(0, 10) > 5)
@@ -528,9 +527,9 @@ public class BattingAnimations : BattingPhysics
             {
                 accVal = 0;
             }
-            // changeFoolval returns its argument unchanged, so accVal ends equal to footVal.
-            // shortModification below reads that value.
-            accVal = changeFoolval(footVal);
+            // changeFoolval returns its argument unchanged, so the lofted choice above reaches
+            // shortModification below.
+            accVal = changeFoolval(accVal);
             shortModification();
             Anim.SetFloat("accval", accVal);
             Anim.SetFloat("footVal", footVal);
