@@ -20,8 +20,10 @@ public class bowlerInfoShow : MonoBehaviour
         // still applied and the panel still shows.
         try
         {
-            bowlname.text = _gameManager.ScoreCard.playerName_oppteam[_gameManager.ScoreCard.currentBowlerId];
-            bowlstyle.text = _gameManager.ScoreCard.bowlStyle_selection_oppteam[_gameManager.ScoreCard.currentBowlerId];
+            // As with the kit below, the bowler is from the side that is not batting.
+            bool isMyInn = _gameManager.ScoreCard.currentInn == _gameManager.ScoreCard.myInn;
+            bowlname.text = (isMyInn ? _gameManager.ScoreCard.playerName_oppteam : _gameManager.ScoreCard.playerName_myteam)[_gameManager.ScoreCard.currentBowlerId];
+            bowlstyle.text = (isMyInn ? _gameManager.ScoreCard.bowlStyle_selection_oppteam : _gameManager.ScoreCard.bowlStyle_selection_myteam)[_gameManager.ScoreCard.currentBowlerId];
 
             if (_gameManager.MatchDetail_val.lastClicked == "career")
             {
@@ -32,7 +34,7 @@ public class bowlerInfoShow : MonoBehaviour
                 avatar.sprite = _gameManager.MatchDetail_val.fbconnect.alternateImg;
             }
 
-            flag.sprite = _gameManager.MatchDetail_val.getOppFlag(); ;
+            flag.sprite = isMyInn ? _gameManager.MatchDetail_val.getOppFlag() : _gameManager.MatchDetail_val.getmyFlag();
 
         }
         catch (System.Exception e)
