@@ -62,13 +62,13 @@ public class gameplaychkbatting : gameplaychkbattingphysics
 		if (isright_hand)
 		{
 			// Right and left handers face mirrored points and stand on opposite sides of z = 0.
-			gameObject.transform.LookAt(new Vector3(4f, 0.0f, 4f));
 			gameObject.transform.position = new Vector3(3.12f, 0f, -0.19f);
+			gameObject.transform.LookAt(new Vector3(4f, 0.0f, 4f));
 		}
 		else
 		{
-			gameObject.transform.LookAt(new Vector3(4f, 0.0f, -4f));
 			gameObject.transform.position = new Vector3(3.12f, 0, 0.19f);
+			gameObject.transform.LookAt(new Vector3(4f, 0.0f, -4f));
 		}
 	}
 

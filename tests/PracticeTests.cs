@@ -13,7 +13,10 @@ public class PracticeTests
         Assert.Equal("Practice", SceneManager.GetActiveScene().name);
         gameplayController practice = GameObject.Find("gameplayController").GetComponent<gameplayController>();
         Random.InitState(4);
-        Game.Play("toggle rightHandBat off", "toggle rightArmBowl off", "toggle fastBowl off");
+        Game.Play("toggle rightHandBat off");
+        // He faces his mark from the side he has moved to.
+        Assert.True(((new Vector3(4f, 0f, -4f) - practice.striker.transform.position).normalized - practice.striker.transform.forward).magnitude < 0.001f);
+        Game.Play("toggle rightArmBowl off", "toggle fastBowl off");
         Assert.Same(practice.left_bat, practice.striker.GetComponent<Animator>().runtimeAnimatorController);
         Assert.Same(practice.spin_anim_left, practice.bowler.GetComponent<Animator>().runtimeAnimatorController);
         Assert.Equal(new Vector3(3.12f, 0f, 0.19f), practice.striker.transform.position);
