@@ -117,7 +117,6 @@ public class myInventryList : stringFunctions {
 				Debug.Log (ex);
 				isNormalGet = false;
 			}
-			isNormalGet = true;
 		}
 		progress.showCareerKits (Cash, energyCount);
 		progress.showLifeStyleItems (gameObject.GetComponent<myInventryList> ());
@@ -313,9 +312,10 @@ public class myInventryList : stringFunctions {
 			} catch (Exception ex) {
 				isCommonget = false;
 				Debug.Log (ex);
+				// A row that failed to parse keeps common saves off, so it is not overwritten.
+				return;
 			}
 		}
-		// Set true after the catch, so a failed parse still turns on common saves.
 		isCommonget = true;
 		if (isRewardCollected) {
 			addRewardtoDatabase ();

@@ -49,8 +49,6 @@ public class showLifeStyle : MonoBehaviour
 	private void OnEnable()
 	{
 		myInventry = GameObject.Find("MatchDetail").GetComponent<myInventryList>();
-		// Opening the screen always clears the inventory's life points.
-		myInventry.mylifePoints = 0.0;
 		int num = 0;
 		int num2 = 0;
 		if (isAll)

@@ -1,5 +1,6 @@
 // The shops, the inventory and the energy recharge, played from the main menu and the career screen.
 using System.Linq;
+using Firebase.Database;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -29,6 +30,26 @@ public class ShopTests
         Game.Play("tap Profiles", "wait 5", "tap openCareer1", "wait 8");
         Assert.True(Inv.isNormalGet);
         Assert.Equal(cash.ToString(), Game.Text("cash_txt"));
+    }
+
+    /// <summary>Rows that fail to load (a time that does not parse) are not written over by the next purchase: neither
+    /// the career row nor the shared one.</summary>
+    [Fact]
+    public void RowsThatFailToLoadAreNotWrittenOver()
+    {
+        Guest(700);
+        MatchDetail detail = Game.Profile("3");
+        detail.InsertInto("Inventry",
+            new[] { "Profile_id", "energyList", "batList", "energyMatch", "currentBat", "LifeStyle", "sponsors", "isadsBlock", "energy_updatetime", "Cash" },
+            new[] { "1", "0,0,0,0", "5,0,0,0,0", "80", "0", string.Join(",", new bool[24]), string.Join(",", new bool[16]), "False", "", "3300" });
+        FirebaseDatabase.DefaultInstance.GetReference("CCFinalDB/CCFinal/" + Uid + "/Inventry_Common/energy_updatetime").SetValueAsync("").Wait();
+        // The game is started again, so the shared row is read anew.
+        Engine.Reset();
+        Scenes.Start();
+        Game.Play("wait 3", "tap Profiles", "wait 5", "tap openCareer1", "wait 8", "tap careerShop");
+        Buy("LifeStyle", "buyLife11");
+        Assert.Equal("3300", Career("Cash"));
+        Assert.Equal("700", Common("Cash"));
     }
 
     static void Buy(string tab, string item) => Game.Play("tap shop" + tab, "tap " + item, "tap confirmPurchase", "wait 1", "tap closeAlert");
