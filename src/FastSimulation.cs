@@ -417,6 +417,21 @@ public class FastSimulation : MonoBehaviour
             }
 
         }
+        // The last man in (row wkt+1) is neither i nor a partner in the pass above, so his row is
+        // copied here.
+        if (isSimulatorPlay && wkt + 1 < 11)
+        {
+            if (inn == 1)
+            {
+                scoreCard.Score_myteam[wkt + 1] = player_runs[wkt + 1];
+                scoreCard.BallCount_myteam[wkt + 1] = player_ball[wkt + 1];
+            }
+            else
+            {
+                scoreCard.Score_oppteam[wkt + 1] = player_runs[wkt + 1];
+                scoreCard.BallCount_oppteam[wkt + 1] = player_ball[wkt + 1];
+            }
+        }
 
         scoreTxt.text = "playerName \t\t\t\t Out state \t\t\t\t Runs \t\t\t\t Balls \n";
 

@@ -249,6 +249,9 @@ public class CareerTests : IDisposable
         // 100 of the side's 160, so the player is the winning side's top scorer: man of the match.
         Game.Play("tap closeToss");
         Simulate(160, 6, 140, 9, 100, 60);
+        // Every batter who went in is on the scorecard, the last man in too.
+        Assert.Equal(160, System.Linq.Enumerable.Sum(Game.Detail.Scores.Score_myteam));
+        Assert.Equal(140, System.Linq.Enumerable.Sum(Game.Detail.Scores.Score_oppteam));
         // Pay for div3: 100 + 2 a run = 300, and a tenth of it for the man of the match.
         Assert.Equal("300", Game.Text("statsCash"));
         Assert.Equal("30", Game.Text("statsBonus"));
