@@ -201,7 +201,7 @@ public class teamlist : stringFunctions {
     int[][] oneandone_nz_5_tour = new int[][] {new int[]{2,3,3},new int[]{1,3,3},new int[]{2,3,3},new int[]{3,5,3},new int[]{2,3,3},new int[]{0,0,10},new int[]{3,5,3},new int[]{0,0,13},new int[]{0,0,11} };
 
     string[][] oneandone_newzland_6 = new string[][] {new string[]{"New Zealand","Afghanistan"},new string[] { "New Zealand", "Zimbabwe" },new string[]{"New Zealand","Bangladesh"},new string[]{"New Zealand","Pakistan"},new string[]{"bbl"},new string[]{"New Zealand", "England","Australia"},new string[]{"New Zealand", "England"},new string[]{"WC-20"},new string[]{"ipl"} };
-    int[][] oneandone_nz_6_tour = new int[][] {new int[]{1,3,3},new int[]{2,3,3},new int[]{2,3,3},new int[]{3,3,3},new int[]{0,0,10},new int[]{2,5,3},new int[]{0,0,13},new int[]{0,0,11} };
+    int[][] oneandone_nz_6_tour = new int[][] {new int[]{1,3,3},new int[]{2,3,3},new int[]{2,3,3},new int[]{3,3,3},new int[]{0,0,10},new int[]{0,0,13},new int[]{2,5,3},new int[]{0,0,13},new int[]{0,0,11} };
 
     // ******* Sri Lanka ********
 

@@ -299,7 +299,7 @@ public class winnerState : arrangeTeams
 			}
 			else
 			{
-				if(offerAvg > 40 && end_age > 0)
+				if(offerAvg > 40)
 				{
 					// The country comparison is case-insensitive via ToLower and accepts both
 					// "aus" and "australia".

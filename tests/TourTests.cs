@@ -349,6 +349,42 @@ public class TourTests : IDisposable
             Assert.Equal(nextTeam, Game.Text("myTeam"));
     }
 
+    /// <summary>An Australian U19 second division ended without the U19 World Cup and with a season average over 40
+    /// leads to the league's offers, not to Div I.</summary>
+    [Fact]
+    public void U19SecondDivisionWithAnAverageOverFortyGoesToTheLeague()
+    {
+        Game.AsGuest();
+        MatchDetail detail = Game.Profile("0", "AUS");
+        detail.insertCurrentTour(new[] { "1", "div2_u19", "none", "Tasmania" });
+        // 90 runs in two innings, out in both: an average of 45.
+        detail.UpdateTable("season", "2019", "div2_u19",
+            new[] { "Profile_id", "tour_id", "runs", "balls", "fours", "sixs", "thirty", "fifty", "hundred", "wkt", "over", "m_count", "notout", "offers", "seasoncount", "mom", "high", "innings" },
+            new[] { "1", "div2_u19", "90", "80", "8", "1", "1", "1", "0", "0", "0", "2", "0", "0", "0", "0", "52", "2" });
+        Game.Play("tap Profiles", "wait 2", "tap openCareer1");
+        Settle();
+        PlayToTheEnd();
+        Game.Play("tap continueWithNextTour", "wait 4");
+        Assert.Equal("bbl_div2", Game.Detail.getCurrentTour()[1]);
+        Settle();
+        Assert.NotNull(GameObject.Find("TeamOffer"));
+    }
+
+    /// <summary>In New Zealand's sixth schedule the tri-series is followed by the Tests against England.</summary>
+    [Fact]
+    public void NewZealandsSixthScheduleGoesFromTheTriSeriesToTheEnglandTests()
+    {
+        Game.AsGuest();
+        MatchDetail detail = Game.Profile("5", "NZ");
+        Game.Play("tap Profiles", "wait 2");
+        // The tri-series' T20 slot is over: winneroneandone has moved the saved slot past it.
+        PlayerPrefs.SetInt(detail.profileId + "oneandoneId", 3);
+        teamlist list = detail.gameObject.AddComponent<teamlist>();
+        Assert.Equal("oneandone7", list.nextOneAndOneTourName("New Zealand", 6, "oneandone6", new[] { "no", "no", "no" }));
+        Assert.Equal(0, PlayerPrefs.GetInt(detail.profileId + "oneandoneId"));
+        Assert.Equal(2, PlayerPrefs.GetInt(detail.profileId + "oneandoneMCount"));
+    }
+
     [Theory]
     [InlineData("div2", "Now you have three offers from DIV2.Choose a team by tapping on it", "Foxes", "Goats", "Gorillas", "Gorillas")]
     // The leagues after a division (ipl_div1, bbl_div2...) keep their tour id, which the winners' next-tour rules read.
